@@ -1,0 +1,6 @@
+namespace LorleTor
+{
+	public class SmallMarioGameData : GameDataBase
+	{
+	}
+}

@@ -1,0 +1,8 @@
+namespace LorleTor
+{
+	public class StringGameData : GameDataBase
+	{
+		[AutoMappingGameData]
+		public string		text;
+	}
+}

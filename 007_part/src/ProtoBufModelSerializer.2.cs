@@ -1,0 +1,870 @@
+using ProtoBuf.Meta;
+
+public sealed partial class ProtoBufModelSerializer : TypeModel
+{
+	private static protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG Read(protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG obj, ProtoBuf.ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG, reader);
+					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG;
+				}
+				uint agentID = reader.ReadUInt32();
+				obj.AgentID = agentID;
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG2 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG2, reader);
+					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG2;
+				}
+				int ack = reader.ReadInt32();
+				obj.Ack = ack;
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG3 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG3, reader);
+					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG3;
+				}
+				string message = reader.ReadString();
+				if (message != null)
+				{
+					obj.Message = message;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG4 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG4, reader);
+					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG4;
+				}
+				reader.AppendExtensionData(obj);
+			}
+		}
+		if (obj == null)
+		{
+			protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG5 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+			ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG5, reader);
+			obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG5;
+		}
+		return obj;
+	}
+
+	private static void Write(protocolAccount.Version obj, ProtoBuf.ProtoWriter writer)
+	{
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		if (obj == protocolAccount.Version.PROTOCOL_VERSION)
+		{
+			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
+		}
+		else if (obj == protocolAccount.Version.PROTOCOL_NONE)
+		{
+			ProtoBuf.ProtoWriter.WriteInt32(0, writer);
+		}
+		else
+		{
+			ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
+		}
+	}
+
+	private static protocolAccount.Version Read(protocolAccount.Version obj, ProtoBuf.ProtoReader reader)
+	{
+		protocolAccount.Version result = default(protocolAccount.Version);
+		int num = reader.ReadInt32();
+		if (num == 1)
+		{
+			result = protocolAccount.Version.PROTOCOL_VERSION;
+		}
+		else if (num == 0)
+		{
+			result = protocolAccount.Version.PROTOCOL_NONE;
+		}
+		else
+		{
+			reader.ThrowEnumException(typeof(protocolAccount.Version), num);
+		}
+		return result;
+	}
+
+	private static void Write(protocolDB.Cmd obj, ProtoBuf.ProtoWriter writer)
+	{
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		if (obj == protocolDB.Cmd.CMD_LOAD)
+		{
+			ProtoBuf.ProtoWriter.WriteInt32(1001, writer);
+		}
+		else if (obj == protocolDB.Cmd.CMD_LOAD_SHARE)
+		{
+			ProtoBuf.ProtoWriter.WriteInt32(1002, writer);
+		}
+		else if (obj == protocolDB.Cmd.CMD_SAVE)
+		{
+			ProtoBuf.ProtoWriter.WriteInt32(1003, writer);
+		}
+		else if (obj == protocolDB.Cmd.CMD_SAVE_PART)
+		{
+			ProtoBuf.ProtoWriter.WriteInt32(1004, writer);
+		}
+		else
+		{
+			ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
+		}
+	}
+
+	private static protocolDB.Cmd Read(protocolDB.Cmd obj, ProtoBuf.ProtoReader reader)
+	{
+		protocolDB.Cmd result = default(protocolDB.Cmd);
+		int num = reader.ReadInt32();
+		if (num == 1001)
+		{
+			result = protocolDB.Cmd.CMD_LOAD;
+		}
+		else if (num == 1002)
+		{
+			result = protocolDB.Cmd.CMD_LOAD_SHARE;
+		}
+		else if (num == 1003)
+		{
+			result = protocolDB.Cmd.CMD_SAVE;
+		}
+		else if (num == 1004)
+		{
+			result = protocolDB.Cmd.CMD_SAVE_PART;
+		}
+		else
+		{
+			reader.ThrowEnumException(typeof(protocolDB.Cmd), num);
+		}
+		return result;
+	}
+
+	private static void Write(protocolDB.CMD_LOAD_ARG obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(protocolDB.CMD_LOAD_ARG))
+		{
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.CMD_LOAD_ARG), obj.GetType());
+		}
+		uint agentID = obj.AgentID;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(agentID, writer);
+		uint accountId = obj.AccountId;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(accountId, writer);
+		string name = obj.Name;
+		if (name != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(name, writer);
+		}
+		uint flag = obj.Flag;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(flag, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static protocolDB.CMD_LOAD_ARG Read(protocolDB.CMD_LOAD_ARG obj, ProtoBuf.ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG, reader);
+					obj = cMD_LOAD_ARG;
+				}
+				uint agentID = reader.ReadUInt32();
+				obj.AgentID = agentID;
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG2 = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG2, reader);
+					obj = cMD_LOAD_ARG2;
+				}
+				uint accountId = reader.ReadUInt32();
+				obj.AccountId = accountId;
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG3 = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG3, reader);
+					obj = cMD_LOAD_ARG3;
+				}
+				string name = reader.ReadString();
+				if (name != null)
+				{
+					obj.Name = name;
+				}
+			}
+			else if (num == 4)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG4 = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG4, reader);
+					obj = cMD_LOAD_ARG4;
+				}
+				uint flag = reader.ReadUInt32();
+				obj.Flag = flag;
+			}
+			else
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG5 = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG5, reader);
+					obj = cMD_LOAD_ARG5;
+				}
+				reader.AppendExtensionData(obj);
+			}
+		}
+		if (obj == null)
+		{
+			protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG6 = new protocolDB.CMD_LOAD_ARG();
+			ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG6, reader);
+			obj = cMD_LOAD_ARG6;
+		}
+		return obj;
+	}
+
+	private static void Write(protocolDB.CMD_LOAD_SHARE_ARG obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(protocolDB.CMD_LOAD_SHARE_ARG))
+		{
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.CMD_LOAD_SHARE_ARG), obj.GetType());
+		}
+		uint agentID = obj.AgentID;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(agentID, writer);
+		uint accountId = obj.AccountId;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(accountId, writer);
+		string act = obj.Act;
+		if (act != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(act, writer);
+		}
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static protocolDB.CMD_LOAD_SHARE_ARG Read(protocolDB.CMD_LOAD_SHARE_ARG obj, ProtoBuf.ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG, reader);
+					obj = cMD_LOAD_SHARE_ARG;
+				}
+				uint agentID = reader.ReadUInt32();
+				obj.AgentID = agentID;
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG2 = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG2, reader);
+					obj = cMD_LOAD_SHARE_ARG2;
+				}
+				uint accountId = reader.ReadUInt32();
+				obj.AccountId = accountId;
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG3 = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG3, reader);
+					obj = cMD_LOAD_SHARE_ARG3;
+				}
+				string act = reader.ReadString();
+				if (act != null)
+				{
+					obj.Act = act;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG4 = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG4, reader);
+					obj = cMD_LOAD_SHARE_ARG4;
+				}
+				reader.AppendExtensionData(obj);
+			}
+		}
+		if (obj == null)
+		{
+			protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG5 = new protocolDB.CMD_LOAD_SHARE_ARG();
+			ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG5, reader);
+			obj = cMD_LOAD_SHARE_ARG5;
+		}
+		return obj;
+	}
+
+	private static void Write(protocolDB.CMD_SAVE_ARG obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(protocolDB.CMD_SAVE_ARG))
+		{
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.CMD_SAVE_ARG), obj.GetType());
+		}
+		uint agentID = obj.AgentID;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(agentID, writer);
+		protocolDB.Player playerData = obj.PlayerData;
+		if (playerData != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(playerData, writer);
+			Write(playerData, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+		}
+		int callBackType = obj.CallBackType;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(callBackType, writer);
+		int callBackValue = obj.CallBackValue1;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(callBackValue, writer);
+		int callBackValue2 = obj.CallBackValue2;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(callBackValue2, writer);
+		int randAccessCode = obj.RandAccessCode;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(randAccessCode, writer);
+		int netVipSeq = obj.NetVipSeq;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(netVipSeq, writer);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static protocolDB.CMD_SAVE_ARG Read(protocolDB.CMD_SAVE_ARG obj, ProtoBuf.ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG, reader);
+					obj = cMD_SAVE_ARG;
+				}
+				uint agentID = reader.ReadUInt32();
+				obj.AgentID = agentID;
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG2 = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG2, reader);
+					obj = cMD_SAVE_ARG2;
+				}
+				protocolDB.Player playerData = obj.PlayerData;
+				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+				protocolDB.Player player = Read(playerData, reader);
+				ProtoBuf.ProtoReader.EndSubItem(token, reader);
+				protocolDB.Player player2 = player;
+				if (player2 != null)
+				{
+					obj.PlayerData = player2;
+				}
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG3 = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG3, reader);
+					obj = cMD_SAVE_ARG3;
+				}
+				int callBackType = reader.ReadInt32();
+				obj.CallBackType = callBackType;
+			}
+			else if (num == 4)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG4 = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG4, reader);
+					obj = cMD_SAVE_ARG4;
+				}
+				int callBackValue = reader.ReadInt32();
+				obj.CallBackValue1 = callBackValue;
+			}
+			else if (num == 5)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG5 = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG5, reader);
+					obj = cMD_SAVE_ARG5;
+				}
+				int callBackValue2 = reader.ReadInt32();
+				obj.CallBackValue2 = callBackValue2;
+			}
+			else if (num == 6)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG6 = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG6, reader);
+					obj = cMD_SAVE_ARG6;
+				}
+				int randAccessCode = reader.ReadInt32();
+				obj.RandAccessCode = randAccessCode;
+			}
+			else if (num == 7)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG7 = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG7, reader);
+					obj = cMD_SAVE_ARG7;
+				}
+				int netVipSeq = reader.ReadInt32();
+				obj.NetVipSeq = netVipSeq;
+			}
+			else
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG8 = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG8, reader);
+					obj = cMD_SAVE_ARG8;
+				}
+				reader.AppendExtensionData(obj);
+			}
+		}
+		if (obj == null)
+		{
+			protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG9 = new protocolDB.CMD_SAVE_ARG();
+			ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG9, reader);
+			obj = cMD_SAVE_ARG9;
+		}
+		return obj;
+	}
+
+	private static void Write(protocolDB.CMD_SAVE_PART_ARG obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(protocolDB.CMD_SAVE_PART_ARG))
+		{
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.CMD_SAVE_PART_ARG), obj.GetType());
+		}
+		uint agentID = obj.AgentID;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(agentID, writer);
+		uint id = obj.Id;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(id, writer);
+		uint level = obj.Level;
+		if (level != 0)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(level, writer);
+		}
+		ulong exp = obj.Exp;
+		if (exp != 0L)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteUInt64(exp, writer);
+		}
+		int vipPoint = obj.VipPoint;
+		if (vipPoint != 0)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(vipPoint, writer);
+		}
+		ulong points = obj.Points;
+		if (points != 0L)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteUInt64(points, writer);
+		}
+		ulong freePoints = obj.FreePoints;
+		if (freePoints != 0L)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteUInt64(freePoints, writer);
+		}
+		long updateTime = obj.UpdateTime;
+		if (updateTime != 0L)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt64(updateTime, writer);
+		}
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static protocolDB.CMD_SAVE_PART_ARG Read(protocolDB.CMD_SAVE_PART_ARG obj, ProtoBuf.ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG, reader);
+					obj = cMD_SAVE_PART_ARG;
+				}
+				uint agentID = reader.ReadUInt32();
+				obj.AgentID = agentID;
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG2 = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG2, reader);
+					obj = cMD_SAVE_PART_ARG2;
+				}
+				uint id = reader.ReadUInt32();
+				obj.Id = id;
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG3 = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG3, reader);
+					obj = cMD_SAVE_PART_ARG3;
+				}
+				uint level = reader.ReadUInt32();
+				obj.Level = level;
+			}
+			else if (num == 4)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG4 = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG4, reader);
+					obj = cMD_SAVE_PART_ARG4;
+				}
+				ulong exp = reader.ReadUInt64();
+				obj.Exp = exp;
+			}
+			else if (num == 5)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG5 = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG5, reader);
+					obj = cMD_SAVE_PART_ARG5;
+				}
+				int vipPoint = reader.ReadInt32();
+				obj.VipPoint = vipPoint;
+			}
+			else if (num == 6)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG6 = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG6, reader);
+					obj = cMD_SAVE_PART_ARG6;
+				}
+				ulong points = reader.ReadUInt64();
+				obj.Points = points;
+			}
+			else if (num == 7)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG7 = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG7, reader);
+					obj = cMD_SAVE_PART_ARG7;
+				}
+				ulong freePoints = reader.ReadUInt64();
+				obj.FreePoints = freePoints;
+			}
+			else if (num == 8)
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG8 = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG8, reader);
+					obj = cMD_SAVE_PART_ARG8;
+				}
+				long updateTime = reader.ReadInt64();
+				obj.UpdateTime = updateTime;
+			}
+			else
+			{
+				if (obj == null)
+				{
+					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG9 = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG9, reader);
+					obj = cMD_SAVE_PART_ARG9;
+				}
+				reader.AppendExtensionData(obj);
+			}
+		}
+		if (obj == null)
+		{
+			protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG10 = new protocolDB.CMD_SAVE_PART_ARG();
+			ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG10, reader);
+			obj = cMD_SAVE_PART_ARG10;
+		}
+		return obj;
+	}
+
+	private static void Write(protocolDB.Player obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(protocolDB.Player))
+		{
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.Player), obj.GetType());
+		}
+		uint id = obj.Id;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(id, writer);
+		uint accountId = obj.AccountId;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(accountId, writer);
+		string name = obj.Name;
+		if (name != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(name, writer);
+		}
+		uint flag = obj.Flag;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(flag, writer);
+		uint gmLevel = obj.GmLevel;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(gmLevel, writer);
+		uint level = obj.Level;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(level, writer);
+		ulong exp = obj.Exp;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt64(exp, writer);
+		int vipPoint = obj.VipPoint;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(vipPoint, writer);
+		ulong points = obj.Points;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt64(points, writer);
+		ulong freePoints = obj.FreePoints;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt64(freePoints, writer);
+		long updateTime = obj.UpdateTime;
+		ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt64(updateTime, writer);
+		byte[] data = obj.Data;
+		if (data != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteBytes(data, writer);
+		}
+		int apps = obj.Apps;
+		if (apps != 0)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(apps, writer);
+		}
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+
+	private static protocolDB.Player Read(protocolDB.Player obj, ProtoBuf.ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player, reader);
+					obj = player;
+				}
+				uint id = reader.ReadUInt32();
+				obj.Id = id;
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player2 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player2, reader);
+					obj = player2;
+				}
+				uint accountId = reader.ReadUInt32();
+				obj.AccountId = accountId;
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player3 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player3, reader);
+					obj = player3;
+				}
+				string name = reader.ReadString();
+				if (name != null)
+				{
+					obj.Name = name;
+				}
+			}
+			else if (num == 4)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player4 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player4, reader);
+					obj = player4;
+				}
+				uint flag = reader.ReadUInt32();
+				obj.Flag = flag;
+			}
+			else if (num == 5)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player5 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player5, reader);
+					obj = player5;
+				}
+				uint gmLevel = reader.ReadUInt32();
+				obj.GmLevel = gmLevel;
+			}
+			else if (num == 6)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player6 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player6, reader);
+					obj = player6;
+				}
+				uint level = reader.ReadUInt32();
+				obj.Level = level;
+			}
+			else if (num == 7)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player7 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player7, reader);
+					obj = player7;
+				}
+				ulong exp = reader.ReadUInt64();
+				obj.Exp = exp;
+			}
+			else if (num == 8)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player8 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player8, reader);
+					obj = player8;
+				}
+				int vipPoint = reader.ReadInt32();
+				obj.VipPoint = vipPoint;
+			}
+			else if (num == 9)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player9 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player9, reader);
+					obj = player9;
+				}
+				ulong points = reader.ReadUInt64();
+				obj.Points = points;
+			}
+			else if (num == 10)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player10 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player10, reader);
+					obj = player10;
+				}
+				ulong freePoints = reader.ReadUInt64();
+				obj.FreePoints = freePoints;
+			}
+			else if (num == 11)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player11 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player11, reader);
+					obj = player11;
+				}
+				long updateTime = reader.ReadInt64();
+				obj.UpdateTime = updateTime;
+			}
+			else if (num == 12)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player12 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player12, reader);
+					obj = player12;
+				}
+				byte[] array = ProtoBuf.ProtoReader.AppendBytes(obj.Data, reader);
+				if (array != null)
+				{
+					obj.Data = array;
+				}
+			}
+			else if (num == 13)
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player13 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player13, reader);
+					obj = player13;
+				}
+				int apps = reader.ReadInt32();
+				obj.Apps = apps;
+			}
+			else
+			{
+				if (obj == null)
+				{
+					protocolDB.Player player14 = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(player14, reader);
+					obj = player14;
+				}
+				reader.AppendExtensionData(obj);
+			}
+		}
+		if (obj == null)
+		{
+			protocolDB.Player player15 = new protocolDB.Player();
+			ProtoBuf.ProtoReader.NoteObject(player15, reader);
+			obj = player15;
+		}
+		return obj;
+	}
+}

@@ -1,0 +1,779 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+public sealed partial class ProtoBufModelSerializer : TypeModel
+{
+    private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine value, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(obj, source);
+                        value = obj;
+                    }
+
+                    string text5 = source.ReadString();
+                    if (text5 != null)
+                    {
+                        value.PicBG = text5;
+                    }
+
+                    break;
+                }
+                case 2:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(obj2, source);
+                        value = obj2;
+                    }
+
+                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> btnDefines3 = value.BtnDefines;
+                    if (btnDefines3 == null)
+                    {
+                        btnDefines3 = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine>();
+                    }
+
+                    int fieldNumber2 = source.FieldNumber;
+                    do
+                    {
+                        System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> list4 = btnDefines3;
+                        SubItemToken token2 = ProtoReader.StartSubItem(source);
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine item = Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine)null, source);
+                        ProtoReader.EndSubItem(token2, source);
+                        list4.Add(item);
+                    }
+                    while (source.TryReadFieldHeader(fieldNumber2));
+                    break;
+                }
+                default:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(obj5, source);
+                        value = obj5;
+                    }
+
+                    source.AppendExtensionData(value);
+                    break;
+                }
+            }
+        }
+
+        if (value == null)
+        {
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+            ProtoReader.NoteObject(obj6, source);
+            value = obj6;
+        }
+
+        return value;
+    }
+
+    private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine value, ProtoWriter dest)
+    {
+        if (((object)value).GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine))
+        {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine), ((object)value).GetType());
+        }
+
+        string title = value.Title;
+        if (title != null)
+        {
+            if (!(title == ""))
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                ProtoWriter.WriteString(title, dest);
+            }
+        }
+
+        System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues = value.ExtValues;
+        if (extValues != null)
+        {
+            System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> list3 = extValues;
+            foreach (protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item in list3)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token2, dest);
+            }
+        }
+
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+
+    private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine value, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(obj, source);
+                        value = obj;
+                    }
+
+                    string text8 = source.ReadString();
+                    if (text8 != null)
+                    {
+                        value.Title = text8;
+                    }
+
+                    break;
+                }
+                case 2:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(obj2, source);
+                        value = obj2;
+                    }
+
+                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues3 = value.ExtValues;
+                    if (extValues3 == null)
+                    {
+                        extValues3 = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue>();
+                    }
+
+                    int fieldNumber2 = source.FieldNumber;
+                    do
+                    {
+                        System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> list7 = extValues3;
+                        SubItemToken token2 = ProtoReader.StartSubItem(source);
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item = Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue)null, source);
+                        ProtoReader.EndSubItem(token2, source);
+                        list7.Add(item);
+                    }
+                    while (source.TryReadFieldHeader(fieldNumber2));
+                    break;
+                }
+                default:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(obj5, source);
+                        value = obj5;
+                    }
+
+                    source.AppendExtensionData(value);
+                    break;
+                }
+            }
+        }
+
+        if (value == null)
+        {
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+            ProtoReader.NoteObject(obj6, source);
+            value = obj6;
+        }
+
+        return value;
+    }
+
+    private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue value, ProtoWriter dest)
+    {
+        if (((object)value).GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue))
+        {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue), ((object)value).GetType());
+        }
+
+        string key = value.key;
+        if (key != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(key, dest);
+        }
+
+        string text = value.value;
+        if (text != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(text, dest);
+        }
+
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+
+    private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue value, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(obj, source);
+                        value = obj;
+                    }
+
+                    string text = source.ReadString();
+                    if (text != null)
+                    {
+                        value.key = text;
+                    }
+
+                    break;
+                }
+                case 2:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(obj2, source);
+                        value = obj2;
+                    }
+
+                    string text2 = source.ReadString();
+                    if (text2 != null)
+                    {
+                        value.value = text2;
+                    }
+
+                    break;
+                }
+                default:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(obj5, source);
+                        value = obj5;
+                    }
+
+                    source.AppendExtensionData(value);
+                    break;
+                }
+            }
+        }
+
+        if (value == null)
+        {
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+            ProtoReader.NoteObject(obj6, source);
+            value = obj6;
+        }
+
+        return value;
+    }
+
+    private static void Write(protocolMap.PRT_FEVER_LEVEL_ARG value, ProtoWriter dest)
+    {
+        if (((object)value).GetType() != typeof(protocolMap.PRT_FEVER_LEVEL_ARG))
+        {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_FEVER_LEVEL_ARG), ((object)value).GetType());
+        }
+
+        int fever = value.Fever1;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(fever, dest);
+        int fever2 = value.Fever2;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(fever2, dest);
+        int fever3 = value.Fever3;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(fever3, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+
+    private static protocolMap.PRT_FEVER_LEVEL_ARG Read(protocolMap.PRT_FEVER_LEVEL_ARG value, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            int num2;
+            switch (num)
+            {
+                case 1:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_FEVER_LEVEL_ARG obj = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(obj, source);
+                        value = obj;
+                    }
+
+                    num2 = source.ReadInt32();
+                    value.Fever1 = num2;
+                    break;
+                }
+                case 2:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_FEVER_LEVEL_ARG obj2 = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(obj2, source);
+                        value = obj2;
+                    }
+
+                    num2 = source.ReadInt32();
+                    value.Fever2 = num2;
+                    break;
+                }
+                case 3:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_FEVER_LEVEL_ARG obj3 = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(obj3, source);
+                        value = obj3;
+                    }
+
+                    num2 = source.ReadInt32();
+                    value.Fever3 = num2;
+                    break;
+                }
+                default:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_FEVER_LEVEL_ARG obj5 = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(obj5, source);
+                        value = obj5;
+                    }
+
+                    source.AppendExtensionData(value);
+                    break;
+                }
+            }
+        }
+
+        if (value == null)
+        {
+            protocolMap.PRT_FEVER_LEVEL_ARG obj6 = new protocolMap.PRT_FEVER_LEVEL_ARG();
+            ProtoReader.NoteObject(obj6, source);
+            value = obj6;
+        }
+
+        return value;
+    }
+
+    private static void Write(protocolMap.PRT_GET_BONUS_ARG value, ProtoWriter dest)
+    {
+        if (((object)value).GetType() != typeof(protocolMap.PRT_GET_BONUS_ARG))
+        {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_BONUS_ARG), ((object)value).GetType());
+        }
+
+        protocolMap.BonusType type = value.Type;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (type)
+        {
+            case protocolMap.BonusType.BT_BET_RESULT:
+                ProtoWriter.WriteInt32(1, dest);
+                break;
+            case protocolMap.BonusType.BT_TASK_COMPLETE:
+                ProtoWriter.WriteInt32(2, dest);
+                break;
+            case protocolMap.BonusType.BT_FRIEND_INVITE:
+                ProtoWriter.WriteInt32(3, dest);
+                break;
+            case protocolMap.BonusType.BT_SYSTEM_COMPENSATION:
+                ProtoWriter.WriteInt32(4, dest);
+                break;
+            case protocolMap.BonusType.BT_GM:
+                ProtoWriter.WriteInt32(5, dest);
+                break;
+            case protocolMap.BonusType.BT_LOGOUT_RETURN:
+                ProtoWriter.WriteInt32(6, dest);
+                break;
+            default:
+                ProtoWriter.ThrowEnumException(dest, type);
+                break;
+        }
+
+        long money = value.Money;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt64(money, dest);
+        string action = value.Action;
+        if (action != null)
+        {
+            if (!(action == ""))
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+                ProtoWriter.WriteString(action, dest);
+            }
+        }
+
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+
+    private static protocolMap.PRT_GET_BONUS_ARG Read(protocolMap.PRT_GET_BONUS_ARG value, ProtoReader source)
+    {
+        protocolMap.BonusType bonusType = default(protocolMap.BonusType);
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GET_BONUS_ARG obj = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(obj, source);
+                        value = obj;
+                    }
+
+                    int rawType = source.ReadInt32();
+                    switch (rawType)
+                    {
+                        case 1:
+                            bonusType = protocolMap.BonusType.BT_BET_RESULT;
+                            break;
+                        case 2:
+                            bonusType = protocolMap.BonusType.BT_TASK_COMPLETE;
+                            break;
+                        case 3:
+                            bonusType = protocolMap.BonusType.BT_FRIEND_INVITE;
+                            break;
+                        case 4:
+                            bonusType = protocolMap.BonusType.BT_SYSTEM_COMPENSATION;
+                            break;
+                        case 5:
+                            bonusType = protocolMap.BonusType.BT_GM;
+                            break;
+                        case 6:
+                            bonusType = protocolMap.BonusType.BT_LOGOUT_RETURN;
+                            break;
+                        default:
+                            source.ThrowEnumException(typeof(protocolMap.BonusType), rawType);
+                            break;
+                    }
+
+                    value.Type = bonusType;
+                    break;
+                }
+                case 2:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GET_BONUS_ARG obj2 = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(obj2, source);
+                        value = obj2;
+                    }
+
+                    long money = source.ReadInt64();
+                    value.Money = money;
+                    break;
+                }
+                case 3:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GET_BONUS_ARG obj3 = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(obj3, source);
+                        value = obj3;
+                    }
+
+                    string text = source.ReadString();
+                    if (text != null)
+                    {
+                        value.Action = text;
+                    }
+
+                    break;
+                }
+                default:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GET_BONUS_ARG obj6 = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(obj6, source);
+                        value = obj6;
+                    }
+
+                    source.AppendExtensionData(value);
+                    break;
+                }
+            }
+        }
+
+        if (value == null)
+        {
+            protocolMap.PRT_GET_BONUS_ARG obj7 = new protocolMap.PRT_GET_BONUS_ARG();
+            ProtoReader.NoteObject(obj7, source);
+            value = obj7;
+        }
+
+        return value;
+    }
+
+    private static void Write(protocolMap.PRT_GET_LEADERBOARD_ARG value, ProtoWriter dest)
+    {
+        if (((object)value).GetType() != typeof(protocolMap.PRT_GET_LEADERBOARD_ARG))
+        {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_LEADERBOARD_ARG), ((object)value).GetType());
+        }
+
+        protocolMap.LeaderBoardType type = value.Type;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (type)
+        {
+            case protocolMap.LeaderBoardType.LB_TOP_WINNER:
+                ProtoWriter.WriteInt32(1, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_THE_RICHEST:
+                ProtoWriter.WriteInt32(2, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_FRIEND:
+                ProtoWriter.WriteInt32(3, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_DAY_CHART:
+                ProtoWriter.WriteInt32(4, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_WEEK_CHART:
+                ProtoWriter.WriteInt32(5, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_MONTH_CHART:
+                ProtoWriter.WriteInt32(6, dest);
+                break;
+            default:
+                ProtoWriter.ThrowEnumException(dest, type);
+                break;
+        }
+
+        System.Collections.Generic.List<protocolMap.LeaderBoardItem> items = value.Items;
+        if (items != null)
+        {
+            System.Collections.Generic.List<protocolMap.LeaderBoardItem> list = items;
+            foreach (protocolMap.LeaderBoardItem item in list)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token2, dest);
+            }
+        }
+
+        uint remainTime = value.RemainTime;
+        if (remainTime != 0)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteUInt32(remainTime, dest);
+        }
+
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+
+    private static protocolMap.PRT_GET_LEADERBOARD_ARG Read(protocolMap.PRT_GET_LEADERBOARD_ARG value, ProtoReader source)
+    {
+        protocolMap.LeaderBoardType type = default(protocolMap.LeaderBoardType);
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GET_LEADERBOARD_ARG obj = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(obj, source);
+                        value = obj;
+                    }
+
+                    int rawType = source.ReadInt32();
+                    switch (rawType)
+                    {
+                        case 1:
+                            type = protocolMap.LeaderBoardType.LB_TOP_WINNER;
+                            break;
+                        case 2:
+                            type = protocolMap.LeaderBoardType.LB_THE_RICHEST;
+                            break;
+                        case 3:
+                            type = protocolMap.LeaderBoardType.LB_FRIEND;
+                            break;
+                        case 4:
+                            type = protocolMap.LeaderBoardType.LB_DAY_CHART;
+                            break;
+                        case 5:
+                            type = protocolMap.LeaderBoardType.LB_WEEK_CHART;
+                            break;
+                        case 6:
+                            type = protocolMap.LeaderBoardType.LB_MONTH_CHART;
+                            break;
+                        default:
+                            source.ThrowEnumException(typeof(protocolMap.LeaderBoardType), rawType);
+                            break;
+                    }
+
+                    value.Type = type;
+                    break;
+                }
+                case 2:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GET_LEADERBOARD_ARG obj2 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(obj2, source);
+                        value = obj2;
+                    }
+
+                    System.Collections.Generic.List<protocolMap.LeaderBoardItem> items2 = value.Items;
+                    if (items2 == null)
+                    {
+                        items2 = new System.Collections.Generic.List<protocolMap.LeaderBoardItem>();
+                    }
+
+                    int fieldNumber = source.FieldNumber;
+                    do
+                    {
+                        System.Collections.Generic.List<protocolMap.LeaderBoardItem> list2 = items2;
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        protocolMap.LeaderBoardItem item = Read((protocolMap.LeaderBoardItem)null, source);
+                        ProtoReader.EndSubItem(token, source);
+                        list2.Add(item);
+                    }
+                    while (source.TryReadFieldHeader(fieldNumber));
+                    break;
+                }
+                case 3:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GET_LEADERBOARD_ARG obj3 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(obj3, source);
+                        value = obj3;
+                    }
+
+                    uint remainTime = source.ReadUInt32();
+                    value.RemainTime = remainTime;
+                    break;
+                }
+                default:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GET_LEADERBOARD_ARG obj6 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(obj6, source);
+                        value = obj6;
+                    }
+
+                    source.AppendExtensionData(value);
+                    break;
+                }
+            }
+        }
+
+        if (value == null)
+        {
+            protocolMap.PRT_GET_LEADERBOARD_ARG obj7 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+            ProtoReader.NoteObject(obj7, source);
+            value = obj7;
+        }
+
+        return value;
+    }
+
+    private static void Write(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG value, ProtoWriter dest)
+    {
+        if (((object)value).GetType() != typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG))
+        {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG), ((object)value).GetType());
+        }
+
+        ulong rawID = value.RawID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt64(rawID, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+
+    private static protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG Read(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG value, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+                        ProtoReader.NoteObject(obj, source);
+                        value = obj;
+                    }
+
+                    ulong rawID = source.ReadUInt64();
+                    value.RawID = rawID;
+                    break;
+                }
+                default:
+                {
+                    if (value == null)
+                    {
+                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj2 = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+                        ProtoReader.NoteObject(obj2, source);
+                        value = obj2;
+                    }
+
+                    source.AppendExtensionData(value);
+                    break;
+                }
+            }
+        }
+
+        if (value == null)
+        {
+            protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj3 = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+            ProtoReader.NoteObject(obj3, source);
+            value = obj3;
+        }
+
+        return value;
+    }
+
+    private static void Write(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG value, ProtoWriter dest)
+    {
+        if (((object)value).GetType() != typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG))
+        {
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG), ((object)value).GetType());
+        }
+
+        float rate = value.rate;
+        ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(rate, dest);
+        float rateBigJP = value.rateBigJP;
+        ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(rateBigJP, dest);
+        float rateSmallJP = value.rateSmallJP;
+        ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(rateSmallJP, dest);
+        float rateByBet = value.rateByBet;
+        ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(rateByBet, dest);
+        float rateFever = value.rateFever;
+        ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(rateFever, dest);
+        float rateMachine = value.rateMachine;
+        ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(rateMachine, dest);
+        float ratePersonal = value.ratePersonal;
+        ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(ratePersonal, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+}

@@ -1,0 +1,643 @@
+public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.TypeModel
+{
+    private static global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG Read(global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG instance, global::ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case (int)(1):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.AgentID = source.ReadUInt32();
+                    break;
+                case (int)(2):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                            instance.TradeID = val;
+                        }
+                    }
+                    break;
+                case (int)(3):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                            instance.BillingType = val;
+                        }
+                    }
+                    break;
+                case (int)(4):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                            instance.UserIId1758 = val;
+                        }
+                    }
+                    break;
+                case (int)(5):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                            instance.Item = val;
+                        }
+                    }
+                    break;
+                case (int)(6):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                            instance.Order = val;
+                        }
+                    }
+                    break;
+                default:
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    break;
+            }
+        }
+        if(instance == null)
+        {
+            instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
+            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG instance, global::ProtoBuf.ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG), ((object)instance).GetType());
+        uint val1 = instance.ServerSubID;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.TotalPlayerNum;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
+        uint val3 = instance.TotalRobotNum;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+    }
+
+    private static global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG Read(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG instance, global::ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case (int)(1):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.ServerSubID = source.ReadUInt32();
+                    break;
+                case (int)(2):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.TotalPlayerNum = source.ReadUInt32();
+                    break;
+                case (int)(3):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.TotalRobotNum = source.ReadUInt32();
+                    break;
+                default:
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    break;
+            }
+        }
+        if(instance == null)
+        {
+            instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
+            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(global::protocolAccount.Prt value, global::ProtoBuf.ProtoWriter dest)
+    {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+        switch (value)
+        {
+            
+            case global::protocolAccount.Prt.MAP_ThirdPartyCB_1758Play_35BillingResult_ARG:
+                global::ProtoBuf.ProtoWriter.WriteInt32(1001, dest);
+                break;
+            case global::protocolAccount.Prt.MANAGED_ROOMS_ARG:
+                global::ProtoBuf.ProtoWriter.WriteInt32(2000, dest);
+                break;
+            case global::protocolAccount.Prt.ThirdPartyCB_1758Play_35BillingResult_ARG:
+                global::ProtoBuf.ProtoWriter.WriteInt32(2001, dest);
+                break;
+            case global::protocolAccount.Prt.ThirdPartyCB_1758Play_423IABResult_ARG:
+                global::ProtoBuf.ProtoWriter.WriteInt32(2002, dest);
+                break;
+            default:
+                global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static global::protocolAccount.Prt Read(global::protocolAccount.Prt value, global::ProtoBuf.ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        case 1001: return global::protocolAccount.Prt.MAP_ThirdPartyCB_1758Play_35BillingResult_ARG;
+        case 2000: return global::protocolAccount.Prt.MANAGED_ROOMS_ARG;
+        case 2001: return global::protocolAccount.Prt.ThirdPartyCB_1758Play_35BillingResult_ARG;
+        case 2002: return global::protocolAccount.Prt.ThirdPartyCB_1758Play_423IABResult_ARG;
+        default: source.ThrowEnumException(typeof(global::protocolAccount.Prt), raw); return default(global::protocolAccount.Prt);
+        }
+    }
+
+    private static void Write(global::protocolAccount.PRT_MANAGED_ROOMS_ARG instance, global::ProtoBuf.ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG), ((object)instance).GetType());
+        var tmp0 = instance.ServerInfo;
+        if (tmp0 != null)
+        {
+            var list = tmp0 as System.Collections.Generic.List<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>;
+            if(list != null && list.Count == 0) {}
+            else {foreach (var item in ((global::System.Collections.Generic.IEnumerable<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>)tmp0))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+                global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                global::ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
+            }}
+        }
+        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+    }
+
+    private static global::protocolAccount.PRT_MANAGED_ROOMS_ARG Read(global::protocolAccount.PRT_MANAGED_ROOMS_ARG instance, global::ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case (int)(1):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    var tmp0 = instance.ServerInfo;
+                    if (tmp0 == null)
+                    {
+                        tmp0 = new global::System.Collections.Generic.List<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>();
+                    }
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            var obj0 = tmp0;
+                            global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                            var item = Read((global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData) null, source);
+                            global::ProtoBuf.ProtoReader.EndSubItem(token0, source);
+                            obj0.Add(item);
+                        } while(source.TryReadFieldHeader(field));
+                    }
+                    break;
+                default:
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    break;
+            }
+        }
+        if(instance == null)
+        {
+            instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG();
+            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData instance, global::ProtoBuf.ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData), ((object)instance).GetType());
+        int val1 = instance.SubID;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
+        string val2 = instance.OutIP;
+        if (val2 != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(val2, dest);
+        }
+        int val3 = instance.Port;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
+        var tmp0 = instance.ManagedRoomID;
+        if (tmp0 != null)
+        {
+            var list = tmp0 as System.Collections.Generic.List<int>;
+            if(list != null && list.Count == 0) {}
+            else {foreach (var item in ((global::System.Collections.Generic.IEnumerable<int>)tmp0))
+            {
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
+            }}
+        }
+        string val4 = instance.InnerIP;
+        if (val4 != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(val4, dest);
+        }
+        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+    }
+
+    private static global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData Read(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData instance, global::ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case (int)(1):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.SubID = source.ReadInt32();
+                    break;
+                case (int)(2):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                             instance.OutIP = val;
+                        }
+                    }
+                    break;
+                case (int)(3):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.Port = source.ReadInt32();
+                    break;
+                case (int)(4):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    var tmp0 = instance.ManagedRoomID;
+                    if (tmp0 == null)
+                    {
+                        tmp0 = new global::System.Collections.Generic.List<int>();
+                    }
+                    if(source.WireType != global::ProtoBuf.WireType.String) { int field = source.FieldNumber; do {tmp0.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(field)); }
+                    else { global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) tmp0.Add(source.ReadInt32()); global::ProtoBuf.ProtoReader.EndSubItem(token0, source);}
+                    break;
+                case (int)(5):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                             instance.InnerIP = val;
+                        }
+                    }
+                    break;
+                default:
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    break;
+            }
+        }
+        if(instance == null)
+        {
+            instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
+            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), ((object)instance).GetType());
+        uint val1 = instance.APIAgentID;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.ACCAgentID;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
+        string val3 = instance.TradeSeq;
+        if (val3 != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(val3, dest);
+        }
+        string val4 = instance.BillingType;
+        if (val4 != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(val4, dest);
+        }
+        string val5 = instance.UserIId1758;
+        if (val5 != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(val5, dest);
+        }
+        string val6 = instance.Item;
+        if (val6 != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(val6, dest);
+        }
+        double val7 = instance.Price;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed64, dest);
+        global::ProtoBuf.ProtoWriter.WriteDouble(val7, dest);
+        long val8 = instance.AddMoneyBase;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt64(val8, dest);
+        float val9 = instance.AddMoneyPer;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(val9, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+    }
+
+    private static global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG Read(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case (int)(1):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.APIAgentID = source.ReadUInt32();
+                    break;
+                case (int)(2):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.ACCAgentID = source.ReadUInt32();
+                    break;
+                case (int)(3):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                             instance.TradeSeq = val;
+                        }
+                    }
+                    break;
+                case (int)(4):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                             instance.BillingType = val;
+                        }
+                    }
+                    break;
+                case (int)(5):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                             instance.UserIId1758 = val;
+                        }
+                    }
+                    break;
+                case (int)(6):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                             instance.Item = val;
+                        }
+                    }
+                    break;
+                case (int)(7):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.Price = source.ReadDouble();
+                    break;
+                case (int)(8):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.AddMoneyBase = source.ReadInt64();
+                    break;
+                case (int)(9):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.AddMoneyPer = source.ReadSingle();
+                    break;
+                default:
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    break;
+            }
+        }
+        if(instance == null)
+        {
+            instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
+            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.Ack;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
+        string val3 = instance.Message;
+        if (val3 != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(val3, dest);
+        }
+        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+    }
+
+    private static global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG Read(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case (int)(1):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.AgentID = source.ReadUInt32();
+                    break;
+                case (int)(2):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    instance.Ack = source.ReadInt32();
+                    break;
+                case (int)(3):
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    {
+                        string val = source.ReadString();
+                        if (val != null)
+                        {
+                             instance.Message = val;
+                        }
+                    }
+                    break;
+                default:
+                    if(instance == null)
+                    {
+                        instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
+                        global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+                    }
+                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    break;
+            }
+        }
+        if(instance == null)
+        {
+            instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
+            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.Ack;
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
+        string val3 = instance.Message;
+        if (val3 != null)
+        {
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(val3, dest);
+        }
+        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+    }
+
+}

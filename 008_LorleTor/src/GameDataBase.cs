@@ -1,0 +1,13 @@
+namespace LorleTor
+{
+  public class GameDataBase
+  {
+    public GameDataBase()
+    {
+    }
+
+    public virtual void DumpInfo()
+    {
+    }
+  }
+}
