@@ -9,7 +9,7 @@ using System.Linq;
 using System.Text;
 using UnityEngine;
 
-public class ClientAgent : RDXConnAgentBase
+public class ClientAgent : ALVARIOConnAgentBase
 {
     private Task _processTask;
 
@@ -473,7 +473,7 @@ public class ClientAgent : RDXConnAgentBase
                 board = LeaderBoardWndHandler.Leaderboards[0];
                 if (retA.RemainTime != 0)
                 {
-                    DateTime now = RDXDateTime.Now;
+                    DateTime now = ALVARIODateTime.Now;
                     LeaderBoardWndHandler.Timeup = now.AddSeconds(retA.RemainTime);
                 }
 
@@ -566,7 +566,7 @@ public class ClientAgent : RDXConnAgentBase
         PRT_UPDATE_IAP_SALE_ARG retA = recvData.readProtoBuf<PRT_UPDATE_IAP_SALE_ARG>();
         if (retA != null)
         {
-            GlobalPlayData.Instance.MainPlayerData.TimeSuperSale = RDXDateTime.Now.AddSeconds(retA.SuperSaleRemainTime);
+            GlobalPlayData.Instance.MainPlayerData.TimeSuperSale = ALVARIODateTime.Now.AddSeconds(retA.SuperSaleRemainTime);
             GlobalPlayData.Instance.MainPlayerData.SuperSaleBanner = retA.SuperSaleBanner;
             GlobalPlayData.Instance.MainPlayerData.SuperSaleBannerX = retA.SuperSaleBannerX;
             GlobalPlayData.Instance.MainPlayerData.SuperSaleBannerY = retA.SuperSaleBannerY;
@@ -582,7 +582,7 @@ public class ClientAgent : RDXConnAgentBase
                 GlobalPlayData.Instance.MainPlayerData.SuperSaleBoughtItems.Add(id);
             }
 
-            GlobalPlayData.Instance.MainPlayerData.TimeEventSale = RDXDateTime.Now.AddSeconds(retA.EventSaleRemainTime);
+            GlobalPlayData.Instance.MainPlayerData.TimeEventSale = ALVARIODateTime.Now.AddSeconds(retA.EventSaleRemainTime);
             GlobalPlayData.Instance.MainPlayerData.EventSaleNum = retA.EventSaleNum;
             GlobalPlayData.Instance.MainPlayerData.EventSaleBanner = retA.EventSaleBanner;
             GlobalPlayData.Instance.MainPlayerData.EventSaleBannerX = retA.EventSaleBannerX;
@@ -601,7 +601,7 @@ public class ClientAgent : RDXConnAgentBase
             }
             else
             {
-                DateTime now = RDXDateTime.Now;
+                DateTime now = ALVARIODateTime.Now;
                 if (now < GlobalPlayData.Instance.MainPlayerData.TimeSuperSale)
                 {
                     SaleWndHandler.UpdateSuperSale();
@@ -1067,7 +1067,7 @@ public class ClientAgent : RDXConnAgentBase
         PRT_UPDATE_TIME_REWARD_ARG retA = recvData.readProtoBuf<PRT_UPDATE_TIME_REWARD_ARG>();
         if (retA != null)
         {
-            GlobalPlayData.Instance.MainPlayerData.TimeGetReward = RDXDateTime.Now.AddSeconds(retA.RemainTime);
+            GlobalPlayData.Instance.MainPlayerData.TimeGetReward = ALVARIODateTime.Now.AddSeconds(retA.RemainTime);
             GlobalPlayData.Instance.MainPlayerData.TimeRewardInterval = retA.Interval;
             WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
             WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineSel);
@@ -1206,7 +1206,7 @@ public class ClientAgent : RDXConnAgentBase
 
             GlobalPlayData.Instance.MainPlayerData.KeepRoomID = retA.KeepRoomID;
             GlobalPlayData.Instance.MainPlayerData.KeepMachineID = retA.KeepMachineIndex;
-            GlobalPlayData.Instance.MainPlayerData.KeepDateTime = RDXUtils.DateTimeUtil.UnNetProtocolTime(retA.KeepDateTime);
+            GlobalPlayData.Instance.MainPlayerData.KeepDateTime = ALVARIOUtils.DateTimeUtil.UnNetProtocolTime(retA.KeepDateTime);
 
             WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
             WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineSel);

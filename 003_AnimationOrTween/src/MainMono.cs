@@ -175,7 +175,7 @@ public class MainMono : MonoBehaviour
 		
 		_clientManager = new ClientManager();
 
-        RDXApplicationBase.EngineUsingType = RDXApplicationBase.EEngineUsingType.UNITY3D;
+        ALVARIOApplicationBase.EngineUsingType = ALVARIOApplicationBase.EEngineUsingType.UnityClient;
 
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
@@ -257,15 +257,15 @@ public class MainMono : MonoBehaviour
 		if (FPS_disp > FPS_max) { FPS_max = FPS_disp; }
 		if (FPS_disp < FPS_min) { FPS_min = FPS_disp; }		
 		
-		if (null != _clientManager && _clientManager.ServerRunningStat != RDXApplicationBase.EServerRunningStat.结束)
+		if (null != _clientManager && _clientManager.ServerRunningStat != ALVARIOApplicationBase.EServerRunningStat.Quit)
 		{
 			var isEnterRoomMsg = false;
-			if (_clientManager.ServerRunningStat != RDXApplicationBase.EServerRunningStat.进入房间消息)
+			if (_clientManager.ServerRunningStat != ALVARIOApplicationBase.EServerRunningStat.Running)
 				isEnterRoomMsg = true;
 			
 			_clientManager.Run();
 
-        	if (isEnterRoomMsg && _clientManager.ServerRunningStat == RDXApplicationBase.EServerRunningStat.进入房间消息)
+        	if (isEnterRoomMsg && _clientManager.ServerRunningStat == ALVARIOApplicationBase.EServerRunningStat.Running)
 			{
         		InitAppInfo();
 				WndManager.Instance.RequestGUIShow((int) EWndStat.BG);
@@ -351,8 +351,8 @@ public class MainMono : MonoBehaviour
 	
 	private DateTime GetNotifyTime(int day, DateTime first)
 	{
-		int m1 = LorleTor.RDXUtils.RandUtil.RandInt(0, 180);
-		int m2 = LorleTor.RDXUtils.RandUtil.RandInt(0, 180);
+		int m1 = ALVARIOUtils.RandUtil.RandInt(0, 180);
+		int m2 = ALVARIOUtils.RandUtil.RandInt(0, 180);
 		
 		int m0 = (day - 1) * 1440;
 		
@@ -440,7 +440,7 @@ public class MainMono : MonoBehaviour
 	{
 		get
 		{
-			if(null == ClientM.MainAgent || ClientM.MainAgent.Status != LorleTor.SocketControllerBase.status.S_CONNECTED) return false;
+			if(null == ClientM.MainAgent || ClientM.MainAgent.Status != LorleTor.SocketControllerBase.status.connected) return false;
 			
 			return ClientAgent.OnEnterGameGot;
 		}
@@ -474,7 +474,7 @@ public class MainMono : MonoBehaviour
 					_lastAppLinkAcc = GlobalPlayData.Instance.MainAccountData.UserAccount;
 					protocolCoreMap.CMD_USE_INVITE_CODE_ARG arg = new protocolCoreMap.CMD_USE_INVITE_CODE_ARG();
 					arg.Code = args[1];
-					ClientM.Send((uint)protocolMap.USE_INVITE_CODE, arg);
+					ClientM.Send((uint)CRootCmdDefine.USE_INVITE_CODE, arg);
 					AnalyticsManager.LogEvent("AppLink", args[0], args[1], 1L);
 				}
 			}

@@ -54,7 +54,7 @@ public class PushManager
 		if (!PushManager.Push)
 			return;
 		
-		TimeSpan dis = time - RDXDateTime.Now;
+		TimeSpan dis = time - ALVARIODateTime.Now;
 		if (dis.TotalSeconds < 1.0)
 			return;
 		

@@ -421,7 +421,7 @@ public class TestWndHandler : WndHandler
             TestWndHandler.JokerPos = 1;
             TestWndHandler.GotResult = true;
             TestWndHandler.IsSpining = true;
-            TestWndHandler.ResultPatternData.RawID = RDXUtils.RandUtil.RandUint64(0, 100000000);
+            TestWndHandler.ResultPatternData.RawID = ALVARIOUtils.RandUtil.RandUint64(0, 100000000);
             TestWndHandler.ResultPatternData.BlockData = new byte[9];
             TestWndHandler._rule.DataIDToBlockData(ResultPatternData.RawID, ref TestWndHandler.ResultPatternData.BlockData);
             TestWndHandler.ResultPatternData.Odds = TestWndHandler._rule.CalcOdds(ResultPatternData, TestWndHandler._extraInfo);
@@ -1305,7 +1305,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 if (possibleMatchHitIndexs.Count > 0)
                 {
                     //始終 隨機一個
-                    matchHitIndex = possibleMatchHitIndexs[RDXUtils.RandUtil.RandInt(0, possibleMatchHitIndexs.Count)];
+                    matchHitIndex = possibleMatchHitIndexs[ALVARIOUtils.RandUtil.RandInt(0, possibleMatchHitIndexs.Count)];
                 }
             }
             if (matchHitIndex >= 0)
@@ -1339,7 +1339,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         else if (RewardEffType == 1)
 		{
-            int winHitLineRule = RDXUtils.RandUtil.RandInt(0, 8);
+            int winHitLineRule = ALVARIOUtils.RandUtil.RandInt(0, 8);
             _REGroupFeverUp0.PIC.spriteName = _picNames[10];
             _REGroupFeverUp1.PIC.spriteName = _picNames[10];
             for (int i = 0; i < 2; ++i)

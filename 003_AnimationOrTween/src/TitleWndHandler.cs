@@ -7,7 +7,6 @@ using System;
 using UnityEngine;
 using LorleTor;
 using Boomlagoon.JSON;
-using AutoMapingUtil;
 
 public class TitleWndHandler : WndHandler
 {

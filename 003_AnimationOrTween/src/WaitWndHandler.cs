@@ -17,7 +17,7 @@ public class WaitWndHandler : WndHandler
         if (show)
         {
             _timeout = timeout;
-            _time = RDXDateTime.Now;
+            _time = ALVARIODateTime.Now;
             _callback = callback;
             _text = text;
             WndManager.Instance.RequestGUIShow(WndType.WaitWnd);
@@ -43,7 +43,7 @@ public class WaitWndHandler : WndHandler
     {
         if (_timeout > 0)
         {
-            TimeSpan v = RDXDateTime.Now - _time;
+            TimeSpan v = ALVARIODateTime.Now - _time;
             double TotalMilliseconds = v.TotalMilliseconds;
             if (TotalMilliseconds > _timeout)
             {

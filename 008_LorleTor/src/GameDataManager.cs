@@ -278,7 +278,11 @@ public class RDXAPIDefine
     private static bool _inited = false;
     private static void Init()
     {
-
+        UnityEngine.TextAsset asset = (UnityEngine.TextAsset)UnityEngine.Resources.Load("data/" + LorleTor.GameDataManagerBase.Lang + "/rdxapidefine", typeof(UnityEngine.TextAsset));
+        XmlDocument xmlDoc = new XmlDocument();
+        xmlDoc.LoadXml(asset.text);
+        foreach (XmlElement define in xmlDoc.DocumentElement.GetElementsByTagName("define"))
+            AddDefnie(define.GetAttribute("env"), define.GetAttribute("key"), define.GetAttribute("value"));
     }
 
     public static void AddDefnie(string env , string key, string valueStr)

@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using LorleTor;
+using protocolMap;
+
+// 這些視窗的畫面不在專案內; 這裡只保留其他檔案呼叫的靜態成員與它們記錄的狀態
+
+public class MachineSelWndHandler
+{
+	public static bool AutoSelectBet = false;
+	public static bool DirtyGameLanch = false;
+	public static bool FindBestFreeStartIndex = false;
+	public static bool CheckRename = false;
+	public static long ReturnBonus = 0;
+	public static int MachineDataUpdateRoomID = -1;
+	public static CMachineData[] MachineDatas = new CMachineData[1000];
+
+	public class CMachineDataExtInfo
+	{
+		public int Fever1, Fever2, Fever3;
+		public LastTime LastUpdateRequestTime;
+	}
+
+	public class CMachineData
+	{
+		public PRT_MACHINE_LIST_DATA_ARG.CMachineData MachineData;
+		private CMachineDataExtInfo[] _extInfos = new CMachineDataExtInfo[Proj1Define.MAX_BET_INDEX + 1];
+
+		// 每個押注等級各自的 fever 資訊
+		public CMachineDataExtInfo GetExtraInfo(int betIndex)
+		{
+			if (_extInfos[betIndex] == null)
+				_extInfos[betIndex] = new CMachineDataExtInfo();
+			return _extInfos[betIndex];
+		}
+	}
+}
+
+public class LeaderBoardWndHandler
+{
+	public class LeaderboardItem
+	{
+		public int Level;
+		public string Name;
+		public long Score;
+		public long Reward;
+	}
+
+	public static List<LeaderboardItem>[] Leaderboards = new List<LeaderboardItem>[]
+	{
+		new List<LeaderboardItem>(), new List<LeaderboardItem>(), new List<LeaderboardItem>(), new List<LeaderboardItem>()
+	};
+	public static uint[] MyRanks = new uint[4];
+	public static LeaderboardItem[] MyRankDatas = new LeaderboardItem[]
+	{
+		new LeaderboardItem(), new LeaderboardItem(), new LeaderboardItem(), new LeaderboardItem()
+	};
+	public static bool OldVersion = false;
+	public static bool HaveBonus = false;
+	public static DateTime Timeup = DateTime.MinValue;
+	public static LastTime LastUpdate;
+
+	public static void SetUpdateLast()
+	{
+		LastUpdate.SetNow();
+	}
+}
+
+public class AnnoWndHandler
+{
+	public enum EANNO_TYPE { GM, NORMAL }
+	public enum EANNO_GROUP { GM, NORMAL }
+
+	public class CAnnoMsg
+	{
+		public string Msg;
+		public EANNO_TYPE Type;
+		public EANNO_GROUP Group;
+	}
+
+	public static List<CAnnoMsg> AnnoMsgs = new List<CAnnoMsg>();
+
+	public static void AddAnnoMsg(string msg, EANNO_TYPE type, EANNO_GROUP group)
+	{
+		AnnoMsgs.Add(new CAnnoMsg { Msg = msg, Type = type, Group = group });
+	}
+
+	public static void ClearAnnoMsg()
+	{
+		AnnoMsgs.Clear();
+	}
+}
+
+public class SaleWndHandler
+{
+	public enum ESaleType { NONE, SUPER_SALE, EVENT_SALE }
+
+	public static bool DataValid = false;
+	public static bool BlockBack = true;
+	public static ESaleType SaleType = ESaleType.NONE;
+
+	public static void UpdateSuperSale() { SaleType = ESaleType.SUPER_SALE; }
+	public static void UpdateEventSale() { SaleType = ESaleType.EVENT_SALE; }
+	public static void UpdateNoSale() { SaleType = ESaleType.NONE; }
+}
+
+public class GMWndHandler
+{
+	public static float GMWorldFillRate, GMWorldFillRateBigJP, GMWorldFillRateSmallJP, GMWorldFillRateByBet,
+		GMWorldFillRateFever, GMWorldFillRateMachine, GMWorldFillRatePersonal;
+
+	public static void ShowGMPanel(bool show = true)
+	{
+		if (show)
+			WndManager.Instance.RequestGUIShow((int)CWnd.EType.GM);
+		else
+			WndManager.Instance.RequestGUIHide((int)CWnd.EType.GM);
+	}
+}
+
+public class GMWaterPosInfoWndHandler
+{
+	public static PRT_WATERPOS_DATA_ARG WaterPosData;
+}
+
+public class BonusEffectWndHandler
+{
+	public static string Text;
+
+	public static void ShowText(string text)
+	{
+		Text = text;
+	}
+
+	public static int StrID;
+
+	public static void Show(int strID, float fromX, float fromY, int fromW, int fromH, float toX, float toY, int toW, int toH, int ext, bool sound)
+	{
+		StrID = strID;
+	}
+}
+
+public class LevelUpWndHandler
+{
+	public static int LevelUPLevel = 0;
+	public static int ShownLevel = 0;
+
+	// 沒有升級畫面: 記下等級, 直接視為已關閉
+	public static void CheckLevelUp()
+	{
+		if (LevelUPLevel != 0)
+		{
+			ShownLevel = LevelUPLevel;
+			LevelUPLevel = 0;
+		}
+	}
+}
+
+public class ResultEffectWndHandler
+{
+	public enum EResultEffectType { FULL_BOARD, BIG_JP, SMALL_JP, FEVER }
+
+	public static EResultEffectType LastEffect;
+
+	// 效果播完才回呼 onEnd; 沒有效果畫面時立即結束
+	public static void ShowEffect(EResultEffectType type, ulong money, int extIndex, Action onEnd)
+	{
+		LastEffect = type;
+		if (onEnd != null)
+			onEnd();
+	}
+}
+
+public class FeverComboWndHandler
+{
+	public static int Combo;
+
+	public static void ShowCombo(int combo)
+	{
+		Combo = combo;
+	}
+}
+
+public class SettingWndHandler
+{
+	public const string PREFS_PUSH = "SETTING_PUSH";
+	public static int InviteCodeAck = -1;
+
+	public static void InitSetting()
+	{
+		PushManager.Push = PlayerPrefs.GetString(PREFS_PUSH) != "0";
+	}
+
+	public static void FinishUseInviteCode(int ack)
+	{
+		InviteCodeAck = ack;
+	}
+}
+
+public class CriticalErrorWndHandler
+{
+	public static string ErrorMsg;
+
+	public static void ShowCriticalError(string msg)
+	{
+		ErrorMsg = msg;
+		Console.Error.WriteLine(msg);
+	}
+}
