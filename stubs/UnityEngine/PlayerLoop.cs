@@ -1,0 +1,183 @@
+// Stand-in for Unity's player loop, Time, coroutines (Coroutine, YieldInstruction, WaitForSeconds) and
+// the messages it sends to MonoBehaviours (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy,
+// OnApplicationPause, OnApplicationQuit).
+//
+// The host drives it: once per frame call UnityEngine.PlayerLoop.Step(deltaTime). A frame sets Time, calls
+// Start on behaviours not yet started, Update on every active and enabled behaviour, advances coroutines
+// (yield return null: next frame; WaitForSeconds: after that much game time; a nested IEnumerator or a
+// Coroutine: when it ends), runs PlayerLoop.OnFrame (tweens hook in here) and then LateUpdate.
+// PlayerLoop.Pause(bool) and PlayerLoop.Quit() send OnApplicationPause / OnApplicationQuit.
+// Awake (and OnEnable) run when a behaviour is added to an active object, or when its object becomes active.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static class PlayerLoop
+    {
+        private static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        private static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+
+        // Called every frame after coroutines and before LateUpdate (NGUI tweens, HOTween).
+        public static event Action OnFrame;
+
+        public static void Step(float deltaTime)
+        {
+            Time.deltaTime = deltaTime;
+            Time.time += deltaTime;
+            Time.timeSinceLevelLoad += deltaTime;
+            Time.frameCount++;
+            foreach (var mb in behaviours.ToArray())
+                if (!mb.started && mb.awoken && mb.isActiveAndEnabled) { mb.started = true; Call(mb, "Start"); }
+            foreach (var mb in behaviours.ToArray()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "Update");
+            foreach (var co in coroutines.ToArray()) co.Advance();
+            coroutines.RemoveAll(co => co.done);
+            OnFrame?.Invoke();
+            foreach (var mb in behaviours.ToArray()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "LateUpdate");
+        }
+
+        public static void Pause(bool paused) { foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationPause", paused); }
+        public static void Quit() { foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationQuit"); }
+
+        // Every GameObject without a parent (the scene's roots), for walking the tree.
+        public static GameObject[] RootObjects { get { return GameObject.Roots.ToArray(); } }
+
+        internal static void Added(MonoBehaviour mb)
+        {
+            behaviours.Add(mb);
+            if (mb.gameObject.activeInHierarchy) Wake(mb);
+        }
+
+        internal static void Removed(MonoBehaviour mb)
+        {
+            behaviours.Remove(mb);
+            foreach (var co in mb.coroutines) co.done = true;
+            if (mb.awoken)
+            {
+                if (mb.enabled) Call(mb, "OnDisable");
+                Call(mb, "OnDestroy");
+            }
+        }
+
+        private static void Wake(MonoBehaviour mb)
+        {
+            if (!mb.awoken) { mb.awoken = true; Call(mb, "Awake"); }
+            if (mb.enabled && !mb.destroyed) Call(mb, "OnEnable");
+        }
+
+        internal static void OnActiveChanged(GameObject go, bool active)
+        {
+            foreach (var c in go.components.ToArray())
+            {
+                if (!(c is MonoBehaviour mb)) continue;
+                if (active) Wake(mb);
+                else
+                {
+                    foreach (var co in mb.coroutines) co.done = true;
+                    if (mb.awoken && mb.enabled) Call(mb, "OnDisable");
+                }
+            }
+            foreach (var child in go.transform.children.ToArray())
+                if (child.gameObject.activeSelf) OnActiveChanged(child.gameObject, active);
+        }
+
+        internal static void OnEnabledChanged(MonoBehaviour mb, bool enabled)
+        {
+            if (!mb.awoken) { if (enabled) Wake(mb); return; }
+            Call(mb, enabled ? "OnEnable" : "OnDisable");
+        }
+
+        private static void Call(MonoBehaviour mb, string name, object arg = null)
+        {
+            try
+            {
+                if (Invoke(mb, name, arg) is IEnumerator routine) mb.StartCoroutine(routine);
+            }
+            catch (Exception e) { Debug.LogException(e); }
+        }
+
+        // Calls the instance method of that name (public or not, with no parameter or one) if the object has one.
+        internal static object Invoke(object target, string name, object arg)
+        {
+            var type = target.GetType();
+            if (!methods.TryGetValue((type, name), out var m))
+            {
+                for (var t = type; t != null && m == null; t = t.BaseType)
+                    m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                        .Where(x => x.Name == name && x.GetParameters().Length <= 1)
+                        .OrderBy(x => x.GetParameters().Length == (arg == null ? 0 : 1) ? 0 : 1).FirstOrDefault();
+                methods[(type, name)] = m;
+            }
+            if (m == null) return null;
+            try { return m.Invoke(target, m.GetParameters().Length == 0 ? null : new[] { arg }); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); return null; }
+        }
+
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+        {
+            var co = new Coroutine(owner, routine);
+            owner.coroutines.RemoveAll(c => c.done);
+            owner.coroutines.Add(co);
+            co.Advance();
+            if (!co.done) coroutines.Add(co);
+            return co;
+        }
+    }
+
+    public static class Time
+    {
+        public static float deltaTime;
+        public static float time;
+        public static float timeSinceLevelLoad;
+        public static float realtimeSinceStartup { get { return (float)started.Elapsed.TotalSeconds; } }
+        public static int frameCount;
+        private static readonly System.Diagnostics.Stopwatch started = System.Diagnostics.Stopwatch.StartNew();
+    }
+
+    public class YieldInstruction { }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float seconds;
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+
+    // A running coroutine: a stack of IEnumerators (a yielded IEnumerator runs nested) and what it waits for.
+    public sealed class Coroutine : YieldInstruction
+    {
+        private readonly MonoBehaviour owner;
+        private readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        private float resumeAt = float.MinValue;
+        private Coroutine waitFor;
+        internal bool done;
+
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
+
+        internal bool Runs(IEnumerator routine) { return stack.Contains(routine); }
+
+        internal void Advance()
+        {
+            if (done) return;
+            if (Time.time < resumeAt || (waitFor != null && !waitFor.done)) return;
+            waitFor = null;
+            while (stack.Count > 0)
+            {
+                bool moved;
+                try { moved = stack.Peek().MoveNext(); }
+                catch (Exception e) { Debug.LogException(e); done = true; return; }
+                if (done) return;
+                if (!moved) { stack.Pop(); continue; }
+                object y = stack.Peek().Current;
+                if (y is WaitForSeconds w) resumeAt = Time.time + w.seconds;
+                else if (y is Coroutine c) waitFor = c;
+                else if (y is IEnumerator nested) { stack.Push(nested); continue; }
+                return;
+            }
+            done = true;
+        }
+    }
+}
