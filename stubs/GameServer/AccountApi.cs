@@ -1,0 +1,157 @@
+// Stand-in for the HTTP account API that RDXAPI calls (version check, guest / Facebook / native login,
+// native account creation) and for the static-content server that ImageLoader reads (a blank image).
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+
+namespace GameServerStub
+{
+    public class AccountApi
+    {
+        // GDM string ids answered as "code" (stringdata): wrong account or password, account name taken.
+        public const int CODE_WRONG_PASSWORD = 3;
+        public const int CODE_ACCOUNT_TAKEN = 4;
+
+        static readonly byte[] BlankPng = Convert.FromBase64String(
+            "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
+
+        readonly GameServer _server;
+        readonly HttpListener _listener = new HttpListener();
+        public readonly int Port;
+
+        public AccountApi(GameServer server, int port)
+        {
+            _server = server;
+            Port = port;
+            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            _listener.Start();
+            new Thread(Loop) { IsBackground = true, Name = "AccountApi" }.Start();
+        }
+
+        public void Stop()
+        {
+            try { _listener.Close(); } catch (Exception) { }
+        }
+
+        void Loop()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = _listener.GetContext(); }
+                catch (Exception) { return; }
+                try { Handle(ctx); }
+                catch (Exception e) { Console.WriteLine("http: " + e.Message); }
+            }
+        }
+
+        void Handle(HttpListenerContext ctx)
+        {
+            var q = ctx.Request.QueryString;
+            string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
+            string api = path.Substring(path.LastIndexOf('/') + 1).ToLowerInvariant();
+            Dictionary<string, object> ret;
+            lock (_server)
+            {
+                switch (api)
+                {
+                    case "checkver": ret = Ok(); ret["ret"] = 0; break;
+                    case "loginguest": ret = LoginGuest(Arg(q, "deviceIdentify", "device", "di")); break;
+                    case "loginfacebook": ret = LoginFacebook(Arg(q, "accessToken", "token", "fbToken")); break;
+                    case "loginnativeaccount": ret = LoginNative(Arg(q, "account", "acc"), Arg(q, "password", "pwd"), false); break;
+                    case "createnativeaccount": ret = LoginNative(Arg(q, "account", "acc"), Arg(q, "password", "pwd"), true); break;
+                    default: Reply(ctx, "image/png", BlankPng); return;
+                }
+            }
+            Console.WriteLine("http " + api + " -> " + ret["msg"]);
+            Reply(ctx, "application/json", Encoding.UTF8.GetBytes(JsonSerializer.Serialize(ret)));
+        }
+
+        static string Arg(System.Collections.Specialized.NameValueCollection q, params string[] names)
+        {
+            foreach (string n in names)
+            {
+                foreach (string k in q.AllKeys)
+                {
+                    if (k != null && string.Equals(k, n, StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(q[k]))
+                        return q[k];
+                }
+            }
+            return string.Empty;
+        }
+
+        static void Reply(HttpListenerContext ctx, string type, byte[] body)
+        {
+            ctx.Response.ContentType = type;
+            ctx.Response.ContentLength64 = body.Length;
+            ctx.Response.OutputStream.Write(body, 0, body.Length);
+            ctx.Response.Close();
+        }
+
+        static Dictionary<string, object> Ok()
+        {
+            return new Dictionary<string, object> { { "msg", "ok" } };
+        }
+
+        static Dictionary<string, object> Error(string msg, int code)
+        {
+            return new Dictionary<string, object> { { "msg", msg }, { "code", code } };
+        }
+
+        Dictionary<string, object> LoginGuest(string device)
+        {
+            Account acc = null;
+            if (device != string.Empty) _server.ByDevice.TryGetValue(device, out acc);
+            if (acc == null)
+            {
+                acc = _server.NewAccount("guest" + (100000 + _server.Accounts.Count), null, EAccountType.Guest);
+                device = "dev" + Guid.NewGuid().ToString("N");
+                _server.ByDevice[device] = acc;
+            }
+            var ret = LoginData(acc);
+            ret["DeviceAccount"] = device;
+            return ret;
+        }
+
+        Dictionary<string, object> LoginFacebook(string fbToken)
+        {
+            if (fbToken == string.Empty) return Error("facebook token missing", CODE_WRONG_PASSWORD);
+            string name = "fb" + fbToken;
+            Account acc;
+            if (!_server.Accounts.TryGetValue(name, out acc)) acc = _server.NewAccount(name, null, EAccountType.Facebook);
+            return LoginData(acc);
+        }
+
+        Dictionary<string, object> LoginNative(string name, string password, bool create)
+        {
+            Account acc;
+            _server.Accounts.TryGetValue(name, out acc);
+            if (create)
+            {
+                if (name == string.Empty || acc != null) return Error("account taken", CODE_ACCOUNT_TAKEN);
+                acc = _server.NewAccount(name, password, EAccountType.Native);
+            }
+            else if (acc == null || acc.Password != password)
+            {
+                return Error("wrong account or password", CODE_WRONG_PASSWORD);
+            }
+            return LoginData(acc);
+        }
+
+        Dictionary<string, object> LoginData(Account acc)
+        {
+            acc.Token = Guid.NewGuid().ToString("N");
+            var ret = Ok();
+            ret["LoginToken"] = acc.Token;
+            ret["LoginServerIP"] = "127.0.0.1";
+            ret["LoginServerPort"] = _server.TcpPort;
+            ret["UserAccount"] = acc.Name;
+            ret["extLoginID"] = string.Empty;
+            ret["StaticContentPath"] = "http://127.0.0.1:" + Port + "/static/";
+            return ret;
+        }
+    }
+}

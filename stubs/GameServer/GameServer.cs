@@ -1,0 +1,108 @@
+// Stand-in for the game's servers, which are not part of this client: the HTTP account API (RDXAPI),
+// the static-content server (ImageLoader) and the TCP game server (ClientAgent's conversation in the
+// project's packet format). One console program, bound to 127.0.0.1 only.
+// Usage: GameServer [httpPort] [tcpPort]   (defaults: the ports in the client's settings file)
+// Typed commands: kick <account>, drop <account>, quit.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace GameServerStub
+{
+    public enum EAccountType { Guest = 0, Facebook = 1, Native = 2 }
+
+    public class Account
+    {
+        public string Name;
+        public string Password;
+        public string Token;
+        public EAccountType Type;
+    }
+
+    public partial class GameServer
+    {
+        public readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
+        public readonly Dictionary<string, Account> ByDevice = new Dictionary<string, Account>();
+        public AccountApi Api;
+        public int TcpPort;
+        TcpListener _tcp;
+
+        partial void Command(string[] words);
+        partial void InitPlayer(Account acc);
+        partial void Accept(TcpClient client);
+        partial void CloseAll();
+
+        public static int Main(string[] args)
+        {
+            int httpPort, tcpPort;
+            DefaultPorts(out httpPort, out tcpPort);
+            if (args.Length > 0) httpPort = int.Parse(args[0]);
+            if (args.Length > 1) tcpPort = int.Parse(args[1]);
+            GameServer server = Start(httpPort, tcpPort);
+            Console.WriteLine("GameServer: account API http://127.0.0.1:" + server.Api.Port + "/, game server 127.0.0.1:" + server.TcpPort);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                string[] w = line.Trim().Split(' ', 2);
+                if (w[0] == "quit") break;
+                lock (server) server.Command(w);
+            }
+            server.Stop();
+            return 0;
+        }
+
+        // The ports the client's settings file gives the account API and the game server.
+        static void DefaultPorts(out int httpPort, out int tcpPort)
+        {
+            httpPort = 18080;
+            tcpPort = 18090;
+        }
+
+        public static GameServer Start(int httpPort, int tcpPort)
+        {
+            var server = new GameServer();
+            if (httpPort == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                httpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            server._tcp = new TcpListener(IPAddress.Loopback, tcpPort);
+            server._tcp.Start();
+            server.TcpPort = ((IPEndPoint)server._tcp.LocalEndpoint).Port;
+            server.Api = new AccountApi(server, httpPort);
+            new Thread(server.AcceptLoop) { IsBackground = true, Name = "GameServer" }.Start();
+            return server;
+        }
+
+        public void Stop()
+        {
+            Api.Stop();
+            _tcp.Stop();
+            lock (this) CloseAll();
+        }
+
+        public Account NewAccount(string name, string password, EAccountType type)
+        {
+            var acc = new Account { Name = name, Password = password, Type = type };
+            InitPlayer(acc);
+            Accounts[name] = acc;
+            return acc;
+        }
+
+        void AcceptLoop()
+        {
+            while (true)
+            {
+                TcpClient client;
+                try { client = _tcp.AcceptTcpClient(); }
+                catch (Exception) { return; }
+                Accept(client);
+            }
+        }
+    }
+}
