@@ -27,9 +27,13 @@ public class RDXAPI
 	{
 		get
 		{
-			if (!PlayerPrefs.HasKey(DeviceIdentifyKey))
-				PlayerPrefs.SetString(DeviceIdentifyKey, SystemInfo.deviceUniqueIdentifier);
-			return PlayerPrefs.GetString(DeviceIdentifyKey);
+			string deviceIdentify = PlayerPrefs.GetString(DeviceIdentifyKey, null);
+			if (deviceIdentify == null)
+			{
+				deviceIdentify = SystemInfo.deviceUniqueIdentifier;
+				PlayerPrefs.SetString(DeviceIdentifyKey, deviceIdentify);
+			}
+			return deviceIdentify;
 		}
 		set { PlayerPrefs.SetString(DeviceIdentifyKey, value); }
 	}
