@@ -12,7 +12,7 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_LOGIN_ARGS))
          TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_LOGIN_ARGS), instance.GetType());
       {
             int val = instance.ack;
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
          global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (instance.platforms != null)
@@ -30,7 +30,7 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_LOGIN_ARGS))
             int val = instance.Type;
             if (val != default(int))
             {
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
          global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
       }
@@ -93,7 +93,7 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_LOGIN_ARGS.Platform))
          TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_LOGIN_ARGS.Platform), instance.GetType());
       {
             int val = instance.type;
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
          global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (instance.identifier != default(string))
@@ -146,7 +146,7 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_MSG_BOX_ARG))
          TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_MSG_BOX_ARG), instance.GetType());
       {
             int val = instance.Ack;
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
          global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       if (instance.Msg != default(string)&&instance.Msg != "")
@@ -216,12 +216,12 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_USE_INVITE_CODE_ARG))
          TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_USE_INVITE_CODE_ARG), instance.GetType());
       {
             int val = instance.Ack;
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
          global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
       }
       {
             uint val = instance.Type;
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
          global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -265,7 +265,7 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_USE_INVITE_CODE_ARG))
    #region Write methods
    private static void Write(protocolCoreMap.Version instance, global::ProtoBuf.ProtoWriter dest)
    {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (instance) {
          case protocolCoreMap.Version.One: 
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
@@ -302,7 +302,7 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_USE_INVITE_CODE_ARG))
    #region Write methods
    private static void Write(protocolCoreMonitor.Cmd instance, global::ProtoBuf.ProtoWriter dest)
    {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (instance) {
          case protocolCoreMonitor.Cmd.CMD_PRINT_MGR_PORT: 
             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
@@ -406,7 +406,7 @@ if(instance.GetType() != typeof(protocolCoreMonitor.CMD_CHECK_PORTS_ARG))
          System.Collections.Generic.List<int> CheckPorts = instance.CheckPorts;
          foreach(int item in CheckPorts)
          {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
          }
       }
@@ -428,7 +428,7 @@ if(instance.GetType() != typeof(protocolCoreMonitor.CMD_CHECK_PORTS_ARG))
                if(source.WireType == global::ProtoBuf.WireType.String)
                {
                   global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                  while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                  while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                      checkPorts.Add(source.ReadInt32());
                   global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                }
@@ -582,7 +582,7 @@ if(instance.GetType() != typeof(protocolCoreMonitor.CMD_LOGIN_ARG))
             int val = instance.PID;
             if (val != default(int))
             {
-         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
          global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
       }

@@ -49,10 +49,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       return instance;
      }
 
-    private static void Write(CMD_SERVER_INFO_ARG instance, ProtoWriter protoWriter)
+    private static void Write(protocolCoreDB.CMD_SERVER_INFO_ARG instance, ProtoWriter protoWriter)
     {
-      if (!instance.GetType().Equals(typeof (CMD_SERVER_INFO_ARG)))
-        TypeModel.ThrowUnexpectedSubtype(typeof (CMD_SERVER_INFO_ARG), instance.GetType());
+      if (!instance.GetType().Equals(typeof (protocolCoreDB.CMD_SERVER_INFO_ARG)))
+        TypeModel.ThrowUnexpectedSubtype(typeof (protocolCoreDB.CMD_SERVER_INFO_ARG), instance.GetType());
       string serverName = instance.ServerName;
       if (serverName != null)
       {
@@ -61,7 +61,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       }
       uint serverSubId = instance.ServerSubId;
       {
-       ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(serverSubId, protoWriter);
       }
       System.Collections.Generic.List<uint> onlineAccountId = instance.OnlineAccountId;
@@ -73,7 +73,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           while (enumerator.MoveNext())
           {
             uint accId = enumerator.Current;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
             ProtoWriter.WriteUInt32(accId, protoWriter);
           }
         }
@@ -85,7 +85,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
     }
 
-    private static CMD_SERVER_INFO_ARG Read(CMD_SERVER_INFO_ARG instance, ProtoReader protoReader)
+    private static protocolCoreDB.CMD_SERVER_INFO_ARG Read(protocolCoreDB.CMD_SERVER_INFO_ARG instance, ProtoReader protoReader)
     {
       int field;
       while ((field = protoReader.ReadFieldHeader()) > 0)
@@ -95,7 +95,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           case 1:
             if (instance == null)
             {
-              var created = new CMD_SERVER_INFO_ARG();
+              var created = new protocolCoreDB.CMD_SERVER_INFO_ARG();
               ProtoReader.NoteObject(created, protoReader);
               instance = created;
             }
@@ -109,7 +109,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           case 2:
             if (instance == null)
             {
-              var created = new CMD_SERVER_INFO_ARG();
+              var created = new protocolCoreDB.CMD_SERVER_INFO_ARG();
               ProtoReader.NoteObject(created, protoReader);
               instance = created;
             }
@@ -119,7 +119,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           case 3:
             if (instance == null)
             {
-             var created = new CMD_SERVER_INFO_ARG();
+             var created = new protocolCoreDB.CMD_SERVER_INFO_ARG();
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
             }
@@ -138,7 +138,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             else
             {
               SubItemToken subItemToken = ProtoReader.StartSubItem(protoReader);
-              while (ProtoReader.HasSubValue(WireType.Varint, protoReader))
+              while (ProtoReader.HasSubValue(WireType.Variant, protoReader))
                 onlineAccountId.Add(protoReader.ReadUInt32());
               ProtoReader.EndSubItem(subItemToken, protoReader);
             }
@@ -146,7 +146,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           default:
             if (instance == null)
             {
-             var created = new CMD_SERVER_INFO_ARG();
+             var created = new protocolCoreDB.CMD_SERVER_INFO_ARG();
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
             }
@@ -156,7 +156,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       }
       if (instance == null)
       {
-          var created = new CMD_SERVER_INFO_ARG();
+          var created = new protocolCoreDB.CMD_SERVER_INFO_ARG();
           ProtoReader.NoteObject(created, protoReader);
           instance = created;
       }
@@ -165,7 +165,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(Prt instance, ProtoWriter protoWriter)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
       if (instance == Prt.CORE_GS_WORLDBIN_DATA_NOTIFY)
         ProtoWriter.WriteInt32(1, protoWriter);
       else if (instance == Prt.PRT_LOAD_WORLD_BIN_OK)
@@ -204,12 +204,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         TypeModel.ThrowUnexpectedSubtype(typeof (PRT_LOAD_WORLD_BIN_ARG), instance.GetType());
       uint id = instance.Id1;
       {
-       ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(id, protoWriter);
       }
       uint id2 = instance.Id2;
       {
-       ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(id2, protoWriter);
       }
       System.Collections.Generic.List<WorldBinData> data = instance.Data;
@@ -313,37 +313,37 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
        TypeModel.ThrowUnexpectedSubtype(typeof (PRT_SAVE_CALL_BACK_ARG), instance.GetType());
       uint agentId = instance.AgentID;
       {
-       ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(agentId, protoWriter);
       }
       uint accId = instance.AccID;
       {
-       ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(accId, protoWriter);
       }
       int callBackType = instance.CallBackType;
       {
-       ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt32(callBackType, protoWriter);
       }
       int callBackValue1 = instance.CallBackValue1;
       {
-       ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt32(callBackValue1, protoWriter);
       }
       int callBackValue2 = instance.CallBackValue2;
       {
-       ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt32(callBackValue2, protoWriter);
       }
       int randAccessCode = instance.RandAccessCode;
       {
-       ProtoWriter.WriteFieldHeader(6, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt32(randAccessCode, protoWriter);
       }
       int netVipSeq = instance.NetVipSeq;
       {
-       ProtoWriter.WriteFieldHeader(7, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(7, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt32(netVipSeq, protoWriter);
       }
       ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
@@ -458,7 +458,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
      private static void Write(Version instance, ProtoWriter protoWriter)
      {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
       if (instance == Version.VERSION_2004)
        ProtoWriter.WriteInt32(1, protoWriter);
       else if (instance == Version.VERSION_CURRENT)
@@ -492,17 +492,17 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
        TypeModel.ThrowUnexpectedSubtype(typeof (WorldBinData), instance.GetType());
       uint id1 = instance.Id1;
       {
-       ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(id1, protoWriter);
       }
       uint id2 = instance.Id2;
       {
-       ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(id2, protoWriter);
       }
       uint id3 = instance.Id3;
       {
-       ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(id3, protoWriter);
       }
       byte[] data = instance.Data;
@@ -590,7 +590,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
      private static void Write(Cmd instance, ProtoWriter protoWriter)
      {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
       if (instance == Cmd.ACCOUNT_LOG)
        ProtoWriter.WriteInt32(1, protoWriter);
       else if (instance == Cmd.SUBSCRIBE_LOG)
@@ -639,34 +639,34 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
        TypeModel.ThrowUnexpectedSubtype(typeof (CMD_ACCLOG_ARG), instance.GetType());
       long logTime = instance.LogTime;
       {
-       ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt64(logTime, protoWriter);
       }
       uint type = instance.Type;
       {
-       ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(type, protoWriter);
       }
       uint flag = instance.Flag;
       {
-       ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(flag, protoWriter);
       }
       uint accountId = instance.AccountId;
       {
-       ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
        ProtoWriter.WriteUInt32(accountId, protoWriter);
       }
       int number1 = instance.Num1;
       if (number1 != 0)
       {
-       ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt32(number1, protoWriter);
       }
       long number2 = instance.Num2;
       if (number2 != 0L)
       {
-       ProtoWriter.WriteFieldHeader(6, WireType.Varint, protoWriter);
+       ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt64(number2, protoWriter);
       }
       string data1 = instance.Data1;

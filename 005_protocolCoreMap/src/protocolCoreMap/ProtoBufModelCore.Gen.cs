@@ -151,7 +151,9 @@ namespace protocolCoreMap
 		{
 
 			[global::ProtoBuf.ProtoEnum(Name=@"NEWLY", Value=1)]
-			NEWLY = 1
+			NEWLY = 1,
+			[global::ProtoBuf.ProtoEnum(Name=@"FirstConnect", Value=1)]
+			FirstConnect = 1
 		}
 
 		[Serializable, ProtoContract(Name=@"GameInfo")]

@@ -1,0 +1,6006 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+public sealed partial class ProtoBufModelSerializer : TypeModel
+{
+    private static readonly System.Collections.Generic.Dictionary<System.Type, int> knownTypes;
+
+    protected override int GetKeyImpl(System.Type value)
+    {
+        int key;
+        if (knownTypes.TryGetValue(value, out key)) return key;
+        return -1;
+    }
+
+    protected override void Serialize(int key, object value, ProtoWriter dest)
+    {
+        switch (key)
+        {
+            case 0: Write((protocol.Cmd)value, dest); return;
+            case 1: Write((protocol.OpenHistoryData)value, dest); return;
+            case 2: Write((protocol.Prt)value, dest); return;
+            case 3: Write((protocolAccount.Cmd)value, dest); return;
+            case 4: Write((protocolAccount.CMD_MAP_SERVER_INFO_ARG)value, dest); return;
+            case 5: Write((protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)value, dest); return;
+            case 6: Write((protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG)value, dest); return;
+            case 7: Write((protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG)value, dest); return;
+            case 8: Write((protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG)value, dest); return;
+            case 9: Write((protocolAccount.Prt)value, dest); return;
+            case 10: Write((protocolAccount.PRT_MANAGED_ROOMS_ARG)value, dest); return;
+            case 11: Write((protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData)value, dest); return;
+            case 12: Write((protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)value, dest); return;
+            case 13: Write((protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG)value, dest); return;
+            case 14: Write((protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG)value, dest); return;
+            case 15: Write((protocolAccount.Version)value, dest); return;
+            case 16: Write((protocolDB.Cmd)value, dest); return;
+            case 17: Write((protocolDB.CMD_LOAD_ARG)value, dest); return;
+            case 18: Write((protocolDB.CMD_LOAD_SHARE_ARG)value, dest); return;
+            case 19: Write((protocolDB.CMD_SAVE_ARG)value, dest); return;
+            case 20: Write((protocolDB.CMD_SAVE_PART_ARG)value, dest); return;
+            case 21: Write((protocolDB.Player)value, dest); return;
+            case 22: Write((protocolDB.PlayerShare)value, dest); return;
+            case 23: Write((protocolDB.Prt)value, dest); return;
+            case 24: Write((protocolDB.PRT_LOAD_ARG)value, dest); return;
+            case 25: Write((protocolDB.PRT_LOAD_SHARE_ARG)value, dest); return;
+            case 26: Write((protocolDB.Version)value, dest); return;
+            case 27: Write((protocolGlobal.Cmd)value, dest); return;
+            case 28: Write((protocolGlobal.CMD_GET_JP_SUCCESS_ARG)value, dest); return;
+            case 29: Write((protocolGlobal.CMD_GET_OPEN_HISTORY_ARG)value, dest); return;
+            case 30: Write((protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG)value, dest); return;
+            case 31: Write((protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG)value, dest); return;
+            case 32: Write((protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG)value, dest); return;
+            case 33: Write((protocolGlobal.CMD_SPIN_ARG)value, dest); return;
+            case 34: Write((protocolGlobal.CMD_SPIN2_ARG)value, dest); return;
+            case 35: Write((protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG)value, dest); return;
+            case 36: Write((protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG)value, dest); return;
+            case 37: Write((protocolGlobal.Prt)value, dest); return;
+            case 38: Write((protocolGlobal.PRT_OPEN_HISTORY_ARG)value, dest); return;
+            case 39: Write((protocolGlobal.PRT_SPIN_ARG)value, dest); return;
+            case 40: Write((protocolGlobal.PRT_SPIN_ARG.CRedirectWP)value, dest); return;
+            case 41: Write((protocolGlobal.PRT_SPIN2_ARG)value, dest); return;
+            case 42: Write((protocolGlobal.PRT_SPIN2_ARG.CRedirectWP)value, dest); return;
+            case 43: Write((protocolGlobal.PRT_UPDATE_JACK_POT_ARG)value, dest); return;
+            case 44: Write((protocolGlobal.PRT_UPDATE_JP_MAX_ARG)value, dest); return;
+            case 45: Write((protocolGlobal.PRT_WATERPOS_DATA_ARG)value, dest); return;
+            case 46: Write((protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData)value, dest); return;
+            case 47: Write((protocolGlobal.PRT_WATERPOS_DATA_SM_ARG)value, dest); return;
+            case 48: Write((protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)value, dest); return;
+            case 49: Write((protocolGlobal.Version)value, dest); return;
+            case 50: Write((protocolMap.BonusType)value, dest); return;
+            case 51: Write((protocolMap.Cmd)value, dest); return;
+            case 52: Write((protocolMap.CMD_CHANGE_BET_ARG)value, dest); return;
+            case 53: Write((protocolMap.CMD_CHANGE_FREE_MACHINE_ARG)value, dest); return;
+            case 54: Write((protocolMap.CMD_CHANGE_MACHINE_ARG)value, dest); return;
+            case 55: Write((protocolMap.CMD_CHANGE_NAME_ARG)value, dest); return;
+            case 56: Write((protocolMap.CMD_CHANGE_ROOM_ARG)value, dest); return;
+            case 57: Write((protocolMap.CMD_CHECK_ALIVE_ARG)value, dest); return;
+            case 58: Write((protocolMap.CMD_GET_BONUS_ARG)value, dest); return;
+            case 59: Write((protocolMap.CMD_GET_DAILY_BONUS_ARG)value, dest); return;
+            case 60: Write((protocolMap.CMD_GET_LEADERBOARD_ARG)value, dest); return;
+            case 61: Write((protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG)value, dest); return;
+            case 62: Write((protocolMap.CMD_GET_OPEN_HISTORY_ARG)value, dest); return;
+            case 63: Write((protocolMap.CMD_GM_FAST_SPIN_ARG)value, dest); return;
+            case 64: Write((protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG)value, dest); return;
+            case 65: Write((protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG)value, dest); return;
+            case 66: Write((protocolMap.CMD_GM_SM_FAST_SPIN_ARG)value, dest); return;
+            case 67: Write((protocolMap.CMD_LOGIN_ARG)value, dest); return;
+            case 68: Write((protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG)value, dest); return;
+            case 69: Write((protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG)value, dest); return;
+            case 70: Write((protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG)value, dest); return;
+            case 71: Write((protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG)value, dest); return;
+            case 72: Write((protocolMap.CMD_PING_RET_ARG)value, dest); return;
+            case 73: Write((protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG)value, dest); return;
+            case 74: Write((protocolMap.CMD_REQ_IAP_ARG)value, dest); return;
+            case 75: Write((protocolMap.CMD_REQ_KEEP_ARG)value, dest); return;
+            case 76: Write((protocolMap.CMD_REQ_MACHINE_INFO_ARG)value, dest); return;
+            case 77: Write((protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG)value, dest); return;
+            case 78: Write((protocolMap.CMD_REQ_ROBOT_CHARGE_ARG)value, dest); return;
+            case 79: Write((protocolMap.CMD_REQ_ROBOT_KEEP_ARG)value, dest); return;
+            case 80: Write((protocolMap.CMD_REQ_WATERPOS_DATA_ARG)value, dest); return;
+            case 81: Write((protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG)value, dest); return;
+            case 82: Write((protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG)value, dest); return;
+            case 83: Write((protocolMap.CMD_ROBOT_CMD_LOGIN_ARG)value, dest); return;
+            case 84: Write((protocolMap.CMD_SM_BBS_ARG)value, dest); return;
+            case 85: Write((protocolMap.CMD_SM_CHANGE_BET_ARG)value, dest); return;
+            case 86: Write((protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG)value, dest); return;
+            case 87: Write((protocolMap.CMD_SPIN1_ARG)value, dest); return;
+            case 88: Write((protocolMap.CMD_SPIN2_ARG)value, dest); return;
+            case 89: Write((protocolMap.IAPType)value, dest); return;
+            case 90: Write((protocolMap.LeaderBoardItem)value, dest); return;
+            case 91: Write((protocolMap.LeaderBoardType)value, dest); return;
+            case 92: Write((protocolMap.Prt)value, dest); return;
+            case 93: Write((protocolMap.PRT_ANNO_MSG_ARG)value, dest); return;
+            case 94: Write((protocolMap.PRT_CHANGE_NAME_ARG)value, dest); return;
+            case 95: Write((protocolMap.PRT_CHECK_ALIVE_RET_ARG)value, dest); return;
+            case 96: Write((protocolMap.PRT_EVENT_DATA_ARG)value, dest); return;
+            case 97: Write((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine)value, dest); return;
+            case 98: Write((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine)value, dest); return;
+            case 99: Write((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine)value, dest); return;
+            case 100: Write((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue)value, dest); return;
+            case 101: Write((protocolMap.PRT_FEVER_LEVEL_ARG)value, dest); return;
+            case 102: Write((protocolMap.PRT_GET_BONUS_ARG)value, dest); return;
+            case 103: Write((protocolMap.PRT_GET_LEADERBOARD_ARG)value, dest); return;
+            case 104: Write((protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG)value, dest); return;
+            case 105: Write((protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG)value, dest); return;
+            case 106: Write((protocolMap.PRT_LEVEL_UP_ARG)value, dest); return;
+            case 107: Write((protocolMap.PRT_MACHINE_LIST_DATA_ARG)value, dest); return;
+            case 108: Write((protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData)value, dest); return;
+            case 109: Write((protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1)value, dest); return;
+            case 110: Write((protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2)value, dest); return;
+            case 111: Write((protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3)value, dest); return;
+            case 112: Write((protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG)value, dest); return;
+            case 113: Write((protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG)value, dest); return;
+            case 114: Write((protocolMap.PRT_MY_RANK_ARG)value, dest); return;
+            case 115: Write((protocolMap.PRT_OPEN_HISTORY_ARG)value, dest); return;
+            case 116: Write((protocolMap.PRT_PING_ARG)value, dest); return;
+            case 117: Write((protocolMap.PRT_PLAYER_DATA_ARG)value, dest); return;
+            case 118: Write((protocolMap.PRT_RENAME_INFO_ARG)value, dest); return;
+            case 119: Write((protocolMap.PRT_REQ_IAP_ARG)value, dest); return;
+            case 120: Write((protocolMap.PRT_REQ_IAP_ARG.IAPItem)value, dest); return;
+            case 121: Write((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG)value, dest); return;
+            case 122: Write((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData)value, dest); return;
+            case 123: Write((protocolMap.PRT_SM_BBS_ARG)value, dest); return;
+            case 124: Write((protocolMap.PRT_SPIN1_ARG)value, dest); return;
+            case 125: Write((protocolMap.PRT_SPIN1_ERROR_RESULT_ARG)value, dest); return;
+            case 126: Write((protocolMap.PRT_SPIN2_ARG)value, dest); return;
+            case 127: Write((protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData)value, dest); return;
+            case 128: Write((protocolMap.PRT_UPDATE_DAILY_BONUS_ARG)value, dest); return;
+            case 129: Write((protocolMap.PRT_UPDATE_IAP_SALE_ARG)value, dest); return;
+            case 130: Write((protocolMap.PRT_UPDATE_JACK_POT_ARG)value, dest); return;
+            case 131: Write((protocolMap.PRT_UPDATE_LOC_ARG)value, dest); return;
+            case 132: Write((protocolMap.PRT_UPDATE_TIME_REWARD_ARG)value, dest); return;
+            case 133: Write((protocolMap.PRT_VIP_LEVEL_UP_ARG)value, dest); return;
+            case 134: Write((protocolMap.PRT_WATERPOS_DATA_ARG)value, dest); return;
+            case 135: Write((protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData)value, dest); return;
+            case 136: Write((protocolMap.PRT_WATERPOS_DATA_SM_ARG)value, dest); return;
+            case 137: Write((protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)value, dest); return;
+            case 138: Write((protocolMap.Version)value, dest); return;
+        }
+    }
+
+    protected override object Deserialize(int key, object value, ProtoReader source)
+    {
+        switch (key)
+        {
+            case 0: return Read(value == null ? default(protocol.Cmd) : (protocol.Cmd)value, source);
+            case 1: return Read((protocol.OpenHistoryData)value, source);
+            case 2: return Read(value == null ? default(protocol.Prt) : (protocol.Prt)value, source);
+            case 3: return Read(value == null ? default(protocolAccount.Cmd) : (protocolAccount.Cmd)value, source);
+            case 4: return Read((protocolAccount.CMD_MAP_SERVER_INFO_ARG)value, source);
+            case 5: return Read((protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)value, source);
+            case 6: return Read((protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG)value, source);
+            case 7: return Read((protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG)value, source);
+            case 8: return Read((protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG)value, source);
+            case 9: return Read(value == null ? default(protocolAccount.Prt) : (protocolAccount.Prt)value, source);
+            case 10: return Read((protocolAccount.PRT_MANAGED_ROOMS_ARG)value, source);
+            case 11: return Read((protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData)value, source);
+            case 12: return Read((protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)value, source);
+            case 13: return Read((protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG)value, source);
+            case 14: return Read((protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG)value, source);
+            case 15: return Read(value == null ? default(protocolAccount.Version) : (protocolAccount.Version)value, source);
+            case 16: return Read(value == null ? default(protocolDB.Cmd) : (protocolDB.Cmd)value, source);
+            case 17: return Read((protocolDB.CMD_LOAD_ARG)value, source);
+            case 18: return Read((protocolDB.CMD_LOAD_SHARE_ARG)value, source);
+            case 19: return Read((protocolDB.CMD_SAVE_ARG)value, source);
+            case 20: return Read((protocolDB.CMD_SAVE_PART_ARG)value, source);
+            case 21: return Read((protocolDB.Player)value, source);
+            case 22: return Read((protocolDB.PlayerShare)value, source);
+            case 23: return Read(value == null ? default(protocolDB.Prt) : (protocolDB.Prt)value, source);
+            case 24: return Read((protocolDB.PRT_LOAD_ARG)value, source);
+            case 25: return Read((protocolDB.PRT_LOAD_SHARE_ARG)value, source);
+            case 26: return Read(value == null ? default(protocolDB.Version) : (protocolDB.Version)value, source);
+            case 27: return Read(value == null ? default(protocolGlobal.Cmd) : (protocolGlobal.Cmd)value, source);
+            case 28: return Read((protocolGlobal.CMD_GET_JP_SUCCESS_ARG)value, source);
+            case 29: return Read((protocolGlobal.CMD_GET_OPEN_HISTORY_ARG)value, source);
+            case 30: return Read((protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG)value, source);
+            case 31: return Read((protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG)value, source);
+            case 32: return Read((protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG)value, source);
+            case 33: return Read((protocolGlobal.CMD_SPIN_ARG)value, source);
+            case 34: return Read((protocolGlobal.CMD_SPIN2_ARG)value, source);
+            case 35: return Read((protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG)value, source);
+            case 36: return Read((protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG)value, source);
+            case 37: return Read(value == null ? default(protocolGlobal.Prt) : (protocolGlobal.Prt)value, source);
+            case 38: return Read((protocolGlobal.PRT_OPEN_HISTORY_ARG)value, source);
+            case 39: return Read((protocolGlobal.PRT_SPIN_ARG)value, source);
+            case 40: return Read((protocolGlobal.PRT_SPIN_ARG.CRedirectWP)value, source);
+            case 41: return Read((protocolGlobal.PRT_SPIN2_ARG)value, source);
+            case 42: return Read((protocolGlobal.PRT_SPIN2_ARG.CRedirectWP)value, source);
+            case 43: return Read((protocolGlobal.PRT_UPDATE_JACK_POT_ARG)value, source);
+            case 44: return Read((protocolGlobal.PRT_UPDATE_JP_MAX_ARG)value, source);
+            case 45: return Read((protocolGlobal.PRT_WATERPOS_DATA_ARG)value, source);
+            case 46: return Read((protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData)value, source);
+            case 47: return Read((protocolGlobal.PRT_WATERPOS_DATA_SM_ARG)value, source);
+            case 48: return Read((protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)value, source);
+            case 49: return Read(value == null ? default(protocolGlobal.Version) : (protocolGlobal.Version)value, source);
+            case 50: return Read(value == null ? default(protocolMap.BonusType) : (protocolMap.BonusType)value, source);
+            case 51: return Read(value == null ? default(protocolMap.Cmd) : (protocolMap.Cmd)value, source);
+            case 52: return Read((protocolMap.CMD_CHANGE_BET_ARG)value, source);
+            case 53: return Read((protocolMap.CMD_CHANGE_FREE_MACHINE_ARG)value, source);
+            case 54: return Read((protocolMap.CMD_CHANGE_MACHINE_ARG)value, source);
+            case 55: return Read((protocolMap.CMD_CHANGE_NAME_ARG)value, source);
+            case 56: return Read((protocolMap.CMD_CHANGE_ROOM_ARG)value, source);
+            case 57: return Read((protocolMap.CMD_CHECK_ALIVE_ARG)value, source);
+            case 58: return Read((protocolMap.CMD_GET_BONUS_ARG)value, source);
+            case 59: return Read((protocolMap.CMD_GET_DAILY_BONUS_ARG)value, source);
+            case 60: return Read((protocolMap.CMD_GET_LEADERBOARD_ARG)value, source);
+            case 61: return Read((protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG)value, source);
+            case 62: return Read((protocolMap.CMD_GET_OPEN_HISTORY_ARG)value, source);
+            case 63: return Read((protocolMap.CMD_GM_FAST_SPIN_ARG)value, source);
+            case 64: return Read((protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG)value, source);
+            case 65: return Read((protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG)value, source);
+            case 66: return Read((protocolMap.CMD_GM_SM_FAST_SPIN_ARG)value, source);
+            case 67: return Read((protocolMap.CMD_LOGIN_ARG)value, source);
+            case 68: return Read((protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG)value, source);
+            case 69: return Read((protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG)value, source);
+            case 70: return Read((protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG)value, source);
+            case 71: return Read((protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG)value, source);
+            case 72: return Read((protocolMap.CMD_PING_RET_ARG)value, source);
+            case 73: return Read((protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG)value, source);
+            case 74: return Read((protocolMap.CMD_REQ_IAP_ARG)value, source);
+            case 75: return Read((protocolMap.CMD_REQ_KEEP_ARG)value, source);
+            case 76: return Read((protocolMap.CMD_REQ_MACHINE_INFO_ARG)value, source);
+            case 77: return Read((protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG)value, source);
+            case 78: return Read((protocolMap.CMD_REQ_ROBOT_CHARGE_ARG)value, source);
+            case 79: return Read((protocolMap.CMD_REQ_ROBOT_KEEP_ARG)value, source);
+            case 80: return Read((protocolMap.CMD_REQ_WATERPOS_DATA_ARG)value, source);
+            case 81: return Read((protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG)value, source);
+            case 82: return Read((protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG)value, source);
+            case 83: return Read((protocolMap.CMD_ROBOT_CMD_LOGIN_ARG)value, source);
+            case 84: return Read((protocolMap.CMD_SM_BBS_ARG)value, source);
+            case 85: return Read((protocolMap.CMD_SM_CHANGE_BET_ARG)value, source);
+            case 86: return Read((protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG)value, source);
+            case 87: return Read((protocolMap.CMD_SPIN1_ARG)value, source);
+            case 88: return Read((protocolMap.CMD_SPIN2_ARG)value, source);
+            case 89: return Read(value == null ? default(protocolMap.IAPType) : (protocolMap.IAPType)value, source);
+            case 90: return Read((protocolMap.LeaderBoardItem)value, source);
+            case 91: return Read(value == null ? default(protocolMap.LeaderBoardType) : (protocolMap.LeaderBoardType)value, source);
+            case 92: return Read(value == null ? default(protocolMap.Prt) : (protocolMap.Prt)value, source);
+            case 93: return Read((protocolMap.PRT_ANNO_MSG_ARG)value, source);
+            case 94: return Read((protocolMap.PRT_CHANGE_NAME_ARG)value, source);
+            case 95: return Read((protocolMap.PRT_CHECK_ALIVE_RET_ARG)value, source);
+            case 96: return Read((protocolMap.PRT_EVENT_DATA_ARG)value, source);
+            case 97: return Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine)value, source);
+            case 98: return Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine)value, source);
+            case 99: return Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine)value, source);
+            case 100: return Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue)value, source);
+            case 101: return Read((protocolMap.PRT_FEVER_LEVEL_ARG)value, source);
+            case 102: return Read((protocolMap.PRT_GET_BONUS_ARG)value, source);
+            case 103: return Read((protocolMap.PRT_GET_LEADERBOARD_ARG)value, source);
+            case 104: return Read((protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG)value, source);
+            case 105: return Read((protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG)value, source);
+            case 106: return Read((protocolMap.PRT_LEVEL_UP_ARG)value, source);
+            case 107: return Read((protocolMap.PRT_MACHINE_LIST_DATA_ARG)value, source);
+            case 108: return Read((protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData)value, source);
+            case 109: return Read((protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1)value, source);
+            case 110: return Read((protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2)value, source);
+            case 111: return Read((protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3)value, source);
+            case 112: return Read((protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG)value, source);
+            case 113: return Read((protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG)value, source);
+            case 114: return Read((protocolMap.PRT_MY_RANK_ARG)value, source);
+            case 115: return Read((protocolMap.PRT_OPEN_HISTORY_ARG)value, source);
+            case 116: return Read((protocolMap.PRT_PING_ARG)value, source);
+            case 117: return Read((protocolMap.PRT_PLAYER_DATA_ARG)value, source);
+            case 118: return Read((protocolMap.PRT_RENAME_INFO_ARG)value, source);
+            case 119: return Read((protocolMap.PRT_REQ_IAP_ARG)value, source);
+            case 120: return Read((protocolMap.PRT_REQ_IAP_ARG.IAPItem)value, source);
+            case 121: return Read((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG)value, source);
+            case 122: return Read((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData)value, source);
+            case 123: return Read((protocolMap.PRT_SM_BBS_ARG)value, source);
+            case 124: return Read((protocolMap.PRT_SPIN1_ARG)value, source);
+            case 125: return Read((protocolMap.PRT_SPIN1_ERROR_RESULT_ARG)value, source);
+            case 126: return Read((protocolMap.PRT_SPIN2_ARG)value, source);
+            case 127: return Read((protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData)value, source);
+            case 128: return Read((protocolMap.PRT_UPDATE_DAILY_BONUS_ARG)value, source);
+            case 129: return Read((protocolMap.PRT_UPDATE_IAP_SALE_ARG)value, source);
+            case 130: return Read((protocolMap.PRT_UPDATE_JACK_POT_ARG)value, source);
+            case 131: return Read((protocolMap.PRT_UPDATE_LOC_ARG)value, source);
+            case 132: return Read((protocolMap.PRT_UPDATE_TIME_REWARD_ARG)value, source);
+            case 133: return Read((protocolMap.PRT_VIP_LEVEL_UP_ARG)value, source);
+            case 134: return Read((protocolMap.PRT_WATERPOS_DATA_ARG)value, source);
+            case 135: return Read((protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData)value, source);
+            case 136: return Read((protocolMap.PRT_WATERPOS_DATA_SM_ARG)value, source);
+            case 137: return Read((protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)value, source);
+            case 138: return Read(value == null ? default(protocolMap.Version) : (protocolMap.Version)value, source);
+        }
+        return null;
+    }
+
+    private static void Write(protocol.Cmd value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocol.Cmd Read(protocol.Cmd value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocol.Cmd), raw); return default(protocol.Cmd);
+        }
+    }
+
+    private static void Write(protocol.OpenHistoryData instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocol.OpenHistoryData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocol.OpenHistoryData), ((object)instance).GetType());
+        int val1 = instance.DataID;
+        if (val1 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val1, dest);
+        }
+        int val2 = instance.Type;
+        if (val2 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val2, dest);
+        }
+        int val3 = instance.ExtType;
+        if (val3 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val3, dest);
+        }
+        string val4 = instance.Name;
+        if (val4 != null && val4 != @"")
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+            ProtoWriter.WriteString(val4, dest);
+        }
+        int val5 = instance.MachineID;
+        if (val5 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val5, dest);
+        }
+        double val6 = instance.OpenMoney;
+        if (val6 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val6, dest);
+        }
+        long val7 = instance.OpenTime;
+        if (val7 != (long)(0))
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+            ProtoWriter.WriteInt64(val7, dest);
+        }
+        ulong val8 = instance.RawID;
+        if (val8 != (ulong)(0))
+        {
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+            ProtoWriter.WriteUInt64(val8, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocol.OpenHistoryData Read(protocol.OpenHistoryData instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.DataID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Type = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.ExtType = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.MachineID = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.OpenMoney = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    long val = default(long);
+                    val = source.ReadInt64();
+                    instance.OpenTime = val;
+                    break;
+                }
+                case 8:
+                {
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.RawID = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocol.Prt value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocol.Prt Read(protocol.Prt value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocol.Prt), raw); return default(protocol.Prt);
+        }
+    }
+
+    private static void Write(protocolAccount.Cmd value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolAccount.Cmd Read(protocolAccount.Cmd value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolAccount.Cmd), raw); return default(protocolAccount.Cmd);
+        }
+    }
+
+    private static void Write(protocolAccount.CMD_MAP_SERVER_INFO_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolAccount.CMD_MAP_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_MAP_SERVER_INFO_ARG), ((object)instance).GetType());
+        int val1 = instance.SubID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        string val2 = instance.OutIP;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        int val3 = instance.Port;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        var val4 = instance.ManagedRoomID;
+        if (val4 != null)
+        {
+            foreach (var item in val4)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(item, dest);
+            }
+        }
+        string val5 = instance.InnerIP;
+        if (val5 != null)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            ProtoWriter.WriteString(val5, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolAccount.CMD_MAP_SERVER_INFO_ARG Read(protocolAccount.CMD_MAP_SERVER_INFO_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.SubID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.OutIP = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Port = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.ManagedRoomID;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<int>();
+                    }
+                    int field = source.FieldNumber;
+                    if (source.WireType == WireType.String)
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
+                        {
+                            int item;
+                            item = source.ReadInt32();
+                            list.Add(item);
+                        }
+                        ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                    do
+                    {
+                        int item;
+                        item = source.ReadInt32();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.InnerIP = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), ((object)instance).GetType());
+        uint val1 = instance.APIAgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.ACCAgentID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        string val3 = instance.TradeSeq;
+        if (val3 != null)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            ProtoWriter.WriteString(val3, dest);
+        }
+        string val4 = instance.BillingType;
+        if (val4 != null)
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+            ProtoWriter.WriteString(val4, dest);
+        }
+        string val5 = instance.UserIId1758;
+        if (val5 != null)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            ProtoWriter.WriteString(val5, dest);
+        }
+        string val6 = instance.Item;
+        if (val6 != null)
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+            ProtoWriter.WriteString(val6, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG Read(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.APIAgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.ACCAgentID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.TradeSeq = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.BillingType = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.UserIId1758 = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Item = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        string val2 = instance.TradeSeq;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        string val3 = instance.BillingType;
+        if (val3 != null)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            ProtoWriter.WriteString(val3, dest);
+        }
+        string val4 = instance.UserIId1758;
+        if (val4 != null)
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+            ProtoWriter.WriteString(val4, dest);
+        }
+        string val5 = instance.Item;
+        if (val5 != null)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            ProtoWriter.WriteString(val5, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG Read(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.TradeSeq = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.BillingType = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.UserIId1758 = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Item = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        string val2 = instance.TradeID;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        string val3 = instance.BillingType;
+        if (val3 != null)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            ProtoWriter.WriteString(val3, dest);
+        }
+        string val4 = instance.UserIId1758;
+        if (val4 != null)
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+            ProtoWriter.WriteString(val4, dest);
+        }
+        string val5 = instance.Item;
+        if (val5 != null)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            ProtoWriter.WriteString(val5, dest);
+        }
+        string val6 = instance.Order;
+        if (val6 != null)
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+            ProtoWriter.WriteString(val6, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static void Write(protocolDB.PlayerShare instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolDB.PlayerShare)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PlayerShare), ((object)instance).GetType());
+        uint val1 = instance.Id;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.AccountId;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        string val3 = instance.Name;
+        if (val3 != null)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            ProtoWriter.WriteString(val3, dest);
+        }
+        uint val4 = instance.Flag;
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val4, dest);
+        uint val5 = instance.GmLevel;
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val5, dest);
+        uint val6 = instance.Level;
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val6, dest);
+        ulong val7 = instance.Exp;
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+        ProtoWriter.WriteUInt64(val7, dest);
+        int val8 = instance.VipPoint;
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val8, dest);
+        ulong val9 = instance.Points;
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+        ProtoWriter.WriteUInt64(val9, dest);
+        ulong val10 = instance.FreePoints;
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+        ProtoWriter.WriteUInt64(val10, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolDB.PlayerShare Read(protocolDB.PlayerShare instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.Id = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccountId = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.Flag = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.GmLevel = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.Level = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.Exp = val;
+                    break;
+                }
+                case 8:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.VipPoint = val;
+                    break;
+                }
+                case 9:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.Points = val;
+                    break;
+                }
+                case 10:
+                {
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.FreePoints = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolDB.Prt value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolDB.Prt Read(protocolDB.Prt value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolDB.Prt), raw); return default(protocolDB.Prt);
+        }
+    }
+
+    private static void Write(protocolDB.PRT_LOAD_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolDB.PRT_LOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PRT_LOAD_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.Ack;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        uint val3 = instance.AccountId;
+        if (val3 != (uint)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteUInt32(val3, dest);
+        }
+        protocolDB.Player val4 = instance.PlayerData;
+        if (val4 != null)
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+            SubItemToken token4 = ProtoWriter.StartSubItem(val4, dest);
+            Write(val4, dest);
+            ProtoWriter.EndSubItem(token4, dest);
+        }
+        int val5 = instance.RandAccessCode;
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val5, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolDB.PRT_LOAD_ARG Read(protocolDB.PRT_LOAD_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Ack = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccountId = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    var val = Read(instance.PlayerData, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if (val != null) instance.PlayerData = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.RandAccessCode = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolDB.PRT_LOAD_SHARE_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolDB.PRT_LOAD_SHARE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PRT_LOAD_SHARE_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.Ack;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        uint val3 = instance.AccountId;
+        if (val3 != (uint)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteUInt32(val3, dest);
+        }
+        string val4 = instance.Act;
+        if (val4 != null && val4 != @"")
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+            ProtoWriter.WriteString(val4, dest);
+        }
+        protocolDB.PlayerShare val5 = instance.PlayerShareData;
+        if (val5 != null)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            SubItemToken token5 = ProtoWriter.StartSubItem(val5, dest);
+            Write(val5, dest);
+            ProtoWriter.EndSubItem(token5, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolDB.PRT_LOAD_SHARE_ARG Read(protocolDB.PRT_LOAD_SHARE_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Ack = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccountId = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Act = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    var val = Read(instance.PlayerShareData, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if (val != null) instance.PlayerShareData = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolDB.Version value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolDB.Version Read(protocolDB.Version value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolDB.Version), raw); return default(protocolDB.Version);
+        }
+    }
+
+    private static void Write(protocolGlobal.Cmd value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolGlobal.Cmd Read(protocolGlobal.Cmd value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolGlobal.Cmd), raw); return default(protocolGlobal.Cmd);
+        }
+    }
+
+    private static void Write(protocolGlobal.CMD_GET_JP_SUCCESS_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_GET_JP_SUCCESS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_GET_JP_SUCCESS_ARG), ((object)instance).GetType());
+        uint val1 = instance.AccID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        string val2 = instance.PlayerName;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        int val3 = instance.BetIndex;
+        if (val3 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val3, dest);
+        }
+        int val4 = instance.MachineIndex;
+        if (val4 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val4, dest);
+        }
+        double val5 = instance.BetRewardMoney;
+        if (val5 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val5, dest);
+        }
+        int val6 = instance.RewardEffType;
+        if (val6 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val6, dest);
+        }
+        int val7 = instance.RoomID;
+        if (val7 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val7, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_GET_JP_SUCCESS_ARG Read(protocolGlobal.CMD_GET_JP_SUCCESS_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.PlayerName = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetIndex = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.MachineIndex = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BetRewardMoney = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.RewardEffType = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.RoomID = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.AccID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        int val3 = instance.Type;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        int val4 = instance.LastID;
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val4, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_GET_OPEN_HISTORY_ARG Read(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Type = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.LastID = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG), ((object)instance).GetType());
+        int val1 = instance.BetMoney;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        uint val2 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        int val3 = instance.VipLevel;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetMoney = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.VipLevel = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG), ((object)instance).GetType());
+        int val1 = instance.BetMoney;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        uint val2 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        int val3 = instance.VipLevel;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetMoney = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.VipLevel = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG), ((object)instance).GetType());
+        int val1 = instance.BetMoney;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        uint val2 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        int val3 = instance.ReloadLevel;
+        if (val3 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val3, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetMoney = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.ReloadLevel = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.CMD_SPIN_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_SPIN_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.AccID;
+        if (val2 != (uint)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteUInt32(val2, dest);
+        }
+        int val3 = instance.BetIndex;
+        if (val3 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val3, dest);
+        }
+        double val4 = instance.BigJpValue;
+        if (val4 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val4, dest);
+        }
+        double val5 = instance.SmallJpValue;
+        if (val5 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val5, dest);
+        }
+        int val6 = instance.BetAddWP;
+        if (val6 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val6, dest);
+        }
+        bool val7 = instance.HopeValuePayBack;
+        if (val7 != false)
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+            ProtoWriter.WriteBoolean(val7, dest);
+        }
+        int val9 = instance.VipLevel;
+        if (val9 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val9, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_SPIN_ARG Read(protocolGlobal.CMD_SPIN_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetIndex = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BigJpValue = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.SmallJpValue = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetAddWP = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    bool val = default(bool);
+                    val = source.ReadBoolean();
+                    instance.HopeValuePayBack = val;
+                    break;
+                }
+                case 9:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.VipLevel = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.CMD_SPIN2_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_SPIN2_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.AccID;
+        if (val2 != (uint)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteUInt32(val2, dest);
+        }
+        int val3 = instance.BetIndex;
+        if (val3 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val3, dest);
+        }
+        int val4 = instance.BetTotalNum;
+        if (val4 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val4, dest);
+        }
+        double val5 = instance.BigJpValue;
+        if (val5 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val5, dest);
+        }
+        double val6 = instance.SmallJpValue;
+        if (val6 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val6, dest);
+        }
+        int val7 = instance.BetAddWP;
+        if (val7 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val7, dest);
+        }
+        var val8 = instance.BetNums;
+        if (val8 != null)
+        {
+            foreach (var item in val8)
+            {
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(item, dest);
+            }
+        }
+        int val9 = instance.VipLevel;
+        if (val9 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val9, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_SPIN2_ARG Read(protocolGlobal.CMD_SPIN2_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetIndex = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetTotalNum = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BigJpValue = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.SmallJpValue = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetAddWP = val;
+                    break;
+                }
+                case 8:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.BetNums;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<int>();
+                    }
+                    int field = source.FieldNumber;
+                    if (source.WireType == WireType.String)
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
+                        {
+                            int item;
+                            item = source.ReadInt32();
+                            list.Add(item);
+                        }
+                        ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                    do
+                    {
+                        int item;
+                        item = source.ReadInt32();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 9:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.VipLevel = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG), ((object)instance).GetType());
+        uint val1 = instance.ServerSubID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.TotalPlayerNum;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        uint val3 = instance.TotalRobotNum;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val3, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG Read(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.ServerSubID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.TotalPlayerNum = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.TotalRobotNum = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG), ((object)instance).GetType());
+        uint val1 = instance.AccID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.DateInt;
+        if (val2 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val2, dest);
+        }
+        bool val3 = instance.MainSpin;
+        if (val3 != false)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteBoolean(val3, dest);
+        }
+        int val4 = instance.GameType;
+        if (val4 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val4, dest);
+        }
+        int val5 = instance.BetMoney;
+        if (val5 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val5, dest);
+        }
+        int val6 = instance.CostMoney;
+        if (val6 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val6, dest);
+        }
+        double val7 = instance.WinMoney;
+        if (val7 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val7, dest);
+        }
+        bool val8 = instance.IsRobot;
+        if (val8 != false)
+        {
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+            ProtoWriter.WriteBoolean(val8, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG Read(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.DateInt = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    bool val = default(bool);
+                    val = source.ReadBoolean();
+                    instance.MainSpin = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.GameType = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetMoney = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.CostMoney = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.WinMoney = val;
+                    break;
+                }
+                case 8:
+                {
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    bool val = default(bool);
+                    val = source.ReadBoolean();
+                    instance.IsRobot = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.Prt value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolGlobal.Prt Read(protocolGlobal.Prt value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolGlobal.Prt), raw); return default(protocolGlobal.Prt);
+        }
+    }
+
+    private static void Write(protocolGlobal.PRT_OPEN_HISTORY_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_OPEN_HISTORY_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        uint val2 = instance.AccID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        int val3 = instance.Type;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        int val4 = instance.LastID;
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val4, dest);
+        var val5 = instance.OHDatas;
+        if (val5 != null)
+        {
+            foreach (var item in val5)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+                SubItemToken token5 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token5, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_OPEN_HISTORY_ARG Read(protocolGlobal.PRT_OPEN_HISTORY_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Type = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.LastID = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.OHDatas;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<protocol.OpenHistoryData>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        list.Add(Read((protocol.OpenHistoryData)null, source));
+                        ProtoReader.EndSubItem(token, source);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_SPIN_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.BetIndex;
+        if (val2 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val2, dest);
+        }
+        double val3 = instance.BetRewardMoney;
+        if (val3 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val3, dest);
+        }
+        int val4 = instance.BetRewardOdds;
+        if (val4 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val4, dest);
+        }
+        bool val5 = instance.HaveBetRewardPatternRawID;
+        if (val5 != false)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+            ProtoWriter.WriteBoolean(val5, dest);
+        }
+        ulong val6 = instance.BetRewardPatternRawID;
+        if (val6 != (ulong)(0))
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+            ProtoWriter.WriteUInt64(val6, dest);
+        }
+        int val7 = instance.RewardEffType;
+        if (val7 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val7, dest);
+        }
+        int val8 = instance.RewardEffExtValue;
+        if (val8 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val8, dest);
+        }
+        var val9 = instance.RedirectWP;
+        if (val9 != null)
+        {
+            foreach (var item in val9)
+            {
+                ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
+                SubItemToken token9 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token9, dest);
+            }
+        }
+        double val10 = instance.BigJpAddValue;
+        if (val10 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(10, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val10, dest);
+        }
+        double val11 = instance.SmallJpAddValue;
+        if (val11 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(11, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val11, dest);
+        }
+        int val12 = instance.BetAddWP;
+        if (val12 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val12, dest);
+        }
+        double val13 = instance.HopeValuePayBackTotalMoney;
+        if (val13 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(13, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val13, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_SPIN_ARG Read(protocolGlobal.PRT_SPIN_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetIndex = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BetRewardMoney = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetRewardOdds = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    bool val = default(bool);
+                    val = source.ReadBoolean();
+                    instance.HaveBetRewardPatternRawID = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.BetRewardPatternRawID = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.RewardEffType = val;
+                    break;
+                }
+                case 8:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.RewardEffExtValue = val;
+                    break;
+                }
+                case 9:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.RedirectWP;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<protocolGlobal.PRT_SPIN_ARG.CRedirectWP>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        list.Add(Read((protocolGlobal.PRT_SPIN_ARG.CRedirectWP)null, source));
+                        ProtoReader.EndSubItem(token, source);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 10:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BigJpAddValue = val;
+                    break;
+                }
+                case 11:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.SmallJpAddValue = val;
+                    break;
+                }
+                case 12:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetAddWP = val;
+                    break;
+                }
+                case 13:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.HopeValuePayBackTotalMoney = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_SPIN_ARG.CRedirectWP instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_SPIN_ARG.CRedirectWP)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN_ARG.CRedirectWP), ((object)instance).GetType());
+        int val1 = instance.Group;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        int val2 = instance.ID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        int val3 = instance.Odds;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_SPIN_ARG.CRedirectWP Read(protocolGlobal.PRT_SPIN_ARG.CRedirectWP instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Group = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.ID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Odds = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_SPIN2_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN2_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.BetIndex;
+        if (val2 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val2, dest);
+        }
+        double val3 = instance.BetRewardMoney;
+        if (val3 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val3, dest);
+        }
+        int val4 = instance.BetRewardOdds;
+        if (val4 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val4, dest);
+        }
+        int val7 = instance.RewardEffType;
+        if (val7 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val7, dest);
+        }
+        var val9 = instance.RedirectWP;
+        if (val9 != null)
+        {
+            foreach (var item in val9)
+            {
+                ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
+                SubItemToken token9 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token9, dest);
+            }
+        }
+        double val10 = instance.BigJpAddValue;
+        if (val10 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(10, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val10, dest);
+        }
+        double val11 = instance.SmallJpAddValue;
+        if (val11 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(11, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val11, dest);
+        }
+        int val12 = instance.BetAddWP;
+        if (val12 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val12, dest);
+        }
+        int val13 = instance.BetTotalNum;
+        if (val13 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val13, dest);
+        }
+        var val14 = instance.BetNums;
+        if (val14 != null)
+        {
+            foreach (var item in val14)
+            {
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(item, dest);
+            }
+        }
+        double val15 = instance.BetAddExtraWPPer;
+        if (val15 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(15, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val15, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_SPIN2_ARG Read(protocolGlobal.PRT_SPIN2_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetIndex = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BetRewardMoney = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetRewardOdds = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.RewardEffType = val;
+                    break;
+                }
+                case 9:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.RedirectWP;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<protocolGlobal.PRT_SPIN2_ARG.CRedirectWP>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        list.Add(Read((protocolGlobal.PRT_SPIN2_ARG.CRedirectWP)null, source));
+                        ProtoReader.EndSubItem(token, source);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 10:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BigJpAddValue = val;
+                    break;
+                }
+                case 11:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.SmallJpAddValue = val;
+                    break;
+                }
+                case 12:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetAddWP = val;
+                    break;
+                }
+                case 13:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetTotalNum = val;
+                    break;
+                }
+                case 14:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.BetNums;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<int>();
+                    }
+                    int field = source.FieldNumber;
+                    if (source.WireType == WireType.String)
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
+                        {
+                            int item;
+                            item = source.ReadInt32();
+                            list.Add(item);
+                        }
+                        ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                    do
+                    {
+                        int item;
+                        item = source.ReadInt32();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 15:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BetAddExtraWPPer = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP), ((object)instance).GetType());
+        int val1 = instance.Group;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        int val2 = instance.ID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        int val3 = instance.Odds;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_SPIN2_ARG.CRedirectWP Read(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Group = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.ID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Odds = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_UPDATE_JACK_POT_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_UPDATE_JACK_POT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_UPDATE_JACK_POT_ARG), ((object)instance).GetType());
+        ulong val1 = instance.BigJP;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt64(val1, dest);
+        ulong val2 = instance.SmallJP;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt64(val2, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_UPDATE_JACK_POT_ARG Read(protocolGlobal.PRT_UPDATE_JACK_POT_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.BigJP = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.SmallJP = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_UPDATE_JP_MAX_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_UPDATE_JP_MAX_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_UPDATE_JP_MAX_ARG), ((object)instance).GetType());
+        double val1 = instance.BigJP;
+        ProtoWriter.WriteFieldHeader(1, WireType.Fixed64, dest);
+        ProtoWriter.WriteDouble(val1, dest);
+        double val2 = instance.SmallJP;
+        ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
+        ProtoWriter.WriteDouble(val2, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_UPDATE_JP_MAX_ARG Read(protocolGlobal.PRT_UPDATE_JP_MAX_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JP_MAX_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.BigJP = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JP_MAX_ARG(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.SmallJP = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JP_MAX_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JP_MAX_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_WATERPOS_DATA_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG), ((object)instance).GetType());
+        int val1 = instance.BetMoney;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        uint val2 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        var val3 = instance.WaterPosDatas;
+        if (val3 != null)
+        {
+            foreach (var item in val3)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+                SubItemToken token3 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token3, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_WATERPOS_DATA_ARG Read(protocolGlobal.PRT_WATERPOS_DATA_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetMoney = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.WaterPosDatas;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        list.Add(Read((protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData)null, source));
+                        ProtoReader.EndSubItem(token, source);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData), ((object)instance).GetType());
+        string val1 = instance.Name;
+        if (val1 != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(val1, dest);
+        }
+        double val2 = instance.CurPos;
+        if (val2 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val2, dest);
+        }
+        double val3 = instance.OpenPos;
+        if (val3 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val3, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData Read(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.CurPos = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.OpenPos = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG), ((object)instance).GetType());
+        int val1 = instance.BetMoney;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        uint val2 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        var val3 = instance.WaterPosDatas;
+        if (val3 != null)
+        {
+            foreach (var item in val3)
+            {
+                ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+                SubItemToken token3 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token3, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_WATERPOS_DATA_SM_ARG Read(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetMoney = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.WaterPosDatas;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        list.Add(Read((protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)null, source));
+                        ProtoReader.EndSubItem(token, source);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData), ((object)instance).GetType());
+        string val1 = instance.Name;
+        if (val1 != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(val1, dest);
+        }
+        double val2 = instance.CurPos;
+        if (val2 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val2, dest);
+        }
+        double val3 = instance.OpenPos;
+        if (val3 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val3, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData Read(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.CurPos = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.OpenPos = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolGlobal.Version value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolGlobal.Version Read(protocolGlobal.Version value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolGlobal.Version), raw); return default(protocolGlobal.Version);
+        }
+    }
+
+    private static void Write(protocolMap.BonusType value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            case protocolMap.BonusType.BT_BET_RESULT:
+                ProtoWriter.WriteInt32(1, dest);
+                break;
+            case protocolMap.BonusType.BT_TASK_COMPLETE:
+                ProtoWriter.WriteInt32(2, dest);
+                break;
+            case protocolMap.BonusType.BT_FRIEND_INVITE:
+                ProtoWriter.WriteInt32(3, dest);
+                break;
+            case protocolMap.BonusType.BT_SYSTEM_COMPENSATION:
+                ProtoWriter.WriteInt32(4, dest);
+                break;
+            case protocolMap.BonusType.BT_GM:
+                ProtoWriter.WriteInt32(5, dest);
+                break;
+            case protocolMap.BonusType.BT_LOGOUT_RETURN:
+                ProtoWriter.WriteInt32(6, dest);
+                break;
+            case protocolMap.BonusType.BonusType_REWARD:
+                ProtoWriter.WriteInt32(7, dest);
+                break;
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolMap.BonusType Read(protocolMap.BonusType value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        case 1: return protocolMap.BonusType.BT_BET_RESULT;
+        case 2: return protocolMap.BonusType.BT_TASK_COMPLETE;
+        case 3: return protocolMap.BonusType.BT_FRIEND_INVITE;
+        case 4: return protocolMap.BonusType.BT_SYSTEM_COMPENSATION;
+        case 5: return protocolMap.BonusType.BT_GM;
+        case 6: return protocolMap.BonusType.BT_LOGOUT_RETURN;
+        case 7: return protocolMap.BonusType.BonusType_REWARD;
+        default: source.ThrowEnumException(typeof(protocolMap.BonusType), raw); return default(protocolMap.BonusType);
+        }
+    }
+
+    private static void Write(protocolMap.Cmd value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolMap.Cmd Read(protocolMap.Cmd value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolMap.Cmd), raw); return default(protocolMap.Cmd);
+        }
+    }
+
+    private static void Write(protocolMap.CMD_CHANGE_BET_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_BET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_BET_ARG), ((object)instance).GetType());
+        int val1 = instance.Bet;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_CHANGE_BET_ARG Read(protocolMap.CMD_CHANGE_BET_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Bet = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_CHANGE_FREE_MACHINE_ARG Read(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_CHANGE_FREE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_CHANGE_FREE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_CHANGE_MACHINE_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_MACHINE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_MACHINE_ARG), ((object)instance).GetType());
+        int val1 = instance.MachineIndex;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_CHANGE_MACHINE_ARG Read(protocolMap.CMD_CHANGE_MACHINE_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_CHANGE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.MachineIndex = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_CHANGE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_CHANGE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_CHANGE_NAME_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_NAME_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_CHANGE_NAME_ARG Read(protocolMap.CMD_CHANGE_NAME_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_CHANGE_ROOM_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_ROOM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_ROOM_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_CHANGE_ROOM_ARG Read(protocolMap.CMD_CHANGE_ROOM_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_CHANGE_ROOM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_CHANGE_ROOM_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_CHECK_ALIVE_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHECK_ALIVE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHECK_ALIVE_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_CHECK_ALIVE_ARG Read(protocolMap.CMD_CHECK_ALIVE_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_CHECK_ALIVE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_CHECK_ALIVE_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GET_BONUS_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_BONUS_ARG), ((object)instance).GetType());
+        protocolMap.BonusType val1 = instance.Type;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (val1)
+        {
+            case protocolMap.BonusType.BT_BET_RESULT:
+                ProtoWriter.WriteInt32(1, dest);
+                break;
+            case protocolMap.BonusType.BT_TASK_COMPLETE:
+                ProtoWriter.WriteInt32(2, dest);
+                break;
+            case protocolMap.BonusType.BT_FRIEND_INVITE:
+                ProtoWriter.WriteInt32(3, dest);
+                break;
+            case protocolMap.BonusType.BT_SYSTEM_COMPENSATION:
+                ProtoWriter.WriteInt32(4, dest);
+                break;
+            case protocolMap.BonusType.BT_GM:
+                ProtoWriter.WriteInt32(5, dest);
+                break;
+            case protocolMap.BonusType.BT_LOGOUT_RETURN:
+                ProtoWriter.WriteInt32(6, dest);
+                break;
+            case protocolMap.BonusType.BonusType_REWARD:
+                ProtoWriter.WriteInt32(7, dest);
+                break;
+            default:
+                ProtoWriter.ThrowEnumException(dest, val1);
+                break;
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GET_BONUS_ARG Read(protocolMap.CMD_GET_BONUS_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GET_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    protocolMap.BonusType val = default(protocolMap.BonusType);
+                    int raw = source.ReadInt32();
+                    switch (raw)
+                    {
+                        case 1: val = protocolMap.BonusType.BT_BET_RESULT; break;
+                        case 2: val = protocolMap.BonusType.BT_TASK_COMPLETE; break;
+                        case 3: val = protocolMap.BonusType.BT_FRIEND_INVITE; break;
+                        case 4: val = protocolMap.BonusType.BT_SYSTEM_COMPENSATION; break;
+                        case 5: val = protocolMap.BonusType.BT_GM; break;
+                        case 6: val = protocolMap.BonusType.BT_LOGOUT_RETURN; break;
+                        case 7: val = protocolMap.BonusType.BonusType_REWARD; break;
+                        default: source.ThrowEnumException(typeof(protocolMap.BonusType), raw); break;
+                    }
+                    instance.Type = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GET_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GET_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GET_DAILY_BONUS_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_DAILY_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_DAILY_BONUS_ARG), ((object)instance).GetType());
+        int val1 = instance.Index;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GET_DAILY_BONUS_ARG Read(protocolMap.CMD_GET_DAILY_BONUS_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GET_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Index = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GET_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GET_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GET_LEADERBOARD_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_LEADERBOARD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_LEADERBOARD_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GET_LEADERBOARD_ARG Read(protocolMap.CMD_GET_LEADERBOARD_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GET_LEADERBOARD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GET_LEADERBOARD_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG Read(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GET_OPEN_HISTORY_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_OPEN_HISTORY_ARG), ((object)instance).GetType());
+        int val1 = instance.Type;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        int val2 = instance.LastID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GET_OPEN_HISTORY_ARG Read(protocolMap.CMD_GET_OPEN_HISTORY_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Type = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.LastID = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GM_FAST_SPIN_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GM_FAST_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_FAST_SPIN_ARG), ((object)instance).GetType());
+        int val1 = instance.num;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GM_FAST_SPIN_ARG Read(protocolMap.CMD_GM_FAST_SPIN_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.num = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG Read(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG), ((object)instance).GetType());
+        float val1 = instance.rate;
+        ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val1, dest);
+        float val2 = instance.rateBigJP;
+        ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val2, dest);
+        float val3 = instance.rateSmallJP;
+        ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val3, dest);
+        float val4 = instance.rateByBet;
+        ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val4, dest);
+        float val5 = instance.rateFever;
+        ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val5, dest);
+        float val6 = instance.rateMachine;
+        ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val6, dest);
+        float val7 = instance.ratePersonal;
+        ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val7, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG Read(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.rate = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.rateBigJP = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.rateSmallJP = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.rateByBet = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.rateFever = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.rateMachine = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.ratePersonal = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_GM_SM_FAST_SPIN_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GM_SM_FAST_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_SM_FAST_SPIN_ARG), ((object)instance).GetType());
+        int val1 = instance.num;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        var val2 = instance.BetNums;
+        if (val2 != null)
+        {
+            foreach (var item in val2)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(item, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_GM_SM_FAST_SPIN_ARG Read(protocolMap.CMD_GM_SM_FAST_SPIN_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.num = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.BetNums;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<int>();
+                    }
+                    int field = source.FieldNumber;
+                    if (source.WireType == WireType.String)
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
+                        {
+                            int item;
+                            item = source.ReadInt32();
+                            list.Add(item);
+                        }
+                        ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                    do
+                    {
+                        int item;
+                        item = source.ReadInt32();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_GM_SM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_GM_SM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_LOGIN_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_LOGIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_LOGIN_ARG), ((object)instance).GetType());
+        string val1 = instance.RobotAuthCode;
+        if (val1 != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(val1, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_LOGIN_ARG Read(protocolMap.CMD_LOGIN_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_LOGIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.RobotAuthCode = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_LOGIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_LOGIN_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG), ((object)instance).GetType());
+        int val1 = instance.MsgType;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        string val2 = instance.Msg;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        int val3 = instance.MsgID;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        var val4 = instance.Params;
+        if (val4 != null)
+        {
+            foreach (var item in val4)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+                ProtoWriter.WriteString(item, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG Read(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.MsgType = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Msg = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.MsgID = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.Params;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<string>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        string item;
+                        item = source.ReadString();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.KeepRoomID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        int val3 = instance.KeepMachineIndex;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        uint val4 = instance.AccID;
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val4, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG Read(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.KeepRoomID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.KeepMachineIndex = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG), ((object)instance).GetType());
+        uint val1 = instance.AgentID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        int val2 = instance.KeepRoomID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        int val3 = instance.KeepMachineIndex;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        uint val4 = instance.AccID;
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val4, dest);
+        string val5 = instance.Name;
+        if (val5 != null)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            ProtoWriter.WriteString(val5, dest);
+        }
+        long val6 = instance.KeepDateTime;
+        if (val6 != (long)(0))
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.SignedVariant, dest);
+            ProtoWriter.WriteInt64(val6, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG Read(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AgentID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.KeepRoomID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.KeepMachineIndex = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    long val = default(long);
+                    val = source.ReadInt64();
+                    instance.KeepDateTime = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG), ((object)instance).GetType());
+        int val2 = instance.KeepRoomID;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        int val3 = instance.KeepMachineIndex;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        uint val4 = instance.AccID;
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val4, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG Read(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.KeepRoomID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.KeepMachineIndex = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AccID = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_PING_RET_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_PING_RET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_PING_RET_ARG), ((object)instance).GetType());
+        float val1 = instance.FPS;
+        ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val1, dest);
+        float val2 = instance.FPS_Min;
+        ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val2, dest);
+        float val3 = instance.FPS_Max;
+        ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val3, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_PING_RET_ARG Read(protocolMap.CMD_PING_RET_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.FPS = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.FPS_Min = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.FPS_Max = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG), ((object)instance).GetType());
+        string val1 = instance.EventName;
+        if (val1 != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(val1, dest);
+        }
+        string val2 = instance.EventArg1;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        string val3 = instance.EventArg2;
+        if (val3 != null)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            ProtoWriter.WriteString(val3, dest);
+        }
+        string val4 = instance.EventArg3;
+        if (val4 != null)
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+            ProtoWriter.WriteString(val4, dest);
+        }
+        string val5 = instance.EventArg4;
+        if (val5 != null)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            ProtoWriter.WriteString(val5, dest);
+        }
+        string val6 = instance.EventArg5;
+        if (val6 != null)
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+            ProtoWriter.WriteString(val6, dest);
+        }
+        string val7 = instance.EventArg6;
+        if (val7 != null)
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
+            ProtoWriter.WriteString(val7, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG Read(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.EventName = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.EventArg1 = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.EventArg2 = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.EventArg3 = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.EventArg4 = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.EventArg5 = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.EventArg6 = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_IAP_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_IAP_ARG), ((object)instance).GetType());
+        protocolMap.IAPType val1 = instance.Type;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (val1)
+        {
+            case protocolMap.IAPType.IAPT_GOLD:
+                ProtoWriter.WriteInt32(1, dest);
+                break;
+            case protocolMap.IAPType.IAPT_DIAMOND:
+                ProtoWriter.WriteInt32(2, dest);
+                break;
+            default:
+                ProtoWriter.ThrowEnumException(dest, val1);
+                break;
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_IAP_ARG Read(protocolMap.CMD_REQ_IAP_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    protocolMap.IAPType val = default(protocolMap.IAPType);
+                    int raw = source.ReadInt32();
+                    switch (raw)
+                    {
+                        case 1: val = protocolMap.IAPType.IAPT_GOLD; break;
+                        case 2: val = protocolMap.IAPType.IAPT_DIAMOND; break;
+                        default: source.ThrowEnumException(typeof(protocolMap.IAPType), raw); break;
+                    }
+                    instance.Type = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_KEEP_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_KEEP_ARG), ((object)instance).GetType());
+        int val1 = instance.Hours;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_KEEP_ARG Read(protocolMap.CMD_REQ_KEEP_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Hours = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_MACHINE_INFO_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_MACHINE_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_MACHINE_INFO_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_MACHINE_INFO_ARG Read(protocolMap.CMD_REQ_MACHINE_INFO_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_MACHINE_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_MACHINE_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG), ((object)instance).GetType());
+        uint val1 = instance.AnnoID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG Read(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.AnnoID = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_ROBOT_CHARGE_ARG Read(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_ROBOT_CHARGE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_ROBOT_CHARGE_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_ROBOT_KEEP_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_ROBOT_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_ROBOT_KEEP_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_ROBOT_KEEP_ARG Read(protocolMap.CMD_REQ_ROBOT_KEEP_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_ROBOT_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_ROBOT_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_DATA_ARG), ((object)instance).GetType());
+        int val1 = instance.BetMoney;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_WATERPOS_DATA_ARG Read(protocolMap.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BetMoney = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG Read(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG Read(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_ROBOT_CMD_LOGIN_ARG Read(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_ROBOT_CMD_LOGIN_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_ROBOT_CMD_LOGIN_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_SM_BBS_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SM_BBS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_BBS_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_SM_BBS_ARG Read(protocolMap.CMD_SM_BBS_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_SM_BBS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_SM_BBS_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_SM_CHANGE_BET_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SM_CHANGE_BET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_CHANGE_BET_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_SM_CHANGE_BET_ARG Read(protocolMap.CMD_SM_CHANGE_BET_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_SM_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_SM_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG Read(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_SPIN1_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SPIN1_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SPIN1_ARG), ((object)instance).GetType());
+        int val1 = instance.Bet;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_SPIN1_ARG Read(protocolMap.CMD_SPIN1_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_SPIN1_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Bet = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_SPIN1_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_SPIN1_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.CMD_SPIN2_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SPIN2_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.CMD_SPIN2_ARG Read(protocolMap.CMD_SPIN2_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.IAPType value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            case protocolMap.IAPType.IAPT_GOLD:
+                ProtoWriter.WriteInt32(1, dest);
+                break;
+            case protocolMap.IAPType.IAPT_DIAMOND:
+                ProtoWriter.WriteInt32(2, dest);
+                break;
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolMap.IAPType Read(protocolMap.IAPType value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        case 1: return protocolMap.IAPType.IAPT_GOLD;
+        case 2: return protocolMap.IAPType.IAPT_DIAMOND;
+        default: source.ThrowEnumException(typeof(protocolMap.IAPType), raw); return default(protocolMap.IAPType);
+        }
+    }
+
+    private static void Write(protocolMap.LeaderBoardItem instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.LeaderBoardItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.LeaderBoardItem), ((object)instance).GetType());
+        int val1 = instance.Level;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        string val2 = instance.Name;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        long val3 = instance.Score;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt64(val3, dest);
+        long val4 = instance.Bonus;
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteInt64(val4, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.LeaderBoardItem Read(protocolMap.LeaderBoardItem instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Level = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
+                    long val = default(long);
+                    val = source.ReadInt64();
+                    instance.Score = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
+                    long val = default(long);
+                    val = source.ReadInt64();
+                    instance.Bonus = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.LeaderBoardType value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            case protocolMap.LeaderBoardType.LB_TOP_WINNER:
+                ProtoWriter.WriteInt32(1, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_THE_RICHEST:
+                ProtoWriter.WriteInt32(2, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_FRIEND:
+                ProtoWriter.WriteInt32(3, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_DAY_CHART:
+                ProtoWriter.WriteInt32(4, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_WEEK_CHART:
+                ProtoWriter.WriteInt32(5, dest);
+                break;
+            case protocolMap.LeaderBoardType.LB_MONTH_CHART:
+                ProtoWriter.WriteInt32(6, dest);
+                break;
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolMap.LeaderBoardType Read(protocolMap.LeaderBoardType value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        case 1: return protocolMap.LeaderBoardType.LB_TOP_WINNER;
+        case 2: return protocolMap.LeaderBoardType.LB_THE_RICHEST;
+        case 3: return protocolMap.LeaderBoardType.LB_FRIEND;
+        case 4: return protocolMap.LeaderBoardType.LB_DAY_CHART;
+        case 5: return protocolMap.LeaderBoardType.LB_WEEK_CHART;
+        case 6: return protocolMap.LeaderBoardType.LB_MONTH_CHART;
+        default: source.ThrowEnumException(typeof(protocolMap.LeaderBoardType), raw); return default(protocolMap.LeaderBoardType);
+        }
+    }
+
+    private static void Write(protocolMap.Prt value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolMap.Prt Read(protocolMap.Prt value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolMap.Prt), raw); return default(protocolMap.Prt);
+        }
+    }
+
+    private static void Write(protocolMap.PRT_ANNO_MSG_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_ANNO_MSG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ANNO_MSG_ARG), ((object)instance).GetType());
+        int val1 = instance.MsgType;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        string val2 = instance.Msg;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        int val3 = instance.MsgID;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        var val4 = instance.Params;
+        if (val4 != null)
+        {
+            foreach (var item in val4)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+                ProtoWriter.WriteString(item, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_ANNO_MSG_ARG Read(protocolMap.PRT_ANNO_MSG_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.MsgType = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Msg = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.MsgID = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.Params;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<string>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        string item;
+                        item = source.ReadString();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_CHANGE_NAME_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_CHANGE_NAME_ARG), ((object)instance).GetType());
+        int val1 = instance.Ack;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        string val2 = instance.InvalidChar;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_CHANGE_NAME_ARG Read(protocolMap.PRT_CHANGE_NAME_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Ack = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.InvalidChar = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_CHECK_ALIVE_RET_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_CHECK_ALIVE_RET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_CHECK_ALIVE_RET_ARG), ((object)instance).GetType());
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_CHECK_ALIVE_RET_ARG Read(protocolMap.PRT_CHECK_ALIVE_RET_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_CHECK_ALIVE_RET_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_CHECK_ALIVE_RET_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_EVENT_DATA_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_EVENT_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG), ((object)instance).GetType());
+        var val1 = instance.EventDatas;
+        if (val1 != null)
+        {
+            foreach (var item in val1)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                SubItemToken token1 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token1, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_EVENT_DATA_ARG Read(protocolMap.PRT_EVENT_DATA_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.EventDatas;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        list.Add(Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine)null, source));
+                        ProtoReader.EndSubItem(token, source);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine), ((object)instance).GetType());
+        bool val1 = instance.Open;
+        if (val1 != false)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+            ProtoWriter.WriteBoolean(val1, dest);
+        }
+        int val2 = instance.ID;
+        if (val2 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val2, dest);
+        }
+        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine val3 = instance.ClientDef;
+        if (val3 != null)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            SubItemToken token3 = ProtoWriter.StartSubItem(val3, dest);
+            Write(val3, dest);
+            ProtoWriter.EndSubItem(token3, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine(); ProtoReader.NoteObject(instance, source); }
+                    bool val = default(bool);
+                    val = source.ReadBoolean();
+                    instance.Open = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.ID = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine(); ProtoReader.NoteObject(instance, source); }
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    var val = Read(instance.ClientDef, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if (val != null) instance.ClientDef = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine), ((object)instance).GetType());
+        string val1 = instance.PicBG;
+        if (val1 != null && val1 != @"")
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(val1, dest);
+        }
+        var val2 = instance.BtnDefines;
+        if (val2 != null)
+        {
+            foreach (var item in val2)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token2, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData Read(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BlockIndex = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.Money = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.V3 = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG), ((object)instance).GetType());
+        int val1 = instance.ContinueDays;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        int val2 = instance.BonusNum;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val2, dest);
+        int val3 = instance.BonusLeft;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        float val4 = instance.Factor;
+        ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(val4, dest);
+        int val5 = instance.DailyBonus;
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val5, dest);
+        int val6 = instance.FanBonus;
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val6, dest);
+        int val7 = instance.VipBonus;
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val7, dest);
+        int val8 = instance.Index;
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val8, dest);
+        var val9 = instance.Rewards;
+        if (val9 != null)
+        {
+            foreach (var item in val9)
+            {
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(item, dest);
+            }
+        }
+        bool val10 = instance.ForceShow;
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+        ProtoWriter.WriteBoolean(val10, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_UPDATE_DAILY_BONUS_ARG Read(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.ContinueDays = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BonusNum = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.BonusLeft = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    float val = default(float);
+                    val = source.ReadSingle();
+                    instance.Factor = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.DailyBonus = val;
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.FanBonus = val;
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.VipBonus = val;
+                    break;
+                }
+                case 8:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Index = val;
+                    break;
+                }
+                case 9:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.Rewards;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<int>();
+                    }
+                    int field = source.FieldNumber;
+                    if (source.WireType == WireType.String)
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
+                        {
+                            int item;
+                            item = source.ReadInt32();
+                            list.Add(item);
+                        }
+                        ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                    do
+                    {
+                        int item;
+                        item = source.ReadInt32();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 10:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    bool val = default(bool);
+                    val = source.ReadBoolean();
+                    instance.ForceShow = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_UPDATE_IAP_SALE_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_IAP_SALE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_IAP_SALE_ARG), ((object)instance).GetType());
+        int val1 = instance.SuperSaleRemainTime;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        string val2 = instance.SuperSaleBanner;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
+        int val3 = instance.SuperSaleBannerX;
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val3, dest);
+        int val4 = instance.SuperSaleBannerY;
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val4, dest);
+        var val5 = instance.SuperSaleItems;
+        if (val5 != null)
+        {
+            foreach (var item in val5)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+                ProtoWriter.WriteString(item, dest);
+            }
+        }
+        var val6 = instance.SuperSaleBoughtItems;
+        if (val6 != null)
+        {
+            foreach (var item in val6)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+                ProtoWriter.WriteString(item, dest);
+            }
+        }
+        int val7 = instance.EventSaleRemainTime;
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val7, dest);
+        int val8 = instance.EventSaleNum;
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val8, dest);
+        string val9 = instance.EventSaleBanner;
+        if (val9 != null)
+        {
+            ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
+            ProtoWriter.WriteString(val9, dest);
+        }
+        int val10 = instance.EventSaleBannerX;
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val10, dest);
+        int val11 = instance.EventSaleBannerY;
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val11, dest);
+        var val12 = instance.EventSaleItems;
+        if (val12 != null)
+        {
+            foreach (var item in val12)
+            {
+                ProtoWriter.WriteFieldHeader(12, WireType.String, dest);
+                ProtoWriter.WriteString(item, dest);
+            }
+        }
+        bool val13 = instance.SuperSaleNow;
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
+        ProtoWriter.WriteBoolean(val13, dest);
+        bool val14 = instance.EventSaleNow;
+        ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
+        ProtoWriter.WriteBoolean(val14, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_UPDATE_IAP_SALE_ARG Read(protocolMap.PRT_UPDATE_IAP_SALE_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.SuperSaleRemainTime = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.SuperSaleBanner = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.SuperSaleBannerX = val;
+                    break;
+                }
+                case 4:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.SuperSaleBannerY = val;
+                    break;
+                }
+                case 5:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.SuperSaleItems;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<string>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        string item;
+                        item = source.ReadString();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 6:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.SuperSaleBoughtItems;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<string>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        string item;
+                        item = source.ReadString();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 7:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.EventSaleRemainTime = val;
+                    break;
+                }
+                case 8:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.EventSaleNum = val;
+                    break;
+                }
+                case 9:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.EventSaleBanner = val;
+                    break;
+                }
+                case 10:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.EventSaleBannerX = val;
+                    break;
+                }
+                case 11:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.EventSaleBannerY = val;
+                    break;
+                }
+                case 12:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.EventSaleItems;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<string>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        string item;
+                        item = source.ReadString();
+                        list.Add(item);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                case 13:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    bool val = default(bool);
+                    val = source.ReadBoolean();
+                    instance.SuperSaleNow = val;
+                    break;
+                }
+                case 14:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    bool val = default(bool);
+                    val = source.ReadBoolean();
+                    instance.EventSaleNow = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_UPDATE_JACK_POT_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_JACK_POT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_JACK_POT_ARG), ((object)instance).GetType());
+        ulong val1 = instance.BigJP;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteUInt64(val1, dest);
+        ulong val2 = instance.SmallJP;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt64(val2, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_UPDATE_JACK_POT_ARG Read(protocolMap.PRT_UPDATE_JACK_POT_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.BigJP = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    ulong val = default(ulong);
+                    val = source.ReadUInt64();
+                    instance.SmallJP = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_UPDATE_LOC_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_LOC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_LOC_ARG), ((object)instance).GetType());
+        int val1 = instance.RoomID;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        int val2 = instance.MachineIndex;
+        if (val2 != (int)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val2, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_UPDATE_LOC_ARG Read(protocolMap.PRT_UPDATE_LOC_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_LOC_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.RoomID = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_LOC_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.MachineIndex = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_LOC_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_UPDATE_LOC_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_UPDATE_TIME_REWARD_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG), ((object)instance).GetType());
+        int val1 = instance.RemainTime;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        uint val2 = instance.Interval;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+        ProtoWriter.WriteUInt32(val2, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_UPDATE_TIME_REWARD_ARG Read(protocolMap.PRT_UPDATE_TIME_REWARD_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_TIME_REWARD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.RemainTime = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_TIME_REWARD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    uint val = default(uint);
+                    val = source.ReadUInt32();
+                    instance.Interval = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_UPDATE_TIME_REWARD_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_UPDATE_TIME_REWARD_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_VIP_LEVEL_UP_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG), ((object)instance).GetType());
+        int val1 = instance.Level;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_VIP_LEVEL_UP_ARG Read(protocolMap.PRT_VIP_LEVEL_UP_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_VIP_LEVEL_UP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Level = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_VIP_LEVEL_UP_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_VIP_LEVEL_UP_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_WATERPOS_DATA_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_ARG), ((object)instance).GetType());
+        int val1 = instance.Bet;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        var val2 = instance.WaterPosDatas;
+        if (val2 != null)
+        {
+            foreach (var item in val2)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token2, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_WATERPOS_DATA_ARG Read(protocolMap.PRT_WATERPOS_DATA_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Bet = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.WaterPosDatas;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        list.Add(Read((protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData)null, source));
+                        ProtoReader.EndSubItem(token, source);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData), ((object)instance).GetType());
+        string val1 = instance.Name;
+        if (val1 != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(val1, dest);
+        }
+        double val2 = instance.CurPos;
+        if (val2 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val2, dest);
+        }
+        double val3 = instance.OpenPos;
+        if (val3 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val3, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData Read(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.CurPos = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.OpenPos = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG), ((object)instance).GetType());
+        int val1 = instance.Bet;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(val1, dest);
+        var val2 = instance.WaterPosDatas;
+        if (val2 != null)
+        {
+            foreach (var item in val2)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoWriter.EndSubItem(token2, dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_WATERPOS_DATA_SM_ARG Read(protocolMap.PRT_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    int val = default(int);
+                    val = source.ReadInt32();
+                    instance.Bet = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    var list = instance.WaterPosDatas;
+                    if (list == null)
+                    {
+                        list = new System.Collections.Generic.List<protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData>();
+                    }
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        list.Add(Read((protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)null, source));
+                        ProtoReader.EndSubItem(token, source);
+                    } while (source.TryReadFieldHeader(field));
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoWriter dest)
+    {
+        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData), ((object)instance).GetType());
+        string val1 = instance.Name;
+        if (val1 != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(val1, dest);
+        }
+        double val2 = instance.CurPos;
+        if (val2 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val2, dest);
+        }
+        double val3 = instance.OpenPos;
+        if (val3 != (double)(0))
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
+            ProtoWriter.WriteDouble(val3, dest);
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    private static protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData Read(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
+                case 2:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.CurPos = val;
+                    break;
+                }
+                case 3:
+                {
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    double val = default(double);
+                    val = source.ReadDouble();
+                    instance.OpenPos = val;
+                    break;
+                }
+                default:
+                    if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+                    source.AppendExtensionData((IExtensible)instance);
+                    break;
+            }
+        }
+        if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    private static void Write(protocolMap.Version value, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch (value)
+        {
+            default:
+                ProtoWriter.ThrowEnumException(dest, value);
+                break;
+        }
+    }
+
+    private static protocolMap.Version Read(protocolMap.Version value, ProtoReader source)
+    {
+        int raw = source.ReadInt32();
+        switch (raw)
+        {
+        default: source.ThrowEnumException(typeof(protocolMap.Version), raw); return default(protocolMap.Version);
+        }
+    }
+}
