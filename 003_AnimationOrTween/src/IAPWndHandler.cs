@@ -4,8 +4,6 @@ using UnityEngine;
 using LorleTor;
 using protocolMap;
 using protocolCoreMap;
-using protocolAPIData;
-using RDXAPIHandle;
 using IAP;
 using Holoville.HOTween;
 
