@@ -83,9 +83,10 @@ namespace UnityEngine
             if (newParent == _parent) return;
             bool wasActive = gameObject.activeInHierarchy;
             Vector3 world = position;
-            if (_parent != null) _parent.children.Remove(this); else GameObject.Roots.Remove(gameObject);
+            if (_parent != null) _parent.children.Remove(this);
             _parent = newParent;
-            if (_parent != null) _parent.children.Add(this); else if (!gameObject.destroyed) GameObject.Roots.Add(gameObject);
+            if (_parent != null) _parent.children.Add(this);
+            gameObject.SetRoot(_parent == null && !gameObject.destroyed);
             if (worldPositionStays) position = world;
             if (wasActive != gameObject.activeInHierarchy) PlayerLoop.OnActiveChanged(gameObject, !wasActive);
         }

@@ -27,7 +27,7 @@ namespace UnityEngine
         }
     }
 
-    public static class Application
+    public static partial class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         internal static readonly List<LogCallback> logCallbacks = new List<LogCallback>();

@@ -42,6 +42,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal static readonly List<GameObject> Roots = new List<GameObject>();
+        internal bool isRoot; // a root of the scene (not a loaded prefab asset, not a child)
         internal readonly List<Component> components = new List<Component>();
         private bool _activeSelf = true;
 
@@ -53,7 +54,7 @@ namespace UnityEngine
         {
             this.name = name;
             components_Add(new Transform());
-            Roots.Add(this);
+            SetRoot(true);
             foreach (var t in components) AddComponent(t);
         }
 
@@ -62,7 +63,7 @@ namespace UnityEngine
         public bool activeSelf { get { return _activeSelf; } }
         public bool activeInHierarchy
         {
-            get { return _activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+            get { return _activeSelf && !destroyed && (transform.parent == null ? isRoot : transform.parent.gameObject.activeInHierarchy); }
         }
 
         public void SetActive(bool value)
@@ -153,9 +154,16 @@ namespace UnityEngine
         {
             foreach (var child in transform.children.ToArray()) child.gameObject.DestroyTree();
             foreach (var c in components.ToArray()) RemoveComponent(c);
-            transform.SetParent(null);
-            Roots.Remove(this);
             destroyed = true;
+            transform.SetParent(null);
+            SetRoot(false);
+        }
+
+        internal void SetRoot(bool root)
+        {
+            if (root == isRoot) return;
+            isRoot = root;
+            if (root) Roots.Add(this); else Roots.Remove(this);
         }
 
         internal GameObject Clone(Transform parent, List<MonoBehaviour> woken)

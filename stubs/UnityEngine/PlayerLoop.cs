@@ -6,7 +6,8 @@
 // Start on behaviours not yet started, Update on every active and enabled behaviour, advances coroutines
 // (yield return null: next frame; WaitForSeconds: after that much game time; a nested IEnumerator or a
 // Coroutine: when it ends), runs PlayerLoop.OnFrame (tweens hook in here) and then LateUpdate.
-// PlayerLoop.Pause(bool) and PlayerLoop.Quit() send OnApplicationPause / OnApplicationQuit.
+// PlayerLoop.Pause(bool) and PlayerLoop.Quit() send OnApplicationPause / OnApplicationQuit; Input.PressKey(key)
+// makes Input.GetKeyDown(key) true during the next frame.
 // Awake (and OnEnable) run when a behaviour is added to an active object, or when its object becomes active.
 using System;
 using System.Collections;
@@ -27,6 +28,7 @@ namespace UnityEngine
 
         public static void Step(float deltaTime)
         {
+            Input.BeginFrame();
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
             Time.timeSinceLevelLoad += deltaTime;
@@ -41,7 +43,14 @@ namespace UnityEngine
         }
 
         public static void Pause(bool paused) { foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationPause", paused); }
-        public static void Quit() { foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationQuit"); }
+        // Sends OnApplicationQuit once and sets QuitRequested (Application.Quit comes here; the host then stops).
+        public static bool QuitRequested { get; private set; }
+        public static void Quit()
+        {
+            if (QuitRequested) return;
+            QuitRequested = true;
+            foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationQuit");
+        }
 
         // Every GameObject without a parent (the scene's roots), for walking the tree.
         public static GameObject[] RootObjects { get { return GameObject.Roots.ToArray(); } }
