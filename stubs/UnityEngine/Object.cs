@@ -5,6 +5,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Collections;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -27,13 +29,22 @@ namespace UnityEngine
         // Copies a GameObject tree (or the tree of a component, returning the copy's component).
         public static Object Instantiate(Object original)
         {
-            var woken = new List<MonoBehaviour>();
+            var map = new Dictionary<Object, Object>();
             var src = original as GameObject ?? ((Component)original).gameObject;
-            var copy = src.Clone(null, woken);
-            foreach (var mb in woken) PlayerLoop.Added(mb);
+            var copy = src.Clone(null, map);
+            // As Unity does, references inside the copied tree point at the copies; lists are copied.
+            foreach (var c in map.Values.OfType<Component>())
+                for (var t = c.GetType(); t != typeof(Component); t = t.BaseType)
+                    foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        var v = f.GetValue(c);
+                        if (v is Object o && map.TryGetValue(o, out var mapped)) f.SetValue(c, mapped);
+                        else if (v is IList list && !(v is Array) && !f.IsInitOnly) f.SetValue(c, Activator.CreateInstance(v.GetType(), list));
+                    }
+            foreach (var mb in map.Values.OfType<MonoBehaviour>().ToArray()) PlayerLoop.Added(mb);
             if (original is GameObject) return copy;
-            var c = (Component)original;
-            return copy.GetComponents(c.GetType())[Array.IndexOf(src.GetComponents(c.GetType()), c)];
+            var c0 = (Component)original;
+            return map[c0];
         }
 
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
@@ -166,10 +177,12 @@ namespace UnityEngine
             if (root) Roots.Add(this); else Roots.Remove(this);
         }
 
-        internal GameObject Clone(Transform parent, List<MonoBehaviour> woken)
+        internal GameObject Clone(Transform parent, Dictionary<Object, Object> map)
         {
             var copy = new GameObject(name + (parent == null ? "(Clone)" : "")) { IsPlaceholder = IsPlaceholder, _activeSelf = _activeSelf };
             var t = copy.transform;
+            map[this] = copy;
+            map[transform] = t;
             t.SetParent(parent, false);
             t.localPosition = transform.localPosition; t.localRotation = transform.localRotation; t.localScale = transform.localScale;
             foreach (var c in components.Skip(1))
@@ -177,9 +190,10 @@ namespace UnityEngine
                 var cc = (Component)c.CloneShallow();
                 cc.destroyed = false;
                 copy.components_Add(cc);
-                if (cc is MonoBehaviour mb) { mb.ResetState(); woken.Add(mb); }
+                if (cc is MonoBehaviour mb) mb.ResetState();
+                map[c] = cc;
             }
-            foreach (var child in transform.children.ToArray()) child.gameObject.Clone(t, woken);
+            foreach (var child in transform.children.ToArray()) child.gameObject.Clone(t, map);
             return copy;
         }
     }

@@ -83,6 +83,8 @@ namespace UnityEngine
         public const float Rad2Deg = 180f / PI;
         public static float Min(float a, float b) { return a < b ? a : b; }
         public static float Max(float a, float b) { return a > b ? a : b; }
+        public static float Abs(float v) { return Math.Abs(v); }
+        public static float Sign(float v) { return v >= 0f ? 1f : -1f; }
         public static float Clamp01(float v) { return v < 0 ? 0 : v > 1 ? 1 : v; }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
     }

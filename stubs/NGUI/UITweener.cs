@@ -1,0 +1,140 @@
+// Stand-in for NGUI's UITweener, TweenPosition, TweenScale and TweenRotation (Tasharen NGUI). An enabled
+// tweener moves its value from `from` to `to` over `duration` seconds of the player loop (UnityEngine.PlayerLoop),
+// then disables itself and runs its onFinished delegates. Uses NGUI's own AnimationOrTween.Direction (003).
+// A tweener starts disabled (as the prefab's tweens that wait for a PlayForward or `enabled = true`).
+using System.Collections.Generic;
+using AnimationOrTween;
+using UnityEngine;
+
+public abstract class UITweener : MonoBehaviour
+{
+    public static UITweener current;
+
+    public float duration = 1f;
+    public float delay = 0f;
+    public List<EventDelegate> onFinished = new List<EventDelegate>();
+
+    private bool mStarted;
+    private float mStartTime;
+    private float mAmountPerDelta = 1000f;
+    private float mFactor;
+
+    protected UITweener() { enabled = false; }
+
+    public float amountPerDelta
+    {
+        get
+        {
+            if (duration == 0f) return 1000f;
+            if (mDuration != duration)
+            {
+                mDuration = duration;
+                mAmountPerDelta = Mathf.Abs(1f / duration) * Mathf.Sign(mAmountPerDelta);
+            }
+            return mAmountPerDelta;
+        }
+    }
+    private float mDuration;
+
+    public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
+    public Direction direction { get { return amountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
+
+    protected virtual void Update()
+    {
+        float delta = Time.deltaTime, time = Time.time;
+        if (!mStarted)
+        {
+            delta = 0f;
+            mStarted = true;
+            mStartTime = time + delay;
+        }
+        if (time < mStartTime) return;
+
+        mFactor += duration == 0f ? 1f : amountPerDelta * delta;
+        if (duration == 0f || mFactor > 1f || mFactor < 0f)
+        {
+            mFactor = Mathf.Clamp01(mFactor);
+            Sample(mFactor, true);
+            enabled = false;
+            if (current != this)
+            {
+                var before = current;
+                current = this;
+                var finished = onFinished;
+                onFinished = new List<EventDelegate>();
+                EventDelegate.Execute(finished);
+                foreach (var ed in finished) if (!ed.oneShot && !onFinished.Contains(ed)) onFinished.Add(ed);
+                current = before;
+            }
+        }
+        else Sample(mFactor, false);
+    }
+
+    public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
+    public void AddOnFinished(EventDelegate.Callback del) { EventDelegate.Add(onFinished, del); }
+    public void RemoveOnFinished(EventDelegate.Callback del) { EventDelegate.Remove(onFinished, del); }
+
+    public void Sample(float factor, bool isFinished) { OnUpdate(Mathf.Clamp01(factor), isFinished); }
+
+    public void PlayForward() { Play(true); }
+    public void PlayReverse() { Play(false); }
+
+    public void Play(bool forward)
+    {
+        mAmountPerDelta = Mathf.Abs(amountPerDelta);
+        if (!forward) mAmountPerDelta = -mAmountPerDelta;
+        enabled = true;
+        Update();
+    }
+
+    public void ResetToBeginning()
+    {
+        mStarted = false;
+        mFactor = amountPerDelta < 0f ? 1f : 0f;
+        Sample(mFactor, false);
+    }
+
+    public virtual void SetStartToCurrentValue() { }
+    public virtual void SetEndToCurrentValue() { }
+
+    protected abstract void OnUpdate(float factor, bool isFinished);
+}
+
+public class TweenPosition : UITweener
+{
+    public Vector3 from, to;
+
+    public Vector3 value { get { return transform.localPosition; } set { transform.localPosition = value; } }
+
+    protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
+
+    public override void SetStartToCurrentValue() { from = value; }
+    public override void SetEndToCurrentValue() { to = value; }
+}
+
+public class TweenScale : UITweener
+{
+    public Vector3 from = Vector3.one, to = Vector3.one;
+
+    public Vector3 value { get { return transform.localScale; } set { transform.localScale = value; } }
+
+    protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
+
+    public override void SetStartToCurrentValue() { from = value; }
+    public override void SetEndToCurrentValue() { to = value; }
+}
+
+public class TweenRotation : UITweener
+{
+    public Vector3 from, to;
+
+    public Quaternion value { get { return transform.localRotation; } set { transform.localRotation = value; } }
+
+    protected override void OnUpdate(float factor, bool isFinished)
+    {
+        value = Quaternion.Euler(new Vector3(Mathf.Lerp(from.x, to.x, factor), Mathf.Lerp(from.y, to.y, factor), Mathf.Lerp(from.z, to.z, factor)));
+    }
+
+    public override void SetStartToCurrentValue() { from = value.eulerAngles; }
+    public override void SetEndToCurrentValue() { to = value.eulerAngles; }
+}

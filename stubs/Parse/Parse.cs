@@ -1,0 +1,50 @@
+// Stand-in for the Parse SDK for Unity (Parse): push notifications, the installation record and app-open
+// analytics. Nothing leaves the machine; SaveAsync and TrackAppOpenedAsync complete at once.
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+
+namespace Parse
+{
+    public class ParsePushNotificationEventArgs : EventArgs
+    {
+        public IDictionary<string, object> Payload = new Dictionary<string, object>();
+        public string StringPayload = "";
+    }
+
+    public static class ParsePush
+    {
+        public static event EventHandler<ParsePushNotificationEventArgs> ParsePushNotificationReceived;
+
+        // A push arriving (the host may call it).
+        public static void Receive(ParsePushNotificationEventArgs args) { ParsePushNotificationReceived?.Invoke(null, args); }
+    }
+
+    public class ParseInitializeBehaviour : MonoBehaviour
+    {
+        public string applicationID;
+        public string dotnetKey;
+    }
+
+    public class ParseInstallation
+    {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public static ParseInstallation CurrentInstallation { get; } = new ParseInstallation();
+
+        public bool ContainsKey(string key) { return values.ContainsKey(key); }
+        public object this[string key]
+        {
+            get { return values[key]; }
+            set { values[key] = value; }
+        }
+
+        public Task SaveAsync() { return Task.CompletedTask; }
+    }
+
+    public static class ParseAnalytics
+    {
+        public static Task TrackAppOpenedAsync() { return Task.CompletedTask; }
+    }
+}
