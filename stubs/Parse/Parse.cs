@@ -40,11 +40,11 @@ namespace Parse
             set { values[key] = value; }
         }
 
-        public Task SaveAsync() { return Task.CompletedTask; }
+        public System.Threading.Tasks.Task SaveAsync() { return System.Threading.Tasks.Task.CompletedTask; }
     }
 
     public static class ParseAnalytics
     {
-        public static Task TrackAppOpenedAsync() { return Task.CompletedTask; }
+        public static System.Threading.Tasks.Task TrackAppOpenedAsync() { return System.Threading.Tasks.Task.CompletedTask; }
     }
 }
