@@ -12,6 +12,7 @@ using RSGame;
 using Holoville.HOTween;
 using LorleTor.StructField;
 
+[LorleTor.WndField((int)GUIStatus.DailyBonus)]
 public class DailyBonusWndHandler : WndHandler
 {
     private const string MoneyFormat = "{0:n0}";

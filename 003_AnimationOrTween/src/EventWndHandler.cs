@@ -9,6 +9,7 @@ using LorleTor.StructField;
 using Holoville.HOTween;
 using Holoville.HOTween.Core;
 
+[LorleTor.WndField((int)GUIStatus.ShowEvent)]
 public class EventWndHandler : WndHandler
 {
     private const int MAX_BTN_NUM = 4;

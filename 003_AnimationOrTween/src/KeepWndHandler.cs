@@ -2,6 +2,7 @@ using System;
 using LorleTor;
 using UnityEngine;
 
+[LorleTor.WndField(21)]
 public class KeepWndHandler : WndHandler
 {
     

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using protocol;
 using protocolMap;
 
+[LorleTor.WndField((int)EWNDTYPE.EWT_MESSAGE_BOX)]
 public class MsgBoxWndHandler:WndHandler 
 {
     //上下tween進入後  等待指令進入下個狀態

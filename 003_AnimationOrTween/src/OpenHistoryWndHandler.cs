@@ -5,6 +5,7 @@ using LorleTor;
 using protocol;
 using protocolMap;
 
+[LorleTor.WndField((int)EWNDTYPE.EWT_OPEN_HISTORY)]
 public class OpenHistoryWndHandler : WndHandler {
 
     public class CListItemComp

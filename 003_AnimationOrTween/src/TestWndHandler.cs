@@ -5,6 +5,7 @@ using UnityEngine;
 using LorleTor;
 using Holoville.HOTween;
 
+[LorleTor.WndField((int)EWNDTYPE.EWT_MAIN)]
 public class TestWndHandler : WndHandler
 {
 	public class CRollItemData

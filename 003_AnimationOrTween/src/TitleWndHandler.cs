@@ -9,6 +9,7 @@ using LorleTor;
 using Boomlagoon.JSON;
 using AutoMapingUtil;
 
+[LorleTor.WndField((int)EWndStat.BG)]
 public class TitleWndHandler : WndHandler
 {
     public delegate void deleShowStatusEvent();

@@ -4,6 +4,7 @@ using Holoville.HOTween;
 using UnityEngine;
 
 
+[LorleTor.WndField((int)WndType.TopDoorAnimWnd)]
 public class TopDoorAnimWndHandler : WndHandler
 {
     public delegate void deleOnFinish();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using LorleTor;
 using UnityEngine;
 
+[LorleTor.WndField((int)WndType.VipInfoWnd)]
 public class VipInfoWndHandler : WndHandler
 {
     private static readonly int[] VipInfoTitle = new int[]

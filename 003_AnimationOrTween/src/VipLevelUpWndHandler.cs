@@ -1,6 +1,7 @@
 using LorleTor;
 using UnityEngine;
 
+[LorleTor.WndField((int)WndType.VipLevelUpWnd)]
 public class VipLevelUpWndHandler : WndHandler
 {
     public static int VipLevelUPLevel = 0;

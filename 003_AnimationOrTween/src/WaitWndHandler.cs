@@ -2,6 +2,7 @@ using System;
 using LorleTor;
 using UnityEngine;
 
+[LorleTor.WndField((int)WndType.WaitWnd)]
 public class WaitWndHandler : WndHandler
 {
     [AutoMapping("lbText")]

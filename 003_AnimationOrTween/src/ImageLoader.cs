@@ -1,0 +1,78 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using UnityEngine;
+using LorleTor;
+
+/// <summary>
+/// Loads a picture from a URL through RDXWWW, keeping a copy in a cache folder. The callback gets
+/// (url, texture) when it is loaded, then (url, null) once showDelay seconds have passed; on an
+/// error it gets (url, null) at once. Stop drops the load under way.
+/// </summary>
+public class ImageLoader
+{
+    private static readonly string CachePath = Path.Combine(Path.GetTempPath(), "ImageLoaderCache");
+    private int _loadID;
+
+    public void Load(string url, float showDelay, Action<string, Texture2D> callback)
+    {
+        _loadID++;
+        MainMono.Instance.StartCoroutine(LoadProcess(_loadID, url, showDelay, callback));
+    }
+
+    public void Stop()
+    {
+        _loadID++;
+    }
+
+    private IEnumerator LoadProcess(int loadID, string url, float showDelay, Action<string, Texture2D> callback)
+    {
+        string cacheFile = Path.Combine(CachePath, Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(url))));
+        if (!File.Exists(cacheFile))
+        {
+            RDXWWW www = new RDXWWW(url);
+            while (!www.isDone)
+            {
+                yield return null;
+            }
+            if (loadID != _loadID)
+            {
+                yield break;
+            }
+            if (!string.IsNullOrEmpty(www.error))
+            {
+                WellaviaDebug.Log("ImageLoader " + url + ": " + www.error);
+                callback(url, null);
+                yield break;
+            }
+            Directory.CreateDirectory(CachePath);
+            File.WriteAllText(cacheFile, www.text);
+        }
+
+        Texture2D tex = new Texture2D(2, 2);
+        tex.name = url;
+        callback(url, tex);
+        yield return new WaitForSeconds(showDelay);
+        if (loadID == _loadID)
+        {
+            callback(url, null);
+        }
+    }
+
+    public static void DeleteExpiredCacheFile(int hours)
+    {
+        if (!Directory.Exists(CachePath))
+        {
+            return;
+        }
+        foreach (string file in Directory.GetFiles(CachePath))
+        {
+            if ((DateTime.Now - File.GetLastWriteTime(file)).TotalHours > hours)
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
