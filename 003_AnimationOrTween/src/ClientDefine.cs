@@ -234,3 +234,16 @@ public class GameLancher
 			Application.OpenURL(game.Url);
 	}
 }
+
+// 開獎紀錄的分頁 (OpenHistoryWndHandler.OPEN_HISTORY_UI_TYPE_NUM 個)
+public enum OPEN_HISTORY_TYPE
+{
+	TABLE_GAME_HISTORY = 0,
+}
+
+// OpenHistoryData.Type: 一般開獎為 0
+public enum jackpot_type
+{
+	JTYPE_BIG = 1,
+	JTYPE_SMALL = 2,
+}
