@@ -358,7 +358,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subValue, dest);
         global::protocolCoreMap.IAPAction enumVal = actual.Action;
-        if(enumVal != global::protocolCoreMap.IAPAction.INIT)
+        if(enumVal != global::protocolCoreMap.IAPAction.PURCHASE)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             switch(enumVal)
@@ -451,7 +451,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subValue, dest);
         var enumVal = actual.Action;
-        if(enumVal != global::protocolCoreMap.IAPAction.INIT)
+        if(enumVal != global::protocolCoreMap.IAPAction.PURCHASE)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             switch(enumVal)

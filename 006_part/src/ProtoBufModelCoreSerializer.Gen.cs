@@ -812,9 +812,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(val1, dest);
         }
-        int val2 = instance.ServerVer;
-        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
+        string val2 = instance.ServerVer;
+        if (val2 != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(val2, dest);
+        }
         string val3 = instance.AccessToken;
         if (val3 != null)
         {
@@ -871,9 +874,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_LOGIN_ARGS(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ServerVer = val;
+                    string val = source.ReadString();
+                    if (val != null) instance.ServerVer = val;
                     break;
                 }
                 case 3:

@@ -4019,6 +4019,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
                     long val = default(long);
+                    source.Hint(WireType.SignedVariant);
                     val = source.ReadInt64();
                     instance.KeepDateTime = val;
                     break;

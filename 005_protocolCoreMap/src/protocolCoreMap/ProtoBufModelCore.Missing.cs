@@ -10,9 +10,9 @@ namespace protocolCoreMap
             get { return _ClientVer; }
             set { _ClientVer = value; }
         }
-        private int _ServerVer;
-        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"ServerVer", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int ServerVer
+        private string _ServerVer;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"ServerVer", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public string ServerVer
         {
             get { return _ServerVer; }
             set { _ServerVer = value; }
