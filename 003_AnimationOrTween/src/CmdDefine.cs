@@ -1,0 +1,90 @@
+// 命令代碼: 回應與請求使用同一代碼; 每個命令在各個名稱下只有一個代碼
+
+// 核心 (登入, 帳號, 儲值)
+public enum CRootCmdDefine
+{
+	LOGIN = 1,
+	GET_INVITE_CODE = 2,
+	USE_INVITE_CODE = 3,
+	ENTER_GAME = 4,
+	IAP = 5,
+	SERVER_DISCONNECT = 6,
+	SERVER_MSG_BOX = 7,
+	GM_ANNO = 8,
+	CHANGE_SERVER = 9,
+	IAP_CONFIRM = 10,
+	GET_GAME_INFO = 11,
+	CLIENT_LOG = 12,
+}
+
+// 遊戲
+public enum GameCmdDefine
+{
+	SPIN1 = 1001,
+	SPIN1_ERROR_RESULT = 1002,
+	CHANGE_MACHINE = 1003,
+	PLAYER_DATA = 1004,
+	CHANGE_BET = 1005,
+	UPDATE_LOC = 1006,
+	MACHINE_LIST_DATA = 1007,
+	UPDATE_JACK_POT = 1008,
+	GET_BONUS = 1009,
+	UPDATE_FEVER_LEVEL = 1010,
+	ANNO_MSG = 1011,
+	UPDATE_TIME_REWARD = 1012,
+	UPDATE_DAILY_BONUS = 1013,
+	OPEN_HISTORY = 1014,
+	LEVEL_UP = 1015,
+	REQ_RESULT_ANNO_ID = 1016,
+	GET_LEADERBOARD = 1017,
+	MY_RANK = 1018,
+	REQ_IAP = 1019,
+	UPDATE_IAP_SALE = 1020,
+	CHANGE_NAME = 1021,
+	RENAME_INFO = 1022,
+	VIP_LEVEL_UP = 1023,
+	EVENT_DATA = 1024,
+	KEEP_REQ = 1025,
+	REQ_EVENT_SERVER_EVNT = 1026,
+}
+
+// GM
+public enum GMCmdDefine
+{
+	WATERPOS_DATA = 2001,
+	GM_GET_ODDS_PATTERN = 2002,
+	GM_UPDATE_WORLD_FILL_RATE = 2003,
+}
+
+// 連線維持
+public enum ClientCmdDefine
+{
+	CheckAlive = 3001,
+	CheckAliveRet = CheckAlive,
+	PING = 3002,
+}
+
+public enum CLIENT_NET_COMMAND
+{
+	CMD_GET_DAILY_BONUS = (int)GameCmdDefine.UPDATE_DAILY_BONUS,
+	CMD_REQ_EVENT_SERVER_EVNT = (int)GameCmdDefine.REQ_EVENT_SERVER_EVNT,
+}
+
+public enum CMD_HALL_BASE
+{
+	HS_CMD_GET_OPEN_HISTORY = (int)GameCmdDefine.OPEN_HISTORY,
+}
+
+public enum CMD_CLIENT
+{
+	CLIENT_LOG = (int)CRootCmdDefine.CLIENT_LOG,
+}
+
+namespace protocolMap
+{
+	public enum CMD
+	{
+		IAP_REQ = (int)GameCmdDefine.REQ_IAP,
+		KEEP_REQ = (int)GameCmdDefine.KEEP_REQ,
+	}
+}
