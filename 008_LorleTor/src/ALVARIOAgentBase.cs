@@ -187,7 +187,7 @@ namespace LorleTor
         /// <param name="reason"></param>
         public virtual void Disconnect(string reason)
         {
-            if ((_mySocket != null) && (_mySocket.Stat != SocketControllerBase.status.disconnected) && (_mySocket.Stat != SocketControllerBase.status.disconnecting))
+            if ((_mySocket != null) && (_mySocket.Stat != SocketControllerBase.status.disconnect) && (_mySocket.Stat != SocketControllerBase.status.disconnecting))
             {
                 _mySocket.Disconnect();
             }

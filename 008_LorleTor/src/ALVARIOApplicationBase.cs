@@ -1,4 +1,4 @@
-using RDXA;
+using ServerAPI = LorleTor;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -769,7 +769,7 @@ namespace LorleTor
             V_Info(args);
         }
 
-        protected void V_Info(string[] args)
+        protected virtual void V_Info(string[] args)
         {
         }
 

@@ -133,6 +133,7 @@ namespace LorleTor
         {
             //計算Tick
             int dur = System.Environment.TickCount - _enterTick;
+            _frameCost = dur;
 
             int frameTime = 1000 / SERVER_RUN_FPS;
             if (dur < frameTime)

@@ -171,6 +171,8 @@ namespace LorleTor
                 ReadAllowOrDeny(xmlDoc, "allow", AddAllow);
                 ReadAllowOrDeny(xmlDoc, "deny", AddDeny);
                 ReadIgnoreCheck(xmlDoc);
+                SortAllow();
+                SortDeny();
             }
             catch (FileNotFoundException) { }
             catch (Exception e)

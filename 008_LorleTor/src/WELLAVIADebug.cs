@@ -83,7 +83,7 @@ namespace LorleTor
 
         private static void InitColorTable()
         {
-            _colorTable.Add("", ALVARIOConsoleColor.Black);
+            _colorTable[""] = ALVARIOConsoleColor.Black;
         }
         
         public static void Init()

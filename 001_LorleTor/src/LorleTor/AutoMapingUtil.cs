@@ -635,6 +635,17 @@ namespace LorleTor
         {
             CallbackName = callback; ObjectName = objectName; ArrayIndexSize = arrayIndexSize;
         }
+
+        public AutoMapping(string objectName, int arrayIndexSize)
+        {
+            ObjectName = objectName; ArrayIndexSize = arrayIndexSize;
+        }
+
+        // other names the windows use
+        public string Path { get { return ObjectName; } set { ObjectName = value; } }
+        public string EventClick { get { return CallbackName; } set { CallbackName = value; } }
+        public string EventCallBack { get { return CallbackName; } set { CallbackName = value; } }
+        public int MaxLookUpNum { get { return ArrayIndexSize; } set { ArrayIndexSize = value; } }
     }
 
     /// <summary>

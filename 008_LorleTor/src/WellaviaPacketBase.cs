@@ -1,0 +1,12 @@
+namespace LorleTor
+{
+  public class WellaviaPacketBase
+  {
+    public byte[] PacketData;
+
+    public WellaviaPacketBase(int size)
+    {
+      PacketData = new byte[size];
+    }
+  }
+}
