@@ -138,15 +138,15 @@ public class FrameworkTests
     {
         TickCounter.Init();
         int fired = 0, cleared = 0;
-        Timers.SetTimeout(30, s => fired++);
-        var t = Timers.SetTimeout(30, s => cleared++);
+        Timers.SetTimeout(300, s => fired++);
+        var t = Timers.SetTimeout(300, s => cleared++);
         Timers.ClearTimeout(t);
         TickCounter.UpdateTime();
         LorleTor.Timer.RunTimers();
         Assert.Equal(0, fired);
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < 8; i++)
         {
-            Thread.Sleep(40);
+            Thread.Sleep(100);
             TickCounter.UpdateTime();
             LorleTor.Timer.RunTimers();
         }
