@@ -228,10 +228,8 @@ public class GameLancher
 
 	public void Lanch()
 	{
-		CGame game = LanchGame;
+		Application.OpenURL(LanchGame.Url);
 		LanchGame = null;
-		if (!MainMono.Instance.OpenPackageApp(game.AndroidSchema))
-			Application.OpenURL(game.Url);
 	}
 }
 
