@@ -37,7 +37,7 @@ namespace LorleTor
 		#region 複寫GameDataManagerBase的方法
 		protected override GameDataHolder CreateGameDataHolder ()
 		{
-			if (ALVARIOApplicationBase.EngineUsingType == ALVARIOApplicationBase.EEngineUsingType.PROJECT)
+			if (ALVARIOApplicationBase.EngineUsingType == ALVARIOApplicationBase.EEngineUsingType.MonoWin)
 			{
 				return new MyGameDataHolder ();
 			}
@@ -53,7 +53,7 @@ namespace LorleTor
 			RegistGameData(GameDataType.VipLevel, "viplevel", "viplevel.xml", typeof(VipLevelGameData));
 			RegistGameData(GameDataType.Hints, "hints", "hints.xml", typeof(HintsGameData));	// 跑馬燈訊息
 
-			if (ALVARIOApplicationBase.EngineRunningMode == ALVARIOApplicationBase.EEngineRunningMode.SERVER)
+			if (ALVARIOApplicationBase.EngineRunningMode == ALVARIOApplicationBase.EEngineRunningMode.Server)
 			{
 				RegistGameData (GameDataType.WaterPos, "waterpos", "waterpos1.xml", typeof (WaterPosGameData));
 				RegistGameData (GameDataType.WaterPos, "waterpos", "waterpos2.xml", typeof (WaterPosGameData));
@@ -66,7 +66,7 @@ namespace LorleTor
 				RegistGameData (GameDataType.Robot, "robot", "robot_" + RDXAPIDefine.ENV + ".xml", typeof (RobotGameData));
 				RegistGameData (GameDataType.GameInfo, "gameinfo", "gameinfo.xml", typeof (GameInfoData));
 			}
-			else if (ALVARIOApplicationBase.EngineRunningMode == ALVARIOApplicationBase.EEngineRunningMode.SERVICE)
+			else if (ALVARIOApplicationBase.EngineRunningMode == ALVARIOApplicationBase.EEngineRunningMode.Client)
 			{
 				RegistGameData(GameDataType.AppInfo, "appinfo", "appinfo.xml", typeof(AppInfoData));
 			}
@@ -268,7 +268,7 @@ namespace LorleTor
 		public int GetExpByVipLevel(int level)
 		{
 			VipLevelGameData vipLevelData = null;
-			level = level.Limit(1, GetLevelDataMaxID());
+			level = level.Limit(0, GetVipLevelDataMaxID());
 
 			vipLevelData = GetVipLevelData(level);
 			if (vipLevelData != null)

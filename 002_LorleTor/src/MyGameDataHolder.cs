@@ -27,16 +27,16 @@ public class MyGameDataHolder : GameDataHolder{
                 System.Xml.XmlNode xmlAttribute = attributeCollection.GetNamedItem("id");
                 if (xmlAttribute != null)
                 {
-                    _gameDataKeyType = EGameDataKeyType.ID;
+                    _gameDataKeyType = EGameDataKeyType.SINGLE_ID;
                 }
 
                 xmlAttribute = attributeCollection.GetNamedItem("id2");
                 if (xmlAttribute != null)
                 {
-                    _gameDataKeyType = EGameDataKeyType.ID2;
+                    _gameDataKeyType = EGameDataKeyType.DOULE_ID;
                 }
 
-                if (_gameDataKeyType == EGameDataKeyType.NONE)
+                if (_gameDataKeyType == EGameDataKeyType.UNKNOW)
                 {
                     WellaviaDebug.LogError("不正確的XML資料檔, 必須有欄位[id]或是[id + id2]");
                     return false;
@@ -59,7 +59,7 @@ public class MyGameDataHolder : GameDataHolder{
 			}
 
             //這邊是寫到_dataByID以id為key值排解
-            if (_gameDataKeyType == EGameDataKeyType.ID)
+            if (_gameDataKeyType == EGameDataKeyType.SINGLE_ID)
 			{
 				if (id != -1)
 				{
@@ -83,7 +83,7 @@ public class MyGameDataHolder : GameDataHolder{
 				}
 			}
             //這邊是寫到_dataBy2ID以id + id2做為key值組成map表
-            else if (_gameDataKeyType == EGameDataKeyType.ID2)
+            else if (_gameDataKeyType == EGameDataKeyType.DOULE_ID)
             {
 				if (id != -1 && id2 != -1)
 				{
