@@ -7,8 +7,8 @@ using System;
 using UnityEngine;
 using LorleTor;
 using Boomlagoon.JSON;
-using AutoMapingUtil;
 
+[LorleTor.WndField((int)EWndStat.BG)]
 public class TitleWndHandler : WndHandler
 {
     public delegate void deleShowStatusEvent();
