@@ -9,7 +9,6 @@ public class EventDelegate
     public delegate void Callback();
 
     private readonly Callback mCallback;
-    public bool oneShot;
 
     public EventDelegate(Callback call) { mCallback = call; }
 
@@ -18,18 +17,13 @@ public class EventDelegate
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
-        foreach (var del in list.ToArray())
-        {
-            del.Execute();
-            if (del.oneShot) list.Remove(del);
-        }
+        foreach (var del in list.ToArray()) del.Execute();
     }
 
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
         foreach (var del in list) if (del.mCallback == callback) return del;
-        var ed = new EventDelegate(callback) { oneShot = oneShot };
+        var ed = new EventDelegate(callback);
         list.Add(ed);
         return ed;
     }
@@ -77,8 +71,6 @@ public class UIButton : UIButtonColor
 
 public class UIInput : MonoBehaviour
 {
-    public static UIInput current;
-
     public UILabel label;
     public Color activeTextColor = Color.white;
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
@@ -96,25 +88,17 @@ public class UIInput : MonoBehaviour
             if (mValue == value) return;
             mValue = value;
             UpdateLabel();
-            Run(onChange);
+            EventDelegate.Execute(onChange);
         }
     }
 
-    public void Submit() { Run(onSubmit); }
+    public void Submit() { EventDelegate.Execute(onSubmit); }
 
     public void UpdateLabel()
     {
         if (label == null) return;
         label.text = mValue;
         label.color = activeTextColor;
-    }
-
-    private void Run(List<EventDelegate> list)
-    {
-        var before = current;
-        current = this;
-        EventDelegate.Execute(list);
-        current = before;
     }
 }
 

@@ -8,10 +8,9 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public static UITweener current;
+    private static UITweener current;
 
     public float duration = 1f;
-    public float delay = 0f;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     private bool mStarted;
@@ -36,7 +35,6 @@ public abstract class UITweener : MonoBehaviour
     }
     private float mDuration;
 
-    public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
     public Direction direction { get { return amountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
 
     protected virtual void Update()
@@ -46,7 +44,7 @@ public abstract class UITweener : MonoBehaviour
         {
             delta = 0f;
             mStarted = true;
-            mStartTime = time + delay;
+            mStartTime = time;
         }
         if (time < mStartTime) return;
 
@@ -63,7 +61,7 @@ public abstract class UITweener : MonoBehaviour
                 var finished = onFinished;
                 onFinished = new List<EventDelegate>();
                 EventDelegate.Execute(finished);
-                foreach (var ed in finished) if (!ed.oneShot && !onFinished.Contains(ed)) onFinished.Add(ed);
+                foreach (var ed in finished) if (!onFinished.Contains(ed)) onFinished.Add(ed);
                 current = before;
             }
         }
@@ -71,8 +69,6 @@ public abstract class UITweener : MonoBehaviour
     }
 
     public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
-    public void AddOnFinished(EventDelegate.Callback del) { EventDelegate.Add(onFinished, del); }
-    public void RemoveOnFinished(EventDelegate.Callback del) { EventDelegate.Remove(onFinished, del); }
 
     public void Sample(float factor, bool isFinished) { OnUpdate(Mathf.Clamp01(factor), isFinished); }
 
@@ -95,7 +91,6 @@ public abstract class UITweener : MonoBehaviour
     }
 
     public virtual void SetStartToCurrentValue() { }
-    public virtual void SetEndToCurrentValue() { }
 
     protected abstract void OnUpdate(float factor, bool isFinished);
 }
@@ -109,7 +104,6 @@ public class TweenPosition : UITweener
     protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
 
     public override void SetStartToCurrentValue() { from = value; }
-    public override void SetEndToCurrentValue() { to = value; }
 }
 
 public class TweenScale : UITweener
@@ -121,7 +115,6 @@ public class TweenScale : UITweener
     protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
 
     public override void SetStartToCurrentValue() { from = value; }
-    public override void SetEndToCurrentValue() { to = value; }
 }
 
 public class TweenRotation : UITweener
@@ -136,5 +129,4 @@ public class TweenRotation : UITweener
     }
 
     public override void SetStartToCurrentValue() { from = value.eulerAngles; }
-    public override void SetEndToCurrentValue() { to = value.eulerAngles; }
 }

@@ -15,8 +15,6 @@ namespace UnityEngine
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
         public void SendMessage(string methodName) { gameObject.SendMessage(methodName, null); }
         public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
 
@@ -47,10 +45,6 @@ namespace UnityEngine
         internal void ResetState() { awoken = started = false; coroutines = new List<Coroutine>(); }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return PlayerLoop.StartCoroutine(this, routine); }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)PlayerLoop.Invoke(this, methodName, null)); }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-        public void StopCoroutine(IEnumerator routine) { foreach (var c in coroutines) if (c.Runs(routine)) c.done = true; }
-        public void StopAllCoroutines() { foreach (var c in coroutines) c.done = true; }
     }
 
     public class Transform : Component, IEnumerable
@@ -65,7 +59,6 @@ namespace UnityEngine
         public Transform parent { get { return _parent; } set { SetParent(value); } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public Transform root { get { return _parent == null ? this : _parent.root; } }
 
         // World position: the parents' positions and scales applied (rotation is left out in this stand-in).
         public Vector3 position
@@ -74,19 +67,18 @@ namespace UnityEngine
             set { localPosition = _parent == null ? value : Vector3.Scale(Inverse(_parent.lossyScale), value - _parent.position); }
         }
         public Vector3 lossyScale { get { return _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale); } }
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         private static Vector3 Inverse(Vector3 s) { return new Vector3(s.x == 0 ? 0 : 1 / s.x, s.y == 0 ? 0 : 1 / s.y, s.z == 0 ? 0 : 1 / s.z); }
 
         public void SetParent(Transform newParent) { SetParent(newParent, true); }
         public void SetParent(Transform newParent, bool worldPositionStays)
         {
-            if (newParent == _parent) return;
+            if (ReferenceEquals(newParent, _parent)) return;
             bool wasActive = gameObject.activeInHierarchy;
             Vector3 world = position;
-            if (_parent != null) _parent.children.Remove(this);
+            if ((object)_parent != null) _parent.children.Remove(this);
             _parent = newParent;
-            if (_parent != null) _parent.children.Add(this);
-            gameObject.SetRoot(_parent == null && !gameObject.destroyed);
+            if ((object)_parent != null) _parent.children.Add(this);
+            gameObject.SetRoot((object)_parent == null && !gameObject.destroyed);
             if (worldPositionStays) position = world;
             if (wasActive != gameObject.activeInHierarchy) PlayerLoop.OnActiveChanged(gameObject, !wasActive);
         }
@@ -109,7 +101,6 @@ namespace UnityEngine
             }
             return t;
         }
-        public Transform FindChild(string name) { return Find(name); }
 
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
     }

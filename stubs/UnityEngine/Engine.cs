@@ -21,7 +21,6 @@ namespace UnityEngine
     {
         public static bool fullScreen;
         public static int sleepTimeout;
-        public static int width = 1280, height = 720;
     }
 
     public static class SleepTimeout
@@ -123,7 +122,6 @@ namespace UnityEngine
     {
         private readonly Dictionary<string, int> integers = new Dictionary<string, int>();
         public void SetInteger(string name, int value) { integers[name] = value; }
-        public int GetInteger(string name) { return integers.TryGetValue(name, out var v) ? v : 0; }
     }
 
     public class Texture : Object
@@ -134,17 +132,6 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
-        // Keeps the encoded image; the size is read from a PNG header when there is one.
-        public bool LoadImage(byte[] data)
-        {
-            if (data == null || data.Length < 24) return false;
-            if (data[1] == 'P' && data[2] == 'N' && data[3] == 'G')
-            {
-                width = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
-                height = (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23];
-            }
-            return true;
-        }
     }
 
     public class AndroidJavaObject : IDisposable

@@ -17,12 +17,21 @@ namespace UnityEngine
 
         public static void Destroy(Object obj)
         {
-            if (obj == null || obj.destroyed) return;
+            if (obj == null) return;
             if (obj is GameObject go) go.DestroyTree();
-            else if (obj is Component c && !(c is Transform)) c.gameObject.RemoveComponent(c);
+            else if (obj is Component c) { if (!(c is Transform)) c.gameObject.RemoveComponent(c); }
+            else obj.destroyed = true;
         }
 
-        public static void DontDestroyOnLoad(Object obj) { }
+        // As in Unity, a destroyed object equals null.
+        public static bool operator ==(Object a, Object b)
+        {
+            bool aNull = (object)a == null || a.destroyed, bNull = (object)b == null || b.destroyed;
+            return aNull || bNull ? aNull && bNull : ReferenceEquals(a, b);
+        }
+        public static bool operator !=(Object a, Object b) { return !(a == b); }
+        public override bool Equals(object o) { return ReferenceEquals(this, o); }
+        public override int GetHashCode() { return base.GetHashCode(); }
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
@@ -107,14 +116,6 @@ namespace UnityEngine
         public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
         public Component[] GetComponents(Type type) { return components.Where(type.IsInstanceOfType).ToArray(); }
 
-        public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
-        public T[] GetComponentsInChildren<T>()
-        {
-            var list = new List<T>(GetComponents<T>());
-            foreach (var child in transform.children) list.AddRange(child.gameObject.GetComponentsInChildren<T>());
-            return list.ToArray();
-        }
-
         internal void RemoveComponent(Component c)
         {
             if (!components.Remove(c)) return;
@@ -164,8 +165,8 @@ namespace UnityEngine
         internal void DestroyTree()
         {
             foreach (var child in transform.children.ToArray()) child.gameObject.DestroyTree();
-            foreach (var c in components.ToArray()) RemoveComponent(c);
-            destroyed = true;
+            foreach (var c in components.Skip(1).ToArray()) RemoveComponent(c);
+            destroyed = transform.destroyed = true;
             transform.SetParent(null);
             SetRoot(false);
         }

@@ -142,9 +142,7 @@ namespace UnityEngine
         public static float deltaTime;
         public static float time;
         public static float timeSinceLevelLoad;
-        public static float realtimeSinceStartup { get { return (float)started.Elapsed.TotalSeconds; } }
         public static int frameCount;
-        private static readonly System.Diagnostics.Stopwatch started = System.Diagnostics.Stopwatch.StartNew();
     }
 
     public class YieldInstruction { }
@@ -165,8 +163,6 @@ namespace UnityEngine
         internal bool done;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
-
-        internal bool Runs(IEnumerator routine) { return stack.Contains(routine); }
 
         internal void Advance()
         {
