@@ -8,6 +8,7 @@ using UnityEngine;
 using LorleTor;
 using Boomlagoon.JSON;
 
+[LorleTor.WndField((int)EWndStat.BG)]
 public class TitleWndHandler : WndHandler
 {
     public delegate void deleShowStatusEvent();
