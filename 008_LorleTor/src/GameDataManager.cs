@@ -325,10 +325,10 @@ public class RDXAPIDefine
         {
             if (_envGroups[ENV].DefineData.ContainsKey(key))
                 return (_envGroups[ENV].DefineData[key].ValueStr);
-
-            if (_envGroups.ContainsKey("") && _envGroups[""].DefineData.ContainsKey(key))
-                return (_envGroups[""].DefineData[key].ValueStr);
         }
+
+        if (_envGroups.ContainsKey("") && _envGroups[""].DefineData.ContainsKey(key))
+            return (_envGroups[""].DefineData[key].ValueStr);
         return("");
     }
 

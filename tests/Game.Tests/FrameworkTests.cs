@@ -175,6 +175,18 @@ public class FrameworkTests
     }
 
     [Fact]
+    public void ApiDefineFallsBackToTheCommonGroup()
+    {
+        string env = RDXAPIDefine.ENV;
+        RDXAPIDefine.AddDefnie("", "FW_TEST_KEY", "common");
+        RDXAPIDefine.ENV = "FW_TEST_ENV";
+        Assert.Equal("common", RDXAPIDefine.Define("FW_TEST_KEY"));
+        RDXAPIDefine.AddDefnie("FW_TEST_ENV", "FW_TEST_KEY", "own");
+        Assert.Equal("own", RDXAPIDefine.Define("FW_TEST_KEY"));
+        RDXAPIDefine.ENV = env;
+    }
+
+    [Fact]
     public void PlayerNameValidatorRejectsAndReplacesBadChars()
     {
         char bad;
