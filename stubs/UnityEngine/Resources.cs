@@ -37,7 +37,7 @@ namespace UnityEngine
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, Type systemTypeInstance)
         {
-            if (Root != null)
+            if (Root != null && systemTypeInstance.IsAssignableFrom(typeof(TextAsset)))
                 foreach (var ext in extensions)
                 {
                     string file = Path.Combine(Root, path + ext);
