@@ -91,11 +91,11 @@ namespace UnityEngine
             if (wasActive != gameObject.activeInHierarchy) PlayerLoop.OnActiveChanged(gameObject, !wasActive);
         }
 
-        // The child at that path ("a/b/c"); in a placeholder tree a missing child is created.
+        // The child at that path ("a/b/c"; "" is this one); in a placeholder tree a missing child is created.
         public Transform Find(string name)
         {
             Transform t = this;
-            foreach (var part in name.Split('/'))
+            foreach (var part in name.Split('/', StringSplitOptions.RemoveEmptyEntries))
             {
                 Transform next = null;
                 foreach (var c in t.children) if (c.name == part) { next = c; break; }
