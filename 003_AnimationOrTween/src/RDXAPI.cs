@@ -62,26 +62,26 @@ public class RDXAPI
 
 	public void CheckVer(bool checkSPDevice, string ver, string bundle, string devType, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onSuccess, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onError)
 	{
-		Request("CheckVer", onSuccess, onError, "ver", ver, "bundle", bundle, "devType", devType, "checkSP", checkSPDevice ? "1" : "0", "deviceIdentify", DeviceIdentify);
+		Request("CheckVer", onSuccess, onError, "ver", ver, "bundle", bundle, "devType", devType, "checkSP", checkSPDevice ? "1" : "0", "did", DeviceIdentify);
 	}
 
 	public void LoginGuest(string ver, string bundle, string deviceIdentify, uint dev, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onSuccess, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onError, string campaign)
 	{
-		Request("LoginGuest", onSuccess, onError, "ver", ver, "bundle", bundle, "deviceIdentify", deviceIdentify ?? DeviceIdentify, "dev", dev.ToString(), "campaign", campaign);
+		Request("LoginGuest", onSuccess, onError, "ver", ver, "bundle", bundle, "did", deviceIdentify ?? DeviceIdentify, "dev", dev.ToString(), "campaign", campaign);
 	}
 
 	public void LoginFacebook(string ver, string bundle, string accessToken, uint dev, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onSuccess, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onError, string campaign)
 	{
-		Request("LoginFacebook", onSuccess, onError, "ver", ver, "bundle", bundle, "token", accessToken, "deviceIdentify", DeviceIdentify, "dev", dev.ToString(), "campaign", campaign);
+		Request("LoginFacebook", onSuccess, onError, "ver", ver, "bundle", bundle, "token", accessToken, "did", DeviceIdentify, "dev", dev.ToString(), "campaign", campaign);
 	}
 
 	public void LoginNativeAccount(string ver, string bundle, string account, string password, uint dev, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onSuccess, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onError)
 	{
-		Request("LoginNativeAccount", onSuccess, onError, "ver", ver, "bundle", bundle, "acc", account, "pwd", password, "deviceIdentify", DeviceIdentify, "dev", dev.ToString());
+		Request("LoginNative", onSuccess, onError, "ver", ver, "bundle", bundle, "acc", account, "pwd", password, "did", DeviceIdentify, "dev", dev.ToString());
 	}
 
 	public void CreateNativeAccount(string ver, string bundle, string account, string password, uint dev, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onSuccess, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onError, string campaign)
 	{
-		Request("CreateNativeAccount", onSuccess, onError, "ver", ver, "bundle", bundle, "acc", account, "pwd", password, "deviceIdentify", DeviceIdentify, "dev", dev.ToString(), "campaign", campaign);
+		Request("CreateNative", onSuccess, onError, "ver", ver, "bundle", bundle, "acc", account, "pwd", password, "did", DeviceIdentify, "dev", dev.ToString(), "campaign", campaign);
 	}
 }
