@@ -1,0 +1,86 @@
+using System;
+using LorleTor;
+using UnityEngine;
+using Xunit;
+
+public class WindowTests
+{
+    static void StepUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 600 && !done(); i++)
+        {
+            PlayerLoop.Step(0.033f);
+            System.Threading.Thread.Sleep(1);
+        }
+        Assert.True(done());
+    }
+
+    static void Steps(int frames)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            PlayerLoop.Step(0.033f);
+        }
+    }
+
+    static void StartClient()
+    {
+        if (MainMono.Instance == null)
+            new GameObject("Main").AddComponent<MainMono>();
+        // the title shown, and no game-server connection left from another test
+        StepUntil(() => MainMono.ClientM != null && MainMono.ClientM.ServerRunningStat == ALVARIOApplicationBase.EServerRunningStat.Running
+            && MainMono.ClientM.MainAgent == null);
+    }
+
+    static void Click(string path)
+    {
+        GameObject.Find(path).SendMessage("OnClick");
+    }
+
+    [Fact]
+    public void MsgBoxesShowOneAfterAnotherAndEachOkCallbackRunsAfterItsTween()
+    {
+        StartClient();
+        int ok1 = 0, ok2 = 0;
+        MsgBoxWndHandler.MsgBox("T1", "first", "", null, () => ok1++);
+        MsgBoxWndHandler.MsgBox("T2", "second", "", null, () => ok2++);
+        UILabel info = GameObject.Find("MsgBoxWnd/win/lbInfo").GetComponent<UILabel>();
+        Assert.Equal("first", info.text);
+        Assert.Null(GameObject.Find("MsgBoxWnd/win/btnCancel"));
+        Steps(40);
+
+        Click("MsgBoxWnd/win/btnOK");
+        Assert.Equal(0, ok1);
+        StepUntil(() => ok1 == 1);
+        Assert.Equal("second", info.text);
+        Assert.Equal(0, ok2);
+        Steps(40);
+
+        Click("MsgBoxWnd/win/btnOK");
+        StepUntil(() => ok2 == 1);
+        Assert.Equal(1, ok1);
+        Assert.False(MsgBoxWndHandler.IsMsgBoxRunning);
+        Assert.Null(GameObject.Find("MsgBoxWnd"));
+    }
+
+    [Fact]
+    public void KeepButtonsReachTheirHandlerMethodsAndEscapeClosesTheTopWindow()
+    {
+        StartClient();
+        WndManager.Instance.RequestGUIShow(21);
+        Steps(1);
+        UILabel hours = GameObject.Find("KeepWnd/win/lbInfo1Value").GetComponent<UILabel>();
+        Assert.Equal("0小時", hours.text);
+
+        Click("KeepWnd/win/btnAdd");
+        Click("KeepWnd/win/btnAdd");
+        Click("KeepWnd/win/btnDec");
+        Steps(1);
+        Assert.Equal("1小時", hours.text);
+
+        Input.PressKey(KeyCode.Escape);
+        Steps(1);
+        Assert.Null(GameObject.Find("KeepWnd"));
+        Assert.NotNull(GameObject.Find("TitleWnd"));
+    }
+}
