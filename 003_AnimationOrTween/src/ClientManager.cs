@@ -33,11 +33,10 @@ public class ClientManager : ALVARIOApplicationBase
 			GlobalWndData._staticContentPath = RDXAPIDefine.Define("RDX_STATIC_CONTENT_PATH");
 	}
 
+	// 標題畫面顯示或隱藏時: 跑馬燈重新由提示開始 (InitHints), 保持連線計時重來
 	public static void Reset()
 	{
-		ClientAgent.OnEnterGameGot = false;
-		ClientAgent.ForceToTitle = 0;
-		ClientAgent.ChangeMap = 0;
+		AnnoWndHandler.ClearAnnoMsg();
 		AliveCheckTimer.Reset();
 	}
 
