@@ -27,29 +27,63 @@ public class ClientTests
         stream.Write(frame, 0, frame.Length);
     }
 
-    [Fact]
-    public void ClientAgentFillsPlayerDataAndSpinResultFromServerPackets()
+    // Starts the client (once) and connects its main agent to a listener of the test; returns the server side.
+    static TcpClient ConnectClient(TcpListener listener)
     {
-        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
         if (MainMono.Instance == null)
             new GameObject("Main").AddComponent<MainMono>();
-        StepUntil(() => MainMono.ClientM != null && MainMono.ClientM.ServerRunningStat == ALVARIOApplicationBase.EServerRunningStat.Running);
+        StepUntil(() => MainMono.ClientM != null && MainMono.ClientM.ServerRunningStat == ALVARIOApplicationBase.EServerRunningStat.Running
+            && MainMono.ClientM.MainAgent == null);
 
         GlobalWndData.LoginServerIP = "127.0.0.1";
         GlobalWndData.LoginServerPort = ((IPEndPoint)listener.LocalEndpoint).Port;
         MainMono.ClientM.CreateMainAgent();
         Task<TcpClient> accept = listener.AcceptTcpClientAsync();
         StepUntil(() => accept.IsCompleted);
+        return accept.Result;
+    }
 
-        using (TcpClient server = accept.Result)
-        {
-            NetworkStream stream = server.GetStream();
-            SendPacket(stream, (int)GameCmdDefine.PLAYER_DATA, new protocolMap.PRT_PLAYER_DATA_ARG { Money = 12345, Name = "Tester", Level = 3, VipLevel = 2, RoomID = 1, MachineIndex = 4 });
-            SendPacket(stream, (int)GameCmdDefine.SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = 80, RawID = 222222222, RewardEffType = (int)CommonLoadData.CRewardEffData.RewardType.FEVER2, RewardEffExtValue = 3, JokerPos = 4 });
-            StepUntil(() => TestWndHandler.GotResult);
-        }
+    // The server goes away; the client, never entered, drops its agent and shows the title.
+    static void CloseServer(TcpListener listener, TcpClient server)
+    {
+        server.Close();
         listener.Stop();
+        StepUntil(() => MainMono.ClientM.MainAgent == null);
+    }
+
+    // Steps the client until it has sent a packet with this command; returns it.
+    static RecvData ReceivePacket(NetworkStream stream, PacketCollectorType1 collector, int cmd)
+    {
+        RecvData found = null;
+        byte[] buffer = new byte[65536];
+        StepUntil(() =>
+        {
+            while (found == null && stream.DataAvailable)
+            {
+                collector.OnDataReceived(buffer, stream.Read(buffer, 0, buffer.Length));
+                for (WellaviaPacketBase pkt = collector.GetReceviedPacket(); pkt != null && found == null; pkt = collector.GetReceviedPacket())
+                {
+                    byte[] bytes = pkt.PacketData;
+                    RecvData recv = new RecvData(ref bytes, bytes.Length);
+                    if (recv.Cmd == cmd) found = recv;
+                }
+            }
+            return found != null;
+        });
+        return found;
+    }
+
+    [Fact]
+    public void ClientAgentFillsPlayerDataAndSpinResultFromServerPackets()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        TcpClient server = ConnectClient(listener);
+        NetworkStream stream = server.GetStream();
+        SendPacket(stream, (int)GameCmdDefine.PLAYER_DATA, new protocolMap.PRT_PLAYER_DATA_ARG { Money = 12345, Name = "Tester", Level = 3, VipLevel = 2, RoomID = 1, MachineIndex = 4 });
+        SendPacket(stream, (int)GameCmdDefine.SPIN1, new protocolMap.PRT_SPIN1_ARG { RewardMoney = 80, RawID = 222222222, RewardEffType = (int)CommonLoadData.CRewardEffData.RewardType.FEVER2, RewardEffExtValue = 3, JokerPos = 4 });
+        StepUntil(() => TestWndHandler.GotResult);
+        CloseServer(listener, server);
 
         PlayerData player = GlobalPlayData.Instance.MainPlayerData;
         Assert.Equal(12345UL, player.Money);
@@ -61,5 +95,34 @@ public class ClientTests
         Assert.Equal(new byte[] { 2, 2, 2, 2, 2, 2, 2, 2, 2 }, TestWndHandler.ResultPatternData.BlockData);
         Assert.Equal(2, TestWndHandler.FeverLevelFake2);
         Assert.Equal(4, TestWndHandler.JokerPos);
+    }
+
+    [Fact]
+    public void PurchaseIsRefusedUnpaidAndAPaidReceiptIsKeptAndResentUntilConfirmed()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        TcpClient server = ConnectClient(listener);
+        NetworkStream stream = server.GetStream();
+        PacketCollectorType1 collector = new PacketCollectorType1();
+        ClientIAPManager iap = new ClientIAPManager();
+        string refused = null;
+        iap.PurchaseConsumableProduct("coin_1", (ok, error) => refused = ok ? "paid" : error);
+        Assert.Equal("unpaid", refused);
+
+        StorePlugin.MarkPaid("coin_1");
+        iap.PurchaseConsumableProduct("coin_1", (ok, error) => Assert.True(ok));
+        protocolCoreMap.CMD_IAP_ARG sent = ReceivePacket(stream, collector, (int)CRootCmdDefine.IAP).readProtoBuf<protocolCoreMap.CMD_IAP_ARG>();
+        Assert.True(StorePlugin.Verify(sent.Data, sent.Signature));
+
+        // a later run loads the unconfirmed receipt and sends it again until the server confirms it
+        ClientIAPManager nextRun = new ClientIAPManager();
+        nextRun.LoadPurchasedItem();
+        nextRun.ReqPurchasedItems();
+        Assert.Equal(sent.OrderId, ReceivePacket(stream, collector, (int)CRootCmdDefine.IAP).readProtoBuf<protocolCoreMap.CMD_IAP_ARG>().OrderId);
+        nextRun.UpdatePurchasedItem(sent.OrderId, (int)IAPItemBase.ReturnType.MoneyPoint);
+        Assert.Contains("coin_1", StorePlugin.Consumed);
+        Assert.Equal(string.Empty, PlayerPrefs.GetString("IAP_PURCHASED"));
+        CloseServer(listener, server);
     }
 }
