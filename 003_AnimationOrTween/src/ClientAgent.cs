@@ -935,7 +935,7 @@ public class ClientAgent : ALVARIOConnAgentBase
 
                 if (retA.MachineDatas[index].Data3 != null && currBetIndex.Between(0, (int)Proj1Define.MAX_BET_INDEX))
                 {
-                    MachineSelWndHandler.CMachineDataExtInfo extInfo = MachineSelWndHandler.MachineDatas[mdIndex].GetExtraInfo(TestWndHandler.CurrentBetIndex);
+                    MachineSelWndHandler.CMachineDataExtInfo extInfo = MachineSelWndHandler.MachineDatas[mdIndex].GetExtraInfo(currBetIndex);
                     extInfo.Fever1 = retA.MachineDatas[index].Data3.V1;
                     extInfo.Fever2 = retA.MachineDatas[index].Data3.V2;
                     extInfo.Fever3 = retA.MachineDatas[index].Data3.V3;

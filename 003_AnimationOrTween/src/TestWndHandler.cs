@@ -1285,7 +1285,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                         }
                     }
                 }
-                for (int i = 0; i < 8; ++i)
+                for (int i = 0; i < 9; ++i)
                 {
                     if (_extraInfo.HitAnyNumRule[i])
                     {

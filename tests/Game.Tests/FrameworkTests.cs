@@ -138,13 +138,13 @@ public class FrameworkTests
     {
         TickCounter.Init();
         int fired = 0, cleared = 0;
-        Timers.SetTimeout(300, s => fired++);
-        var t = Timers.SetTimeout(300, s => cleared++);
+        Timers.SetTimeout(1000, s => fired++);
+        var t = Timers.SetTimeout(1000, s => cleared++);
         Timers.ClearTimeout(t);
         TickCounter.UpdateTime();
         LorleTor.Timer.RunTimers();
         Assert.Equal(0, fired);
-        for (int i = 0; i < 8; i++)
+        for (int i = 0; i < 15; i++)
         {
             Thread.Sleep(100);
             TickCounter.UpdateTime();
