@@ -278,11 +278,8 @@ public class EventWndHandler : WndHandler
 
                             _loading.SetActive(false);
                         }
-                        else
-                        {
-                            _win.SetActive(true);
-                            InitDynamicUIComps();
-                        }
+                        _win.SetActive(true);
+                        InitDynamicUIComps();
                     });
             }
             else

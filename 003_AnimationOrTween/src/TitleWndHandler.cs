@@ -806,6 +806,7 @@ public class TitleWndHandler : WndHandler
     private void ShowPages()
     {
         _noGuestLogin = !MainMono.IsShieldEnv && (GlobalWndData.Is1758Play() || string.IsNullOrEmpty(RDXAPI.DeviceIdentify));
+        WndManager.Instance.MarkUIDirty(WndType);
 
         if (_noGuestLogin)
         {

@@ -12,8 +12,8 @@ namespace GameServerStub
     public class AccountApi
     {
         // GDM string ids answered as "code" (stringdata): wrong account or password, account name taken.
-        public const int CODE_WRONG_PASSWORD = 3;
-        public const int CODE_ACCOUNT_TAKEN = 4;
+        public const int CODE_WRONG_PASSWORD = 5;
+        public const int CODE_ACCOUNT_TAKEN = 6;
 
         static readonly byte[] BlankPng = Convert.FromBase64String(
             "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
@@ -59,28 +59,15 @@ namespace GameServerStub
                 switch (api)
                 {
                     case "checkver": ret = Ok(); ret["ret"] = 0; break;
-                    case "loginguest": ret = LoginGuest(Arg(q, "deviceIdentify", "device", "di")); break;
-                    case "loginfacebook": ret = LoginFacebook(Arg(q, "accessToken", "token", "fbToken")); break;
-                    case "loginnativeaccount": ret = LoginNative(Arg(q, "account", "acc"), Arg(q, "password", "pwd"), false); break;
-                    case "createnativeaccount": ret = LoginNative(Arg(q, "account", "acc"), Arg(q, "password", "pwd"), true); break;
+                    case "loginguest": ret = LoginGuest(q["did"] ?? string.Empty); break;
+                    case "loginfacebook": ret = LoginFacebook(q["token"] ?? string.Empty); break;
+                    case "loginnative": ret = LoginNative(q["acc"] ?? string.Empty, q["pwd"] ?? string.Empty, false); break;
+                    case "createnative": ret = LoginNative(q["acc"] ?? string.Empty, q["pwd"] ?? string.Empty, true); break;
                     default: Reply(ctx, "image/png", BlankPng); return;
                 }
             }
             Console.WriteLine("http " + api + " -> " + ret["msg"]);
             Reply(ctx, "application/json", Encoding.UTF8.GetBytes(JsonSerializer.Serialize(ret)));
-        }
-
-        static string Arg(System.Collections.Specialized.NameValueCollection q, params string[] names)
-        {
-            foreach (string n in names)
-            {
-                foreach (string k in q.AllKeys)
-                {
-                    if (k != null && string.Equals(k, n, StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(q[k]))
-                        return q[k];
-                }
-            }
-            return string.Empty;
         }
 
         static void Reply(HttpListenerContext ctx, string type, byte[] body)
@@ -108,7 +95,7 @@ namespace GameServerStub
             if (acc == null)
             {
                 acc = _server.NewAccount("guest" + (100000 + _server.Accounts.Count), null, EAccountType.Guest);
-                device = "dev" + Guid.NewGuid().ToString("N");
+                if (device == string.Empty) device = "dev" + Guid.NewGuid().ToString("N");
                 _server.ByDevice[device] = acc;
             }
             var ret = LoginData(acc);
@@ -118,7 +105,8 @@ namespace GameServerStub
 
         Dictionary<string, object> LoginFacebook(string fbToken)
         {
-            if (fbToken == string.Empty) return Error("facebook token missing", CODE_WRONG_PASSWORD);
+            // the Facebook stand-in's tokens
+            if (!fbToken.StartsWith("local-fb-")) return Error("facebook token refused", CODE_WRONG_PASSWORD);
             string name = "fb" + fbToken;
             Account acc;
             if (!_server.Accounts.TryGetValue(name, out acc)) acc = _server.NewAccount(name, null, EAccountType.Facebook);

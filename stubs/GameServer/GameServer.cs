@@ -9,6 +9,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Xml;
 
 namespace GameServerStub
 {
@@ -57,8 +58,25 @@ namespace GameServerStub
         // The ports the client's settings file gives the account API and the game server.
         static void DefaultPorts(out int httpPort, out int tcpPort)
         {
-            httpPort = 18080;
-            tcpPort = 18090;
+            httpPort = tcpPort = 0;
+            string dir = AppContext.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, SettingsFile))) dir = Path.GetDirectoryName(dir);
+            if (dir == null) return;
+            foreach (XmlElement e in XmlDocument(Path.Combine(dir, SettingsFile)).GetElementsByTagName("define"))
+            {
+                if (e.GetAttribute("env") != "REAL") continue;
+                if (e.GetAttribute("key") == "RDX_API_PATH") httpPort = new Uri(e.GetAttribute("value")).Port;
+                if (e.GetAttribute("key") == "RDX_GAME_SERVER_PORT") tcpPort = int.Parse(e.GetAttribute("value"));
+            }
+        }
+
+        const string SettingsFile = "003_AnimationOrTween/Resources/data/big5/rdxapidefine.xml";
+
+        static XmlDocument XmlDocument(string path)
+        {
+            var doc = new XmlDocument();
+            doc.Load(path);
+            return doc;
         }
 
         public static GameServer Start(int httpPort, int tcpPort)
