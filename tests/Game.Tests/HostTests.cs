@@ -21,7 +21,13 @@ public class HostTests : IClassFixture<HostTests.Session>
             Host = new Host();
         }
 
-        public void Dispose() { Server.Stop(); }
+        // The other tests find the client on the title with no connection.
+        public void Dispose()
+        {
+            foreach (string name in Server.Accounts.Keys.ToArray()) Server.Kick(name);
+            for (int i = 0; i < 1000 && MainMono.ClientM.MainAgent != null; i++) Host.Frame();
+            Server.Stop();
+        }
     }
 
     readonly Session _s;
@@ -67,12 +73,17 @@ public class HostTests : IClassFixture<HostTests.Session>
 
     Player ServerPlayer { get { lock (_server) return _server.Players.First(p => p.Key.Name == GlobalPlayData.Instance.MainAccountData.UserAccount).Value; } }
 
-    // Back to the title: a client still in the game is kicked.
+    // Back to the title's first page: a client still in the game is kicked.
     void Title()
     {
-        if (Until(() => Host.Find("btnLoginGuest") != null, 3)) return;
-        foreach (string name in _server.Accounts.Keys.ToArray()) _server.Kick(name);
-        WaitFor("btnLoginGuest");
+        Func<bool> shown = () => Host.Find("TitleWnd/page0") != null || Host.Find("TitleWnd/page2") != null;
+        if (!Until(shown, 3))
+        {
+            foreach (string name in _server.Accounts.Keys.ToArray()) _server.Kick(name);
+            Assert.True(Until(shown), Host.Dump());
+        }
+        if (Host.Find("TitleWnd/page2/btnGoPage0") != null) Click("TitleWnd/page2/btnGoPage0");
+        WaitFor("TitleWnd/page0/btnLoginGuest");
     }
 
     // A new guest logs in and waits for the daily bonus, the first window of the login sequence.
@@ -80,8 +91,15 @@ public class HostTests : IClassFixture<HostTests.Session>
     {
         Title();
         lock (_server) _server.ByDevice.Clear();
-        Click("btnLoginGuest");
+        Click("TitleWnd/page0/btnLoginGuest");
+        DailyBonusReady();
+    }
+
+    // The daily bonus shows the new offer: its gifts closed.
+    void DailyBonusReady()
+    {
         WaitFor("DailyBonusWnd/win/back/circle/gift0");
+        Assert.True(Until(() => Host.Find("DailyBonusWnd/win/back/circle/gift0/money") == null), Host.Dump());
     }
 
     void OpenGift(int index)
@@ -97,9 +115,34 @@ public class HostTests : IClassFixture<HostTests.Session>
         for (int i = 0; i < 3; i++) if (DailyBonusWndHandler.Rewards[i] == 0) OpenGift(i);
         Assert.True(Until(() => Host.Find("DailyBonusWnd/win/btnFinish").GetComponent<UIButton>().isEnabled), Host.Dump());
         Click("DailyBonusWnd/win/btnFinish");
+        Assert.True(Until(() => EventWndHandler._currEventDefineData != null), Host.Dump());
         WaitLabel("EventWnd/win/btnGo" + eventButton + "/Label", eventButton == 1 ? "關閉" : "領取");
         Click("EventWnd/win/btnGo" + eventButton);
         WaitFor("TestWnd/Right/btnSpin");
+    }
+
+    // A guest in the slot: the one already there, or a new one.
+    void InSlot()
+    {
+        if (Host.Find("TestWnd/Right/btnSpin") != null && MainMono.Instance.IsConnectToServer && !TestWndHandler.IsSpining
+            && ServerPlayer.Money == GlobalPlayData.Instance.MainPlayerData.Money) return;
+        GuestToDailyBonus();
+        ToSlot();
+    }
+
+    static ulong Number(string path)
+    {
+        ulong n;
+        return ulong.TryParse(Label(path).Replace(",", string.Empty), out n) ? n : ulong.MaxValue;
+    }
+
+    // Spins once with the server's pattern fixed to rawID; returns the win.
+    ulong Spin(ulong rawID)
+    {
+        _server.NextRawID = rawID;
+        Click("TestWnd/Right/btnSpin");
+        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
+        return TestWndHandler.ResultWinMoney;
     }
 
     [Fact]
@@ -115,5 +158,179 @@ public class HostTests : IClassFixture<HostTests.Session>
         GuestToDailyBonus();
         ToSlot();
         Assert.Equal(ServerPlayer.Money, GlobalPlayData.Instance.MainPlayerData.Money);
+    }
+
+    [Fact]
+    public void NativeAccountIsCreatedAndWrongPasswordRefused()
+    {
+        Title();
+        string name = "user" + _server.Accounts.Count;
+        Click("TitleWnd/page0/btnGoPage1");
+        Click("TitleWnd/page1/btnCreateNative");
+        Assert.Equal(string.Empty, _host.Command("type RegAccPanel/edtAccount " + name));
+        Assert.Equal(string.Empty, _host.Command("type RegAccPanel/edtPassword secret1"));
+        Assert.Equal(string.Empty, _host.Command("type RegAccPanel/edtName Native"));
+        Click("RegAccPanel/btnCreate");
+        DailyBonusReady();
+        Assert.Equal(name, GlobalPlayData.Instance.MainAccountData.UserAccount);
+
+        Title();
+        Click("TitleWnd/page0/btnGoPage1");
+        Assert.Equal(string.Empty, _host.Command("type TitleWnd/page1/edtPassword wrong"));
+        Click("TitleWnd/page1/btnLoginNative");
+        WaitLabel("TitleWnd/StatusPanel/Info2", "wrong account or password");
+        Click("TitleWnd/StatusPanel/btnLoginGO");
+        Assert.Equal(string.Empty, _host.Command("type TitleWnd/page1/edtPassword secret1"));
+        Click("TitleWnd/page1/btnLoginNative");
+        DailyBonusReady();
+    }
+
+    [Fact]
+    public void SpinShowsTheWinAndTheServersMoney()
+    {
+        InSlot();
+        ulong lineBet = (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex];
+        ulong before = ServerPlayer.Money;
+        Assert.Equal(400 * lineBet, Spin(999999999)); // nine cherries: 400 times the line bet
+        Assert.Equal(before - 8 * lineBet + 400 * lineBet, ServerPlayer.Money);
+        Assert.True(Until(() => Number("TestWnd/Down/lbInfo3Value") == 400 * lineBet && Number("TestWnd/Down/lbInfo1Value") == ServerPlayer.Money), Host.Dump());
+    }
+
+    [Fact]
+    public void SpinRefusedForShortMoneyChargesNothing()
+    {
+        InSlot();
+        ulong money = ServerPlayer.Money;
+        lock (_server) ServerPlayer.Money = 10;
+        try
+        {
+            Spin(999999999);
+            Assert.False(TestWndHandler.GotResult);
+            Assert.Equal(10UL, ServerPlayer.Money);
+        }
+        finally { lock (_server) ServerPlayer.Money = money; }
+    }
+
+    [Fact]
+    public void BetChangeReachesTheServer()
+    {
+        InSlot();
+        int index = TestWndHandler.CurrentBetIndex;
+        Click("TestWnd/Right/BetGroup/btnAdd");
+        Assert.NotEqual(index, TestWndHandler.CurrentBetIndex);
+        Assert.True(Until(() => ServerPlayer.BetIndex == TestWndHandler.CurrentBetIndex), Host.Dump());
+        Assert.Equal(TestWndHandler.SimpleMoneyStr(Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex]), Label("TestWnd/Right/BetGroup/lbNum"));
+    }
+
+    [Fact]
+    public void TimeRewardPaysAndRestartsTheClock()
+    {
+        InSlot();
+        ulong before = ServerPlayer.Money;
+        Click("TestWnd/Right/btnTimeReward");
+        Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.Money == before + GameServer.TIME_REWARD_MONEY), Host.Dump());
+        Assert.Equal("+" + GameServer.TIME_REWARD_MONEY.ToString("n0"), BonusEffectWndHandler.Text);
+        Assert.True(Until(() => Host.Dump().Contains("TestWnd/Right/btnTimeReward button off")), Host.Dump());
+    }
+
+    [Fact]
+    public void DailyBonusGiftIsPaid()
+    {
+        GuestToDailyBonus();
+        ulong before = ServerPlayer.Money;
+        OpenGift(4);
+        int reward = ServerPlayer.DailyRewards[4];
+        Assert.Equal(reward.ToString(), Label("DailyBonusWnd/win/back/circle/gift4/money"));
+        Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.Money == before + (ulong)reward), Host.Dump());
+        ToSlot();
+    }
+
+    [Fact]
+    public void EventButtonRunsTheServerEvent()
+    {
+        GuestToDailyBonus();
+        ToSlot(0);
+        Assert.True(ServerPlayer.EventTaken);
+        Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.Money == ServerPlayer.Money), Host.Dump());
+        Assert.Equal("+" + GameServer.EVENT_MONEY.ToString("n0"), BonusEffectWndHandler.Text);
+    }
+
+    [Fact]
+    public void StorePurchaseRefusedUnpaidCreditsNothing()
+    {
+        InSlot();
+        ulong before = ServerPlayer.Money;
+        Click("TestWnd/Right/btnIAP");
+        WaitFor("IAPWnd/btnBuy");
+        Assert.True(Until(() => Host.Find("btnCheck") != null), Host.Dump());
+        Click("IAPWnd/btnBuy");
+        Assert.True(Until(() => Host.Dump().Contains("unpaid")), Host.Dump());
+        Assert.Equal(before, ServerPlayer.Money);
+        Click("MsgBoxWnd/win/btnOK");
+        Click("IAPWnd/Return/btnReturn");
+    }
+
+    [Fact]
+    public void KeepChargesAndReservesTheMachine()
+    {
+        InSlot();
+        ulong before = ServerPlayer.Money;
+        const string costLabel = "KeepWnd/win/lbInfo4Value";
+        Click("TestWnd/Right/btnKeep");
+        Assert.True(Until(() => Label(costLabel).EndsWith("遊戲幣")), Host.Dump());
+        string oneHourLess = Label(costLabel);
+        Click("KeepWnd/win/btnAdd");
+        Assert.True(Until(() => Label(costLabel) != oneHourLess), Host.Dump());
+        ulong cost = ulong.Parse(Label(costLabel).Replace("遊戲幣", string.Empty));
+        Click("KeepWnd/win/btnOk");
+        Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.KeepRoomID == 1), Host.Dump());
+        Assert.Equal(before - cost, GlobalPlayData.Instance.MainPlayerData.Money);
+        Assert.Equal(ServerPlayer.MachineIndex, GlobalPlayData.Instance.MainPlayerData.KeepMachineID);
+        // the window's hours back as they were
+        Click("TestWnd/Right/btnKeep");
+        Click("KeepWnd/win/btnDec");
+        Click("KeepWnd/win/btnNo");
+    }
+
+    [Fact]
+    public void OpenHistoryReplaysARecordedSpin()
+    {
+        InSlot();
+        ulong win = Spin(999999999);
+        Click("TestWnd/Left/btnRecord");
+        Click("btnReplay");
+        Assert.True(Until(() => Host.Find("OpenHistoryWnd") == null && TestWndHandler.IsSpining), Host.Dump());
+        Assert.Equal(999999999UL, TestWndHandler.ResultPatternData.RawID);
+        Assert.Equal(win, TestWndHandler.ResultWinMoney);
+        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
+    }
+
+    [Fact]
+    public void ExitLeavesTheMachineForTheMachineWait()
+    {
+        InSlot();
+        Click("TestWnd/Top/btnExit");
+        Assert.True(Until(() => Host.Find("TestWnd") == null), Host.Dump());
+        Assert.Equal(-1, GlobalPlayData.Instance.MainPlayerData.MachineIndex);
+        Assert.Equal(-1, ServerPlayer.MachineIndex);
+    }
+
+    [Fact]
+    public void KickGoesBackToTheTitle()
+    {
+        InSlot();
+        _server.Kick(GlobalPlayData.Instance.MainAccountData.UserAccount);
+        WaitLabel("TitleWnd/StatusPanel/Info2", MainMono.ClientM.GDM.GetString(GameServer.ERR_UNKNOWN));
+        Assert.Null(MainMono.ClientM.MainAgent);
+    }
+
+    [Fact]
+    public void DroppedConnectionReconnectsIntoTheGame()
+    {
+        InSlot();
+        _server.Drop(GlobalPlayData.Instance.MainAccountData.UserAccount);
+        Assert.True(Until(() => !MainMono.Instance.IsConnectToServer));
+        Assert.True(Until(() => MainMono.Instance.IsConnectToServer, 20), Host.Dump());
+        WaitFor("TestWnd/Right/btnSpin");
     }
 }
