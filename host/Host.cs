@@ -60,14 +60,14 @@ public class Host
         {
             case "click":
                 if (go == null) return "not found: " + w[1] + "\n";
-                UIButton btn = go.GetComponent<UIButton>();
-                if (btn != null && !btn.isEnabled) return "disabled: " + w[1] + "\n";
+                foreach (UIButton btn in go.GetComponents<UIButton>())
+                    if (!btn.isEnabled) return "disabled: " + w[1] + "\n";
                 UICamera.Notify(go, "OnClick", null);
                 return string.Empty;
             case "type":
-                UIInput input = go != null ? go.GetComponent<UIInput>() : null;
-                if (input == null) return "not found: " + w[1] + "\n";
-                input.value = w.Length > 2 ? w[2] : string.Empty;
+                UIInput[] inputs = go != null ? go.GetComponents<UIInput>() : new UIInput[0];
+                if (inputs.Length == 0) return "not found: " + w[1] + "\n";
+                inputs[0].value = w.Length > 2 ? w[2] : string.Empty;
                 return string.Empty;
             case "key":
                 if (w.Length > 1 && w[1] == "escape") Input.PressKey(KeyCode.Escape);

@@ -94,7 +94,7 @@ namespace GameServerStub
             if (device != string.Empty) _server.ByDevice.TryGetValue(device, out acc);
             if (acc == null)
             {
-                acc = _server.NewAccount("guest" + (100000 + _server.Accounts.Count), null, EAccountType.Guest);
+                acc = _server.NewAccount("guest" + (100000 + _server.Accounts.Count), null, EAccountTypeEnum.ATE_GUEST);
                 if (device == string.Empty) device = "dev" + Guid.NewGuid().ToString("N");
                 _server.ByDevice[device] = acc;
             }
@@ -109,7 +109,7 @@ namespace GameServerStub
             if (!fbToken.StartsWith("local-fb-")) return Error("facebook token refused", CODE_WRONG_PASSWORD);
             string name = "fb" + fbToken;
             Account acc;
-            if (!_server.Accounts.TryGetValue(name, out acc)) acc = _server.NewAccount(name, null, EAccountType.Facebook);
+            if (!_server.Accounts.TryGetValue(name, out acc)) acc = _server.NewAccount(name, null, EAccountTypeEnum.ATE_FACEBOOK);
             return LoginData(acc);
         }
 
@@ -120,7 +120,7 @@ namespace GameServerStub
             if (create)
             {
                 if (name == string.Empty || acc != null) return Error("account taken", CODE_ACCOUNT_TAKEN);
-                acc = _server.NewAccount(name, password, EAccountType.Native);
+                acc = _server.NewAccount(name, password, EAccountTypeEnum.ATE_NATIVE);
             }
             else if (acc == null || acc.Password != password)
             {

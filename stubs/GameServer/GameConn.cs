@@ -198,7 +198,7 @@ namespace GameServerStub
             Console.WriteLine("game login " + Acc.Name + (args.InitLogin ? "" : " (reconnect)"));
             if (!string.IsNullOrEmpty(args.UserName) && _p.Name == Acc.Name) _p.Name = args.UserName;
             var login = new PRT_LOGIN_ARGS { ack = 0, Type = (int)Acc.Type };
-            if (Acc.Type != EAccountType.Guest) login.platforms.Add(new PRT_LOGIN_ARGS.Platform { type = (int)Acc.Type, identifier = Acc.Name });
+            if (Acc.Type != EAccountTypeEnum.ATE_GUEST) login.platforms.Add(new PRT_LOGIN_ARGS.Platform { type = (int)Acc.Type, identifier = Acc.Name });
             Send((int)CRootCmdDefine.LOGIN, login);
             SendPlayerData();
             SendTimeReward();

@@ -13,14 +13,12 @@ using System.Xml;
 
 namespace GameServerStub
 {
-    public enum EAccountType { Guest = 0, Facebook = 1, Native = 2 }
-
     public class Account
     {
         public string Name;
         public string Password;
         public string Token;
-        public EAccountType Type;
+        public EAccountTypeEnum Type;
     }
 
     public partial class GameServer
@@ -44,9 +42,10 @@ namespace GameServerStub
             if (args.Length > 1) tcpPort = int.Parse(args[1]);
             GameServer server = Start(httpPort, tcpPort);
             Console.WriteLine("GameServer: account API http://127.0.0.1:" + server.Api.Port + "/, game server 127.0.0.1:" + server.TcpPort);
-            string line;
-            while ((line = Console.ReadLine()) != null)
+            while (true)
             {
+                string line = Console.ReadLine();
+                if (line == null) Thread.Sleep(Timeout.Infinite); // no typed input: it runs until it is stopped
                 string[] w = line.Trim().Split(' ', 2);
                 if (w[0] == "quit") break;
                 lock (server) server.Command(w);
@@ -104,7 +103,7 @@ namespace GameServerStub
             lock (this) CloseAll();
         }
 
-        public Account NewAccount(string name, string password, EAccountType type)
+        public Account NewAccount(string name, string password, EAccountTypeEnum type)
         {
             var acc = new Account { Name = name, Password = password, Type = type };
             InitPlayer(acc);
