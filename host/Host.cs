@@ -38,16 +38,18 @@ public class Host
             string line;
             while (lines.TryDequeue(out line)) Console.Write(host.Command(line));
             double now = clock.Elapsed.TotalSeconds;
-            PlayerLoop.Step((float)Math.Min(now - last, 0.25));
+            host.Frame((float)Math.Min(now - last, 0.25));
             last = now;
             Thread.Sleep(Math.Max(0, (int)((last + FRAME_TIME - clock.Elapsed.TotalSeconds) * 1000)));
         }
         return 0;
     }
 
-    public void Frame()
+    // One frame of the device: the player loop, then the app links the device passes on.
+    public void Frame(float deltaTime = FRAME_TIME)
     {
-        PlayerLoop.Step(FRAME_TIME);
+        PlayerLoop.Step(deltaTime);
+        AppLink.Instance.Update();
     }
 
     // Runs one typed command; returns what it prints.

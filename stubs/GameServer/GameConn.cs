@@ -430,7 +430,7 @@ namespace GameServerStub
                 Send((int)CRootCmdDefine.USE_INVITE_CODE, new PRT_USE_INVITE_CODE_ARG { Ack = GameServer.ERR_UNKNOWN });
                 return;
             }
-            Send((int)CRootCmdDefine.USE_INVITE_CODE, new PRT_USE_INVITE_CODE_ARG { Ack = 0, Type = 1 });
+            Send((int)CRootCmdDefine.USE_INVITE_CODE, new PRT_USE_INVITE_CODE_ARG { Ack = 0, Type = (uint)EInviteCodeType.MINE });
             GiveBonus(BonusType.BONUS_INVITE, GameServer.INVITE_MONEY);
         }
     }
