@@ -107,7 +107,7 @@ namespace GameServerStub
         {
             // the Facebook stand-in's tokens
             if (!fbToken.StartsWith("local-fb-")) return Error("facebook token refused", CODE_WRONG_PASSWORD);
-            string name = "fb" + fbToken;
+            string name = "fb" + fbToken.Substring("local-fb-".Length);
             Account acc;
             if (!_server.Accounts.TryGetValue(name, out acc)) acc = _server.NewAccount(name, null, EAccountTypeEnum.ATE_FACEBOOK);
             return LoginData(acc);
