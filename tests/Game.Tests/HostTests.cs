@@ -77,11 +77,12 @@ public class HostTests : IClassFixture<HostTests.Session>
     void Title()
     {
         Func<bool> shown = () => Host.Find("TitleWnd/page0") != null || Host.Find("TitleWnd/page2") != null;
-        if (!Until(shown, 3))
-        {
+        if (MainMono.ClientM != null && MainMono.ClientM.MainAgent != null)
             foreach (string name in _server.Accounts.Keys.ToArray()) _server.Kick(name);
-            Assert.True(Until(shown), Host.Dump());
-        }
+        // a version check that went elsewhere (before this server was set) is retried with its button
+        Assert.True(Until(() => shown() || Host.Dump().Contains("TitleWnd/StatusPanel/btnLoginGO button on")), Host.Dump());
+        if (!shown()) Click("TitleWnd/StatusPanel/btnLoginGO");
+        Assert.True(Until(shown), Host.Dump());
         if (Host.Find("TitleWnd/page2/btnGoPage0") != null) Click("TitleWnd/page2/btnGoPage0");
         WaitFor("TitleWnd/page0/btnLoginGuest");
     }
