@@ -58,7 +58,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         Assert.True(Until(() => Host.Find(path) != null, seconds), "no " + path + " in:\n" + Host.Dump());
     }
 
-    static string Label(string path) { return Host.Find(path)?.GetComponent<UILabel>()?.text ?? string.Empty; }
+    static string Label(string path) { return Host.Find(path)?.GetComponents<UILabel>().FirstOrDefault()?.text ?? string.Empty; }
 
     void WaitLabel(string path, string text)
     {
