@@ -12,8 +12,8 @@ namespace GameServerStub
     public class AccountApi
     {
         // GDM string ids answered as "code" (stringdata): wrong account or password, account name taken.
-        public const int CODE_WRONG_PASSWORD = 5;
-        public const int CODE_ACCOUNT_TAKEN = 6;
+        public const int CODE_WRONG_PASSWORD = 7;
+        public const int CODE_ACCOUNT_TAKEN = 8;
 
         static readonly byte[] BlankPng = Convert.FromBase64String(
             "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");

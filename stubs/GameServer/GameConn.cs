@@ -43,7 +43,7 @@ namespace GameServerStub
         public const int INVITE_MONEY = 2000;
         public const int KEEP_HOUR_COST = 3000;
         // GDM string ids sent as acks and announcements (string.xml): unknown error, login expired, a big win.
-        public const int ERR_UNKNOWN = 1, ERR_LOGIN = 7, ANNO_BIG_WIN = 30;
+        public const int ERR_UNKNOWN = 1, ERR_LOGIN = 9, ANNO_BIG_WIN = 30;
 
         // Set by a test to fix the next spin's pattern (0 = random).
         public ulong NextRawID;
