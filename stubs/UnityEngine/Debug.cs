@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Debug, LogType and Application (Unity engine). Debug's lines go to the callbacks
-// given to Application.RegisterLogCallback and to Debug.Output (stderr unless the host changes it).
+// given to Application.RegisterLogCallback and to stderr.
 using System;
 using System.Collections.Generic;
 
@@ -9,8 +9,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static System.IO.TextWriter Output = Console.Error;
-
         public static void Log(object message) { Write(LogType.Log, message, Environment.StackTrace); }
         public static void LogWarning(object message) { Write(LogType.Warning, message, Environment.StackTrace); }
         public static void LogError(object message) { Write(LogType.Error, message, Environment.StackTrace); }
@@ -22,7 +20,7 @@ namespace UnityEngine
         private static void Write(LogType type, object message, string stackTrace)
         {
             string text = message == null ? "Null" : message.ToString();
-            Output?.WriteLine(type == LogType.Log ? text : type + ": " + text);
+            Console.Error.WriteLine(type == LogType.Log ? text : type + ": " + text);
             foreach (var cb in Application.logCallbacks.ToArray()) cb(text, stackTrace, type);
         }
     }

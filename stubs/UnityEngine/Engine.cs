@@ -10,10 +10,8 @@ namespace UnityEngine
     {
         public static bool isWebPlayer { get { return false; } }
         public static bool runInBackground;
-        // The URLs the game asked to open, in order (the host can print them).
-        public static readonly List<string> OpenedURLs = new List<string>();
 
-        public static void OpenURL(string url) { OpenedURLs.Add(url); Debug.Log("OpenURL " + url); }
+        public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
         public static void Quit() { PlayerLoop.Quit(); }
     }
 
@@ -41,7 +39,7 @@ namespace UnityEngine
         }
     }
 
-    public enum KeyCode { None = 0, Escape = 27 }
+    public enum KeyCode { Escape = 27 }
 
     // Keys pressed by the host with PressKey are down during the next frame.
     public static class Input
@@ -63,8 +61,6 @@ namespace UnityEngine
         public static Color red { get { return new Color(1, 0, 0); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
         public static Color grey { get { return gray; } }
-
-        public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
 
     public struct Rect
@@ -120,8 +116,7 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        private readonly Dictionary<string, int> integers = new Dictionary<string, int>();
-        public void SetInteger(string name, int value) { integers[name] = value; }
+        public void SetInteger(string name, int value) { }
     }
 
     public class Texture : Object

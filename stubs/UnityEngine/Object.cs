@@ -70,12 +70,11 @@ namespace UnityEngine
         public bool IsPlaceholder;
 
         public GameObject() : this("New Game Object") { }
-        public GameObject(string name, params Type[] components)
+        public GameObject(string name)
         {
             this.name = name;
             components_Add(new Transform());
             SetRoot(true);
-            foreach (var t in components) AddComponent(t);
         }
 
         public Transform transform { get { return (Transform)components[0]; } }
@@ -114,7 +113,6 @@ namespace UnityEngine
         }
 
         public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
-        public Component[] GetComponents(Type type) { return components.Where(type.IsInstanceOfType).ToArray(); }
 
         internal void RemoveComponent(Component c)
         {

@@ -1,14 +1,14 @@
-// Stand-in for Unity's player loop, Time, coroutines (Coroutine, YieldInstruction, WaitForSeconds) and
-// the messages it sends to MonoBehaviours (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy,
+// Stand-in for Unity's player loop, Time, coroutines (Coroutine, WaitForSeconds) and
+// the messages it sends to MonoBehaviours (Awake, Start, Update, OnDestroy,
 // OnApplicationPause, OnApplicationQuit).
 //
 // The host drives it: once per frame call UnityEngine.PlayerLoop.Step(deltaTime). A frame sets Time, calls
 // Start on behaviours not yet started, Update on every active and enabled behaviour, advances coroutines
 // (yield return null: next frame; WaitForSeconds: after that much game time; a nested IEnumerator or a
-// Coroutine: when it ends), runs PlayerLoop.OnFrame (tweens hook in here) and then LateUpdate.
+// Coroutine: when it ends) and runs PlayerLoop.OnFrame (tweens hook in here).
 // PlayerLoop.Pause(bool) and PlayerLoop.Quit() send OnApplicationPause / OnApplicationQuit; Input.PressKey(key)
 // makes Input.GetKeyDown(key) true during the next frame.
-// Awake (and OnEnable) run when a behaviour is added to an active object, or when its object becomes active.
+// Awake runs when a behaviour is added to an active object, or when its object becomes active.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,7 +23,7 @@ namespace UnityEngine
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
-        // Called every frame after coroutines and before LateUpdate (NGUI tweens, HOTween).
+        // Called every frame after coroutines (HOTween).
         public static event Action OnFrame;
 
         public static void Step(float deltaTime)
@@ -32,23 +32,21 @@ namespace UnityEngine
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
             Time.timeSinceLevelLoad += deltaTime;
-            Time.frameCount++;
             foreach (var mb in behaviours.ToArray())
                 if (!mb.started && mb.awoken && mb.isActiveAndEnabled) { mb.started = true; Call(mb, "Start"); }
             foreach (var mb in behaviours.ToArray()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "Update");
             foreach (var co in coroutines.ToArray()) co.Advance();
             coroutines.RemoveAll(co => co.done);
             OnFrame?.Invoke();
-            foreach (var mb in behaviours.ToArray()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "LateUpdate");
         }
 
         public static void Pause(bool paused) { foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationPause", paused); }
-        // Sends OnApplicationQuit once and sets QuitRequested (Application.Quit comes here; the host then stops).
-        public static bool QuitRequested { get; private set; }
+        // Sends OnApplicationQuit once (Application.Quit comes here).
+        private static bool quit;
         public static void Quit()
         {
-            if (QuitRequested) return;
-            QuitRequested = true;
+            if (quit) return;
+            quit = true;
             foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationQuit");
         }
 
@@ -65,17 +63,12 @@ namespace UnityEngine
         {
             behaviours.Remove(mb);
             foreach (var co in mb.coroutines) co.done = true;
-            if (mb.awoken)
-            {
-                if (mb.enabled) Call(mb, "OnDisable");
-                Call(mb, "OnDestroy");
-            }
+            if (mb.awoken) Call(mb, "OnDestroy");
         }
 
         private static void Wake(MonoBehaviour mb)
         {
             if (!mb.awoken) { mb.awoken = true; Call(mb, "Awake"); }
-            if (mb.enabled && !mb.destroyed) Call(mb, "OnEnable");
         }
 
         internal static void OnActiveChanged(GameObject go, bool active)
@@ -84,11 +77,7 @@ namespace UnityEngine
             {
                 if (!(c is MonoBehaviour mb)) continue;
                 if (active) Wake(mb);
-                else
-                {
-                    foreach (var co in mb.coroutines) co.done = true;
-                    if (mb.awoken && mb.enabled) Call(mb, "OnDisable");
-                }
+                else foreach (var co in mb.coroutines) co.done = true;
             }
             foreach (var child in go.transform.children.ToArray())
                 if (child.gameObject.activeSelf) OnActiveChanged(child.gameObject, active);
@@ -96,8 +85,7 @@ namespace UnityEngine
 
         internal static void OnEnabledChanged(MonoBehaviour mb, bool enabled)
         {
-            if (!mb.awoken) { if (enabled) Wake(mb); return; }
-            Call(mb, enabled ? "OnEnable" : "OnDisable");
+            if (!mb.awoken && enabled) Wake(mb);
         }
 
         private static void Call(MonoBehaviour mb, string name, object arg = null)
@@ -142,19 +130,16 @@ namespace UnityEngine
         public static float deltaTime;
         public static float time;
         public static float timeSinceLevelLoad;
-        public static int frameCount;
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
     // A running coroutine: a stack of IEnumerators (a yielded IEnumerator runs nested) and what it waits for.
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         private readonly MonoBehaviour owner;
         private readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();

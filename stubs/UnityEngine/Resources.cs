@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Resources, TextAsset and PlayerPrefs (Unity engine).
 // Resources.Load reads files under Resources.Root (by default the nearest 003_AnimationOrTween/Resources
-// above the program's folder): "data/big5/machine" finds data/big5/machine.xml (or .txt, .bytes, .json).
+// above the program's folder): "data/big5/machine" finds data/big5/machine.xml.
 // A path with no file loads as a blank placeholder prefab (a GameObject outside the scene whose tree
 // creates what Transform.Find and GetComponent ask for). PlayerPrefs keep their values for the run.
 using System;
@@ -19,7 +19,6 @@ namespace UnityEngine
     {
         private static string root;
         private static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
-        private static readonly string[] extensions = { ".xml", ".txt", ".bytes", ".json", ".csv", "" };
 
         public static string Root
         {
@@ -30,19 +29,15 @@ namespace UnityEngine
                         root = Path.Combine(dir.FullName, "003_AnimationOrTween", "Resources");
                 return root;
             }
-            set { root = value; }
         }
 
-        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, Type systemTypeInstance)
         {
             if (Root != null && systemTypeInstance.IsAssignableFrom(typeof(TextAsset)))
-                foreach (var ext in extensions)
-                {
-                    string file = Path.Combine(Root, path + ext);
-                    if (File.Exists(file)) return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileNameWithoutExtension(path) };
-                }
+            {
+                string file = Path.Combine(Root, path + ".xml");
+                if (File.Exists(file)) return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileNameWithoutExtension(path) };
+            }
             if (!systemTypeInstance.IsAssignableFrom(typeof(GameObject))) return null;
             if (!prefabs.TryGetValue(path, out var prefab) || prefab.destroyed)
             {
