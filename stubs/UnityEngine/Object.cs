@@ -33,8 +33,6 @@ namespace UnityEngine
         public override bool Equals(object o) { return ReferenceEquals(this, o); }
         public override int GetHashCode() { return base.GetHashCode(); }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-
         // Copies a GameObject tree (or the tree of a component, returning the copy's component).
         public static Object Instantiate(Object original)
         {
