@@ -55,7 +55,6 @@ namespace Holoville.HOTween
         private readonly List<Plug> plugs = new List<Plug>();
         private readonly TweenDelegate.TweenCallback onComplete;
         private float elapsed;
-        public bool isComplete { get; private set; }
 
         internal Tweener(object target, float duration, TweenParms parms)
         {
@@ -104,7 +103,6 @@ namespace Holoville.HOTween
             float eased = t * (2f - t);
             foreach (var p in plugs) Set(p.member, Lerp(p.start, p.end, eased));
             if (t < 1f) return true;
-            isComplete = true;
             onComplete?.Invoke();
             return false;
         }

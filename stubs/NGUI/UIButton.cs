@@ -92,8 +92,6 @@ public class UIInput : MonoBehaviour
         }
     }
 
-    public void Submit() { EventDelegate.Execute(onSubmit); }
-
     public void UpdateLabel()
     {
         if (label == null) return;

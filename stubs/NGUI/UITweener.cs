@@ -1,9 +1,8 @@
 // Stand-in for NGUI's UITweener, TweenPosition, TweenScale and TweenRotation (Tasharen NGUI). An enabled
 // tweener moves its value from `from` to `to` over `duration` seconds of the player loop (UnityEngine.PlayerLoop),
-// then disables itself and runs its onFinished delegates. Uses NGUI's own AnimationOrTween.Direction (003).
+// then disables itself and runs its onFinished delegates.
 // A tweener starts disabled (as the prefab's tweens that wait for a PlayForward or `enabled = true`).
 using System.Collections.Generic;
-using AnimationOrTween;
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
@@ -34,8 +33,6 @@ public abstract class UITweener : MonoBehaviour
         }
     }
     private float mDuration;
-
-    public Direction direction { get { return amountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
 
     protected virtual void Update()
     {

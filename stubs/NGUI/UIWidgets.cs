@@ -29,8 +29,6 @@ public class UIWidget : UIRect
 
     public override float alpha { get { return color.a; } set { color.a = value; } }
     public bool isVisible { get { return isActiveAndEnabled && finalAlpha > 0.001f; } }
-
-    public virtual void MakePixelPerfect() { }
 }
 
 public class UILabel : UIWidget
@@ -47,7 +45,7 @@ public class UITexture : UIWidget
 {
     public Texture mainTexture;
 
-    public override void MakePixelPerfect()
+    public void MakePixelPerfect()
     {
         if (mainTexture == null) return;
         width = mainTexture.width;
@@ -63,8 +61,7 @@ public class UIPanel : UIRect
 
 public class UIProgressBar : MonoBehaviour
 {
-    private float mValue = 1f;
-    public float value { get { return mValue; } set { mValue = Mathf.Clamp01(value); } }
+    public float value;
 }
 
 public class UIToggle : MonoBehaviour
