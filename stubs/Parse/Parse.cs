@@ -7,18 +7,11 @@ using UnityEngine;
 
 namespace Parse
 {
-    public class ParsePushNotificationEventArgs : EventArgs
-    {
-        public IDictionary<string, object> Payload = new Dictionary<string, object>();
-        public string StringPayload = "";
-    }
+    public class ParsePushNotificationEventArgs : EventArgs { }
 
     public static class ParsePush
     {
         public static event EventHandler<ParsePushNotificationEventArgs> ParsePushNotificationReceived;
-
-        // A push arriving (the host may call it).
-        public static void Receive(ParsePushNotificationEventArgs args) { ParsePushNotificationReceived?.Invoke(null, args); }
     }
 
     public class ParseInitializeBehaviour : MonoBehaviour

@@ -9,11 +9,10 @@ public class AppLink
     public static AppLink Instance { get; } = new AppLink();
 
     private readonly Queue<string> pending = new Queue<string>();
-    public string Scheme { get; private set; }
     public bool Enable;
     public event Action<string[]> onAppLinkEvent;
 
-    public void Init(string scheme) { Scheme = scheme; }
+    public void Init(string scheme) { }
 
     // A link opened on the device (the host's `link <uri>`).
     public static void Open(string uri) { Instance.pending.Enqueue(uri); }

@@ -11,27 +11,18 @@ public class FBResult
 
 public static class FB
 {
-    // The local user that signs in.
-    public static string LocalUserId = "100000000000001";
-    public static string LocalUserName = "Local Tester";
-
-    public static bool IsInitialized { get; private set; }
     public static bool IsLoggedIn { get; private set; }
     public static string UserId { get; private set; } = "";
     public static string UserName { get; private set; } = "";
     public static string AccessToken { get; private set; } = "";
 
-    public static void Init(InitDelegate onInitComplete)
-    {
-        IsInitialized = true;
-        onInitComplete?.Invoke();
-    }
+    public static void Init(InitDelegate onInitComplete) { onInitComplete?.Invoke(); }
 
     public static void Login(string scope, FacebookDelegate callback)
     {
         IsLoggedIn = true;
-        UserId = LocalUserId;
-        UserName = LocalUserName;
+        UserId = "100000000000001";
+        UserName = "Local Tester";
         AccessToken = "local-fb-" + UserId;
         callback?.Invoke(new FBResult { Text = "{\"is_logged_in\":true,\"user_id\":\"" + UserId + "\",\"access_token\":\"" + AccessToken + "\"}" });
     }

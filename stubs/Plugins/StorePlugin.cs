@@ -1,5 +1,5 @@
 // Stand-in for the in-app store plugin (Google Play billing) behind ClientIAPManager: a product query
-// answered from a product list, and purchases. Every purchase is refused as unpaid unless a test's own call
+// (every product is on sale under its own name), and purchases. Every purchase is refused as unpaid unless a test's own call
 // StorePlugin.MarkPaid(productId) has paid for it first; a paid purchase gives a receipt signed by this store,
 // which StorePlugin.Verify checks (the game server stand-in credits only verified receipts).
 using System;
@@ -28,18 +28,15 @@ public static class StorePlugin
     private static readonly List<string> paid = new List<string>();
     private static int orders;
 
-    // The products on sale. An id asked for that is not listed is on sale here under its own name.
-    public static readonly List<StoreProduct> Products = new List<StoreProduct>();
-    public static string StoreKey { get; private set; }
     public static readonly List<string> Consumed = new List<string>();
 
-    public static void Init(string storeKey) { StoreKey = storeKey; }
+    public static void Init(string storeKey) { }
 
     public static void QueryProducts(string[] productIds, Action<List<StoreProduct>> onResult)
     {
         var list = new List<StoreProduct>();
         foreach (var id in productIds)
-            list.Add(Products.Find(p => p.ProductId == id) ?? new StoreProduct { ProductId = id, Title = id, Price = "" });
+            list.Add(new StoreProduct { ProductId = id, Title = id, Price = "" });
         onResult(list);
     }
 

@@ -15,7 +15,7 @@ namespace UnityEngine
 
         public bool Running { get; private set; }
 
-        public Task(IEnumerator routine, bool autoStart = true)
+        public Task(IEnumerator routine, bool autoStart)
         {
             this.routine = routine;
             if (autoStart) Start();
