@@ -129,14 +129,13 @@ namespace UnityEngine
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
     }
 
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
-        public AndroidJavaObject(string className, params object[] args) { throw new NotSupportedException("AndroidJavaObject: not on Android"); }
+        public AndroidJavaObject(string className) { throw new NotSupportedException("AndroidJavaObject: not on Android"); }
         public T Call<T>(string methodName, params object[] args) { throw new NotSupportedException(); }
         public void Call(string methodName, params object[] args) { throw new NotSupportedException(); }
         public T Get<T>(string fieldName) { throw new NotSupportedException(); }
         public T GetStatic<T>(string fieldName) { throw new NotSupportedException(); }
-        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

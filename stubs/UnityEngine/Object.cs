@@ -163,7 +163,7 @@ namespace UnityEngine
             foreach (var child in transform.children.ToArray()) child.gameObject.DestroyTree();
             foreach (var c in components.Skip(1).ToArray()) RemoveComponent(c);
             destroyed = transform.destroyed = true;
-            transform.SetParent(null);
+            transform.SetParent(null, true);
             SetRoot(false);
         }
 
