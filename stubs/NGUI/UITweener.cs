@@ -87,8 +87,6 @@ public abstract class UITweener : MonoBehaviour
         Sample(mFactor, false);
     }
 
-    public virtual void SetStartToCurrentValue() { }
-
     protected abstract void OnUpdate(float factor, bool isFinished);
 }
 
@@ -96,34 +94,24 @@ public class TweenPosition : UITweener
 {
     public Vector3 from, to;
 
-    public Vector3 value { get { return transform.localPosition; } set { transform.localPosition = value; } }
+    protected override void OnUpdate(float factor, bool isFinished) { transform.localPosition = from * (1f - factor) + to * factor; }
 
-    protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
-
-    public override void SetStartToCurrentValue() { from = value; }
+    public void SetStartToCurrentValue() { from = transform.localPosition; }
 }
 
 public class TweenScale : UITweener
 {
     public Vector3 from = Vector3.one, to = Vector3.one;
 
-    public Vector3 value { get { return transform.localScale; } set { transform.localScale = value; } }
-
-    protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
-
-    public override void SetStartToCurrentValue() { from = value; }
+    protected override void OnUpdate(float factor, bool isFinished) { transform.localScale = from * (1f - factor) + to * factor; }
 }
 
 public class TweenRotation : UITweener
 {
     public Vector3 from, to;
 
-    public Quaternion value { get { return transform.localRotation; } set { transform.localRotation = value; } }
-
     protected override void OnUpdate(float factor, bool isFinished)
     {
-        value = Quaternion.Euler(Mathf.Lerp(from.x, to.x, factor), Mathf.Lerp(from.y, to.y, factor), Mathf.Lerp(from.z, to.z, factor));
+        transform.localRotation = Quaternion.Euler(Mathf.Lerp(from.x, to.x, factor), Mathf.Lerp(from.y, to.y, factor), Mathf.Lerp(from.z, to.z, factor));
     }
-
-    public override void SetStartToCurrentValue() { from = value.eulerAngles; }
 }

@@ -17,8 +17,6 @@ namespace UnityEngine
 
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
         public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t) { return a + (b - a) * t; }
-
-        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
     }
 
     public struct Quaternion
@@ -41,28 +39,12 @@ namespace UnityEngine
                 cx * cy * sz - sx * sy * cz,
                 cx * cy * cz + sx * sy * sz);
         }
-
-        public Vector3 eulerAngles
-        {
-            get
-            {
-                float sinX = 2 * (w * x - y * z);
-                float ex = Math.Abs(sinX) >= 1 ? Math.Sign(sinX) * 90f : (float)Math.Asin(sinX) * Mathf.Rad2Deg;
-                float ey = (float)Math.Atan2(2 * (w * y + x * z), 1 - 2 * (x * x + y * y)) * Mathf.Rad2Deg;
-                float ez = (float)Math.Atan2(2 * (w * z + x * y), 1 - 2 * (x * x + z * z)) * Mathf.Rad2Deg;
-                return new Vector3((ex + 360) % 360, (ey + 360) % 360, (ez + 360) % 360);
-            }
-        }
-
-
-        public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
     }
 
     public static class Mathf
     {
         public const float PI = (float)Math.PI;
         public const float Deg2Rad = PI / 180f;
-        public const float Rad2Deg = 180f / PI;
         public static float Min(float a, float b) { return a < b ? a : b; }
         public static float Abs(float v) { return Math.Abs(v); }
         public static float Sign(float v) { return v >= 0f ? 1f : -1f; }
