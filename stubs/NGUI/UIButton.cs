@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIButtonColor, UIButton, UIInput, UICamera.Notify and EventDelegate (Tasharen NGUI).
+// Stand-in for NGUI's UIButton, UIInput, UICamera.Notify and EventDelegate (Tasharen NGUI).
 // Clicks reach a GameObject as NGUI delivers them: UICamera.Notify(go, "OnClick", null) sends the message
 // to its components (a button that is not isEnabled has no live collider, so the host does not click it).
 using System.Collections.Generic;
@@ -40,13 +40,9 @@ public class EventDelegate
     }
 }
 
-public class UIButtonColor : MonoBehaviour
+public class UIButton : MonoBehaviour
 {
     public Color disabledColor = Color.grey;
-}
-
-public class UIButton : UIButtonColor
-{
     public List<EventDelegate> onClick = new List<EventDelegate>();
     public bool isEnabled = true;
     private string mNormalSprite;

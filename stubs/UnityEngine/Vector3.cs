@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Vector3 and Quaternion (Unity engine).
+// Stand-in for UnityEngine.Vector3, Quaternion and Mathf (Unity engine).
 using System;
 
 namespace UnityEngine
