@@ -67,14 +67,13 @@ public class UIButton : MonoBehaviour
 
 public class UIInput : MonoBehaviour
 {
-    public UILabel label;
     public Color activeTextColor = Color.white;
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
     public List<EventDelegate> onChange = new List<EventDelegate>();
     public bool isSelected;
     private string mValue = "";
 
-    // Setting a new value updates the label and runs onChange.
+    // Setting a new value runs onChange.
     public string value
     {
         get { return mValue; }
@@ -83,17 +82,11 @@ public class UIInput : MonoBehaviour
             if (value == null) value = "";
             if (mValue == value) return;
             mValue = value;
-            UpdateLabel();
             EventDelegate.Execute(onChange);
         }
     }
 
-    public void UpdateLabel()
-    {
-        if (label == null) return;
-        label.text = mValue;
-        label.color = activeTextColor;
-    }
+    public void UpdateLabel() { }
 }
 
 public static class UICamera

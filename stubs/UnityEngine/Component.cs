@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Component, Behaviour, MonoBehaviour and Transform (Unity engine).
+// Stand-in for UnityEngine.Component, MonoBehaviour and Transform (Unity engine).
 // A MonoBehaviour's Awake, Start, Update and coroutines are run by UnityEngine.PlayerLoop.
 using System;
 using System.Collections;
@@ -18,7 +18,7 @@ namespace UnityEngine
         internal object CloneShallow() { return MemberwiseClone(); }
     }
 
-    public class Behaviour : Component
+    public class MonoBehaviour : Component
     {
         private bool _enabled = true;
         public bool enabled
@@ -28,14 +28,11 @@ namespace UnityEngine
             {
                 if (_enabled == value) return;
                 _enabled = value;
-                if (this is MonoBehaviour mb && gameObject != null && gameObject.activeInHierarchy) PlayerLoop.OnEnabledChanged(mb, value);
+                if (gameObject != null && gameObject.activeInHierarchy) PlayerLoop.OnEnabledChanged(this, value);
             }
         }
         public bool isActiveAndEnabled { get { return _enabled && gameObject != null && gameObject.activeInHierarchy; } }
-    }
 
-    public class MonoBehaviour : Behaviour
-    {
         internal bool awoken, started;
         internal List<Coroutine> coroutines = new List<Coroutine>();
 

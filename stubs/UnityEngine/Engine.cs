@@ -107,14 +107,14 @@ namespace UnityEngine
         }
     }
 
-    public class Camera : Behaviour
+    public class Camera : Component
     {
         public Rect rect = new Rect(0, 0, 1, 1);
         public Matrix4x4 projectionMatrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, Vector3.one);
         public void ResetProjectionMatrix() { projectionMatrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, Vector3.one); }
     }
 
-    public class Animator : Behaviour
+    public class Animator : Component
     {
         public void SetInteger(string name, int value) { }
     }
