@@ -1,5 +1,5 @@
 // Stand-in for HOTween (Holoville.HOTween): HOTween.To moves the named fields or properties of a target
-// (float, int, Vector3, Color) to their end values over time, driven by the player loop
+// (float, Vector3) to their end values over time, driven by the player loop
 // (UnityEngine.PlayerLoop.OnFrame), with HOTween's default ease (out-quad), then calls OnComplete.
 using System;
 using System.Collections.Generic;
@@ -76,7 +76,7 @@ namespace Holoville.HOTween
 
         private static object Convert(object v, Type type)
         {
-            return type == typeof(float) || type == typeof(int) || type == typeof(double) ? System.Convert.ChangeType(v, type) : v;
+            return type == typeof(float) ? System.Convert.ChangeType(v, type) : v;
         }
 
         private static object Lerp(object a, object b, float t)
@@ -84,12 +84,7 @@ namespace Holoville.HOTween
             switch (a)
             {
                 case float f: return f + ((float)b - f) * t;
-                case double d: return d + ((double)b - d) * t;
-                case int i: return (int)Math.Round(i + ((int)b - i) * t);
                 case Vector3 v: return Vector3.LerpUnclamped(v, (Vector3)b, t);
-                case Color c:
-                    var e = (Color)b;
-                    return new Color(c.r + (e.r - c.r) * t, c.g + (e.g - c.g) * t, c.b + (e.b - c.b) * t, c.a + (e.a - c.a) * t);
                 default: return t < 1f ? a : b;
             }
         }
