@@ -4,8 +4,8 @@
 //
 // The host drives it: once per frame call UnityEngine.PlayerLoop.Step(deltaTime). A frame sets Time, calls
 // Start on behaviours not yet started, Update on every active and enabled behaviour, advances coroutines
-// (yield return null: next frame; WaitForSeconds: after that much game time; a nested IEnumerator or a
-// Coroutine: when it ends) and runs PlayerLoop.OnFrame (tweens hook in here).
+// (yield return null: next frame; WaitForSeconds: after that much game time) and runs PlayerLoop.OnFrame
+// (tweens hook in here).
 // PlayerLoop.Pause(bool) and PlayerLoop.Quit() send OnApplicationPause / OnApplicationQuit; Input.PressKey(key)
 // makes Input.GetKeyDown(key) true during the next frame.
 // Awake runs when a behaviour is added to an active object, or when its object becomes active.
@@ -90,10 +90,7 @@ namespace UnityEngine
 
         private static void Call(MonoBehaviour mb, string name, object arg = null)
         {
-            try
-            {
-                if (Invoke(mb, name, arg) is IEnumerator routine) mb.StartCoroutine(routine);
-            }
+            try { Invoke(mb, name, arg); }
             catch (Exception e) { Debug.LogException(e); }
         }
 
@@ -116,7 +113,7 @@ namespace UnityEngine
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            var co = new Coroutine(owner, routine);
+            var co = new Coroutine(routine);
             owner.coroutines.RemoveAll(c => c.done);
             owner.coroutines.Add(co);
             co.Advance();
@@ -138,36 +135,24 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    // A running coroutine: a stack of IEnumerators (a yielded IEnumerator runs nested) and what it waits for.
+    // A running coroutine and the game time it waits for.
     public sealed class Coroutine
     {
-        private readonly MonoBehaviour owner;
-        private readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        private readonly IEnumerator routine;
         private float resumeAt = float.MinValue;
-        private Coroutine waitFor;
         internal bool done;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
+        internal Coroutine(IEnumerator routine) { this.routine = routine; }
 
         internal void Advance()
         {
+            if (done || Time.time < resumeAt) return;
+            bool moved;
+            try { moved = routine.MoveNext(); }
+            catch (Exception e) { Debug.LogException(e); done = true; return; }
             if (done) return;
-            if (Time.time < resumeAt || (waitFor != null && !waitFor.done)) return;
-            waitFor = null;
-            while (stack.Count > 0)
-            {
-                bool moved;
-                try { moved = stack.Peek().MoveNext(); }
-                catch (Exception e) { Debug.LogException(e); done = true; return; }
-                if (done) return;
-                if (!moved) { stack.Pop(); continue; }
-                object y = stack.Peek().Current;
-                if (y is WaitForSeconds w) resumeAt = Time.time + w.seconds;
-                else if (y is Coroutine c) waitFor = c;
-                else if (y is IEnumerator nested) { stack.Push(nested); continue; }
-                return;
-            }
-            done = true;
+            if (!moved) { done = true; return; }
+            if (routine.Current is WaitForSeconds w) resumeAt = Time.time + w.seconds;
         }
     }
 }
