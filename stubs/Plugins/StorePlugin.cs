@@ -10,7 +10,6 @@ using System.Text;
 public class StoreProduct
 {
     public string ProductId;
-    public string Title;
     public string Price;
 }
 
@@ -36,7 +35,7 @@ public static class StorePlugin
     {
         var list = new List<StoreProduct>();
         foreach (var id in productIds)
-            list.Add(new StoreProduct { ProductId = id, Title = id, Price = "" });
+            list.Add(new StoreProduct { ProductId = id, Price = "" });
         onResult(list);
     }
 
