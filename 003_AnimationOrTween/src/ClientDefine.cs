@@ -191,21 +191,14 @@ public class GameLancher
 {
 	public static readonly GameLancher Instance = new GameLancher();
 
-	public class CGame
-	{
-		public string Id, Title, IconUrl, Url, AndroidSchema;
-		public int Flags;
-		public string[] BundlePrefix;
-	}
-
 	public int Version;
-	public List<CGame> Games = new List<CGame>();
-	public CGame LanchGame;		// 等待開啟的遊戲
+	private int _gameNum;
 	private Action<int> _onGameReady;
 
+	// 沒有選遊戲的視窗, 不會有等待開啟的遊戲
 	public bool NeedLanch
 	{
-		get { return LanchGame != null; }
+		get { return false; }
 	}
 
 	public void ResetVersion()
@@ -215,21 +208,19 @@ public class GameLancher
 
 	public void ResetGame(Action<int> onGameReady)
 	{
-		Games.Clear();
+		_gameNum = 0;
 		_onGameReady = onGameReady;
 	}
 
 	public void AddGame(string id, string title, string iconUrl, string url, string androidSchema, int flags, string[] bundlePrefix)
 	{
-		Games.Add(new CGame { Id = id, Title = title, IconUrl = iconUrl, Url = url, AndroidSchema = androidSchema, Flags = flags, BundlePrefix = bundlePrefix });
 		if (_onGameReady != null)
-			_onGameReady(Games.Count - 1);
+			_onGameReady(_gameNum);
+		_gameNum++;
 	}
 
 	public void Lanch()
 	{
-		Application.OpenURL(LanchGame.Url);
-		LanchGame = null;
 	}
 }
 

@@ -59,11 +59,8 @@ public class LeaderBoardWndHandler
 	public static bool OldVersion = false;
 	public static bool HaveBonus = false;
 	public static DateTime Timeup = DateTime.MinValue;
-	public static LastTime LastUpdate;
-
 	public static void SetUpdateLast()
 	{
-		LastUpdate.SetNow();
 	}
 }
 
@@ -72,37 +69,23 @@ public class AnnoWndHandler
 	public enum EANNO_TYPE { GM, NORMAL }
 	public enum EANNO_GROUP { GM, NORMAL }
 
-	public class CAnnoMsg
-	{
-		public string Msg;
-		public EANNO_TYPE Type;
-		public EANNO_GROUP Group;
-	}
-
-	public static List<CAnnoMsg> AnnoMsgs = new List<CAnnoMsg>();
-
 	public static void AddAnnoMsg(string msg, EANNO_TYPE type, EANNO_GROUP group)
 	{
-		AnnoMsgs.Add(new CAnnoMsg { Msg = msg, Type = type, Group = group });
 	}
 
 	public static void ClearAnnoMsg()
 	{
-		AnnoMsgs.Clear();
 	}
 }
 
 public class SaleWndHandler
 {
-	public enum ESaleType { NONE, SUPER_SALE, EVENT_SALE }
-
 	public static bool DataValid = false;
 	public static bool BlockBack = true;
-	public static ESaleType SaleType = ESaleType.NONE;
 
-	public static void UpdateSuperSale() { SaleType = ESaleType.SUPER_SALE; }
-	public static void UpdateEventSale() { SaleType = ESaleType.EVENT_SALE; }
-	public static void UpdateNoSale() { SaleType = ESaleType.NONE; }
+	public static void UpdateSuperSale() { }
+	public static void UpdateEventSale() { }
+	public static void UpdateNoSale() { }
 }
 
 public class GMWndHandler
@@ -133,27 +116,19 @@ public class BonusEffectWndHandler
 		Text = text;
 	}
 
-	public static int StrID;
-
 	public static void Show(int strID, float fromX, float fromY, int fromW, int fromH, float toX, float toY, int toW, int toH, int ext, bool sound)
 	{
-		StrID = strID;
 	}
 }
 
 public class LevelUpWndHandler
 {
 	public static int LevelUPLevel = 0;
-	public static int ShownLevel = 0;
 
-	// 沒有升級畫面: 記下等級, 直接視為已關閉
+	// 沒有升級畫面: 直接視為已關閉
 	public static void CheckLevelUp()
 	{
-		if (LevelUPLevel != 0)
-		{
-			ShownLevel = LevelUPLevel;
-			LevelUPLevel = 0;
-		}
+		LevelUPLevel = 0;
 	}
 }
 
@@ -161,12 +136,9 @@ public class ResultEffectWndHandler
 {
 	public enum EResultEffectType { FULL_BOARD, BIG_JP, SMALL_JP, FEVER }
 
-	public static EResultEffectType LastEffect;
-
 	// 效果播完才回呼 onEnd; 沒有效果畫面時立即結束
 	public static void ShowEffect(EResultEffectType type, ulong money, int extIndex, Action onEnd)
 	{
-		LastEffect = type;
 		if (onEnd != null)
 			onEnd();
 	}
@@ -174,18 +146,14 @@ public class ResultEffectWndHandler
 
 public class FeverComboWndHandler
 {
-	public static int Combo;
-
 	public static void ShowCombo(int combo)
 	{
-		Combo = combo;
 	}
 }
 
 public class SettingWndHandler
 {
 	public const string PREFS_PUSH = "SETTING_PUSH";
-	public static int InviteCodeAck = -1;
 
 	public static void InitSetting()
 	{
@@ -194,17 +162,13 @@ public class SettingWndHandler
 
 	public static void FinishUseInviteCode(int ack)
 	{
-		InviteCodeAck = ack;
 	}
 }
 
 public class CriticalErrorWndHandler
 {
-	public static string ErrorMsg;
-
 	public static void ShowCriticalError(string msg)
 	{
-		ErrorMsg = msg;
 		Console.Error.WriteLine(msg);
 	}
 }
