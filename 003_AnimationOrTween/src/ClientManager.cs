@@ -33,10 +33,9 @@ public class ClientManager : ALVARIOApplicationBase
 			GlobalWndData._staticContentPath = RDXAPIDefine.Define("RDX_STATIC_CONTENT_PATH");
 	}
 
-	// 標題畫面顯示或隱藏時: 跑馬燈重新由提示開始 (InitHints), 保持連線計時重來
+	// 標題畫面顯示或隱藏時: 保持連線計時重來
 	public static void Reset()
 	{
-		AnnoWndHandler.ClearAnnoMsg();
 		AliveCheckTimer.Reset();
 	}
 
@@ -73,17 +72,6 @@ public class ClientManager : ALVARIOApplicationBase
 		if (AliveCheckTimer.IsTimeOut() && LastAlive.DurSec >= ALIVE_CHECK_SEC)
 		{
 			MainAgent.Send(new SendData((ushort)ClientCmdDefine.CheckAlive));
-		}
-
-		if (!InitHints)
-		{
-			InitHints = true;
-			for (int i = 1; i <= GDM.GetHintsDataMaxID(); i++)
-			{
-				HintsGameData hint = GDM.GetHintsData(i);
-				if (hint != null && !string.IsNullOrEmpty(hint.text) && !(hint.shieldHide != 0 && MainMono.IsShieldEnv))
-					AnnoWndHandler.AddAnnoMsg(hint.text, AnnoWndHandler.EANNO_TYPE.NORMAL, AnnoWndHandler.EANNO_GROUP.NORMAL);
-			}
 		}
 	}
 }
