@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using LorleTor;
 
 /// <summary>
-/// The game's music sources and sound effects. Keeps what each music source plays and the sounds
-/// played, and logs them (there is no audio output here).
+/// The game's music sources and sound effects. Keeps what each music source plays and logs it
+/// (there is no audio output here).
 /// </summary>
 public class SoundManager
 {
@@ -15,7 +15,6 @@ public class SoundManager
     public class CMusicSourceData
     {
         public string MusicName = string.Empty;
-        public bool Loop;
         public float Weight = 1f;
     }
 
@@ -33,7 +32,6 @@ public class SoundManager
     }
 
     private List<CMusicSourceData> _musicSources = new List<CMusicSourceData>();
-    public string LastSound = string.Empty;
 
     public CMusicSourceData GetMusicSourceData(int source)
     {
@@ -55,12 +53,10 @@ public class SoundManager
             return;
         }
         data.MusicName = name;
-        data.Loop = loop;
         WellaviaDebug.Log("Music " + source + ": " + (string.IsNullOrEmpty(name) ? "stop" : name));
     }
 
     public void PlaySound(string name, EChannelType channel)
     {
-        LastSound = name;
     }
 }
