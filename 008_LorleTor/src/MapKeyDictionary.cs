@@ -5,8 +5,6 @@ namespace LorleTor
 {
     public class MapKeyValuePair<K1, K2, V>
     {
-        public K1 Key1;
-        public K2 Key2;
         public V Value;
     }
 
@@ -23,7 +21,7 @@ namespace LorleTor
         public V this[K1 key1, K2 key2]
         {
             get { return _data[(key1, key2)].Value; }
-            set { _data[(key1, key2)] = new MapKeyValuePair<K1, K2, V> { Key1 = key1, Key2 = key2, Value = value }; }
+            set { _data[(key1, key2)] = new MapKeyValuePair<K1, K2, V> { Value = value }; }
         }
 
         public IEnumerator<MapKeyValuePair<K1, K2, V>> GetEnumerator()
