@@ -26,7 +26,6 @@ namespace Base62
         public long Position
         {
             get { return _position; }
-            set { _position = value; }
         }
 
         public long Seek(long bits, SeekOrigin origin)
