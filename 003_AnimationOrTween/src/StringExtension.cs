@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Specialized;
 
 /// <summary>
@@ -21,18 +20,6 @@ public static class StringExtension
     /// </summary>
     public static NameValueCollection ParseQueryString(string query)
     {
-        NameValueCollection ret = new NameValueCollection();
-        foreach (string pair in query.TrimStart('?').Split('&'))
-        {
-            if (string.IsNullOrEmpty(pair))
-            {
-                continue;
-            }
-            int index = pair.IndexOf('=');
-            string key = index < 0 ? pair : pair.Substring(0, index);
-            string value = index < 0 ? string.Empty : pair.Substring(index + 1);
-            ret.Add(Uri.UnescapeDataString(key), Uri.UnescapeDataString(value.Replace('+', ' ')));
-        }
-        return ret;
+        return System.Web.HttpUtility.ParseQueryString(query);
     }
 }

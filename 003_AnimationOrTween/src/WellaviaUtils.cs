@@ -1,5 +1,3 @@
-using System.Text;
-
 /// <summary>
 /// random numbers and JavaScript string escaping
 /// </summary>
@@ -18,29 +16,6 @@ public class WellaviaUtils
     /// </summary>
     public static string EncodeJsString(string s)
     {
-        StringBuilder sb = new StringBuilder();
-        foreach (char c in s)
-        {
-            switch (c)
-            {
-                case '\"': sb.Append("\\\""); break;
-                case '\'': sb.Append("\\\'"); break;
-                case '\\': sb.Append("\\\\"); break;
-                case '\n': sb.Append("\\n"); break;
-                case '\r': sb.Append("\\r"); break;
-                case '\t': sb.Append("\\t"); break;
-                default:
-                    if (c < ' ' || c > '~')
-                    {
-                        sb.AppendFormat("\\u{0:x4}", (int)c);
-                    }
-                    else
-                    {
-                        sb.Append(c);
-                    }
-                    break;
-            }
-        }
-        return sb.ToString();
+        return System.Web.HttpUtility.JavaScriptStringEncode(s);
     }
 }
