@@ -33,7 +33,6 @@ public class WndManager
     }
 
     private Dictionary<int, CWndInfo> _wndInfos = new Dictionary<int, CWndInfo>();
-    private List<CWndInfo> _wndList = new List<CWndInfo>();
     // back-key order, top-most last
     private List<CWndInfo> _wndOrder = new List<CWndInfo>();
     private float _lastOneSecTime;
@@ -52,7 +51,6 @@ public class WndManager
                 info.WndID = field.WndID;
                 info.HandlerType = type;
                 _wndInfos[info.WndID] = info;
-                _wndList.Add(info);
             }
         }
         _lastOneSecTime = Time.time;
@@ -87,7 +85,7 @@ public class WndManager
             _lastOneSecTime = Time.time;
         }
 
-        foreach (CWndInfo info in _wndList.ToArray())
+        foreach (CWndInfo info in new List<CWndInfo>(_wndInfos.Values))
         {
             if (oneSec && info.Visible)
             {
@@ -164,7 +162,7 @@ public class WndManager
 
     public void CloseAllWnd()
     {
-        foreach (CWndInfo info in _wndList)
+        foreach (CWndInfo info in _wndInfos.Values)
         {
             RequestGUIHide(info.WndID);
         }

@@ -31,7 +31,6 @@ namespace UnityEngine
             Input.BeginFrame();
             Time.deltaTime = deltaTime;
             Time.time += deltaTime;
-            Time.timeSinceLevelLoad += deltaTime;
             foreach (var mb in behaviours.ToArray())
                 if (!mb.started && mb.awoken && mb.isActiveAndEnabled) { mb.started = true; Call(mb, "Start"); }
             foreach (var mb in behaviours.ToArray()) if (mb.started && mb.isActiveAndEnabled) Call(mb, "Update");
@@ -126,7 +125,7 @@ namespace UnityEngine
     {
         public static float deltaTime;
         public static float time;
-        public static float timeSinceLevelLoad;
+        public static float timeSinceLevelLoad { get { return time; } }
     }
 
     public sealed class WaitForSeconds
