@@ -5,19 +5,10 @@ using System.Threading.Tasks;
 using LorleTor;
 using UnityEngine;
 using Xunit;
+using static ClientLoop;
 
 public class ClientTests
 {
-    static void StepUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 600 && !done(); i++)
-        {
-            PlayerLoop.Step(0.033f);
-            System.Threading.Thread.Sleep(5);
-        }
-        Assert.True(done());
-    }
-
     static void SendPacket(NetworkStream stream, int cmd, ProtoBuf.IExtensible msg)
     {
         SendData sendData = new SendData(cmd, msg);
@@ -30,10 +21,7 @@ public class ClientTests
     // Starts the client (once) and connects its main agent to a listener of the test; returns the server side.
     static TcpClient ConnectClient(TcpListener listener)
     {
-        if (MainMono.Instance == null)
-            new GameObject("Main").AddComponent<MainMono>();
-        StepUntil(() => MainMono.ClientM != null && MainMono.ClientM.ServerRunningStat == ALVARIOApplicationBase.EServerRunningStat.Running
-            && MainMono.ClientM.MainAgent == null);
+        StartClient();
 
         GlobalWndData.LoginServerIP = "127.0.0.1";
         GlobalWndData.LoginServerPort = ((IPEndPoint)listener.LocalEndpoint).Port;

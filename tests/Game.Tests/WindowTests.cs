@@ -2,34 +2,16 @@ using System;
 using LorleTor;
 using UnityEngine;
 using Xunit;
+using static ClientLoop;
 
 public class WindowTests
 {
-    static void StepUntil(Func<bool> done)
-    {
-        for (int i = 0; i < 600 && !done(); i++)
-        {
-            PlayerLoop.Step(0.033f);
-            System.Threading.Thread.Sleep(1);
-        }
-        Assert.True(done());
-    }
-
     static void Steps(int frames)
     {
         for (int i = 0; i < frames; i++)
         {
             PlayerLoop.Step(0.033f);
         }
-    }
-
-    static void StartClient()
-    {
-        if (MainMono.Instance == null)
-            new GameObject("Main").AddComponent<MainMono>();
-        // the title shown, and no game-server connection left from another test
-        StepUntil(() => MainMono.ClientM != null && MainMono.ClientM.ServerRunningStat == ALVARIOApplicationBase.EServerRunningStat.Running
-            && MainMono.ClientM.MainAgent == null);
     }
 
     static void Click(string path)
