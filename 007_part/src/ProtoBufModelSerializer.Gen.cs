@@ -3261,6 +3261,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_CHANGE_NAME_ARG instance, ProtoWriter dest)
     {
         if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_NAME_ARG), ((object)instance).GetType());
+        string val1 = instance.Name;
+        if (val1 != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(val1, dest);
+        }
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
     }
 
@@ -3271,6 +3277,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         {
             switch (num)
             {
+                case 1:
+                {
+                    if (instance == null) { instance = new protocolMap.CMD_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
+                    string val = source.ReadString();
+                    if (val != null) instance.Name = val;
+                    break;
+                }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
                     source.AppendExtensionData((IExtensible)instance);

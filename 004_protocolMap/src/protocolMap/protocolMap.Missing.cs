@@ -77,6 +77,13 @@ namespace protocolMap
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CMD_CHANGE_NAME_ARG")]
     public class CMD_CHANGE_NAME_ARG : global::ProtoBuf.IExtensible
     {
+        private string _Name;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"Name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public string Name
+        {
+            get { return _Name; }
+            set { _Name = value; }
+        }
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
