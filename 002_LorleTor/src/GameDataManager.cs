@@ -12,13 +12,13 @@ namespace LorleTor
 		private int		_cachedVipExpBottom;
 		private int		_cachedVipExpTop = int.MaxValue;
 		private float		_cachedVipExpPercent;
-		private int		_cachedVipExp;
+		private int		_cachedVipExp = -1;
 
 		private int		_cachedLevel = 1;
 		private ulong		_cachedExpBottom;
 		private ulong		_cachedExpTop = ulong.MaxValue;
 		private float		_cachedExpPercent;
-		private ulong		_cachedExp;
+		private ulong		_cachedExp = ulong.MaxValue;
 
 		#endregion
 		public class GameDataType
