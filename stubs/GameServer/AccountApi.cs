@@ -58,11 +58,11 @@ namespace GameServerStub
             {
                 switch (api)
                 {
-                    case "checkver": ret = Ok(); ret["ret"] = 0; break;
+                    case "checkver": ret = Ok(); ret["ret"] = 0; if (IsGMDevice(q["did"])) ret["dev"] = 1; break;
                     case "loginguest": ret = LoginGuest(q["did"] ?? string.Empty); break;
-                    case "loginfacebook": ret = LoginFacebook(q["token"] ?? string.Empty); break;
-                    case "loginnative": ret = LoginNative(q["acc"] ?? string.Empty, q["pwd"] ?? string.Empty, false); break;
-                    case "createnative": ret = LoginNative(q["acc"] ?? string.Empty, q["pwd"] ?? string.Empty, true); break;
+                    case "loginfacebook": ret = LoginFacebook(q["token"] ?? string.Empty, q["did"]); break;
+                    case "loginnative": ret = LoginNative(q["acc"] ?? string.Empty, q["pwd"] ?? string.Empty, false, q["did"]); break;
+                    case "createnative": ret = LoginNative(q["acc"] ?? string.Empty, q["pwd"] ?? string.Empty, true, q["did"]); break;
                     default: Reply(ctx, "image/png", BlankPng); return;
                 }
             }
@@ -88,6 +88,14 @@ namespace GameServerStub
             return new Dictionary<string, object> { { "msg", msg }, { "code", code } };
         }
 
+        // A device a GM account logged in from sees the title's dev area.
+        bool IsGMDevice(string device)
+        {
+            foreach (var acc in _server.Accounts.Values)
+                if (!string.IsNullOrEmpty(device) && acc.Device == device && (_server.Players[acc].Flag & (uint)EPlayerDefinedFlag.PDF_IS_GM) != 0) return true;
+            return false;
+        }
+
         Dictionary<string, object> LoginGuest(string device)
         {
             Account acc = null;
@@ -98,22 +106,22 @@ namespace GameServerStub
                 if (device == string.Empty) device = "dev" + Guid.NewGuid().ToString("N");
                 _server.ByDevice[device] = acc;
             }
-            var ret = LoginData(acc);
+            var ret = LoginData(acc, device);
             ret["DeviceAccount"] = device;
             return ret;
         }
 
-        Dictionary<string, object> LoginFacebook(string fbToken)
+        Dictionary<string, object> LoginFacebook(string fbToken, string device)
         {
             // the Facebook stand-in's tokens
             if (!fbToken.StartsWith("local-fb-")) return Error("facebook token refused", CODE_WRONG_PASSWORD);
             string name = "fb" + fbToken.Substring("local-fb-".Length);
             Account acc;
             if (!_server.Accounts.TryGetValue(name, out acc)) acc = _server.NewAccount(name, null, EAccountTypeEnum.ATE_FACEBOOK);
-            return LoginData(acc);
+            return LoginData(acc, device);
         }
 
-        Dictionary<string, object> LoginNative(string name, string password, bool create)
+        Dictionary<string, object> LoginNative(string name, string password, bool create, string device)
         {
             Account acc;
             _server.Accounts.TryGetValue(name, out acc);
@@ -126,11 +134,12 @@ namespace GameServerStub
             {
                 return Error("wrong account or password", CODE_WRONG_PASSWORD);
             }
-            return LoginData(acc);
+            return LoginData(acc, device);
         }
 
-        Dictionary<string, object> LoginData(Account acc)
+        Dictionary<string, object> LoginData(Account acc, string device)
         {
+            acc.Device = device;
             acc.Token = Guid.NewGuid().ToString("N");
             var ret = Ok();
             ret["LoginToken"] = acc.Token;

@@ -2,7 +2,18 @@
 // the static-content server (ImageLoader) and the TCP game server (ClientAgent's conversation in the
 // project's packet format). One console program, bound to 127.0.0.1 only.
 // Usage: GameServer [httpPort] [tcpPort]   (defaults: the ports in the client's settings file)
-// Typed commands: kick <account>, drop <account>, quit.
+// Typed commands (what the real server decides by its own rules):
+//   next <rawID> <effType> [jokerPos]   the next spin's board (0: drawn to fit) and effect (0-9)
+//   jackpot <big> <small>                the pools, sent to every player
+//   exp <account> <n>, vp <account> <n> experience and VIP points added (levels from level.xml, viplevel.xml)
+//   gm <account> [rate x7]               the GM flag, then the world fill rates
+//   bonus <account> <type> <money>       a GET_BONUS (1 line, 4 clear coin, 5 clear level)
+//   sale <account> super|event <seconds> <productId>...   a sale (0 seconds ends it)
+//   msgbox <account> <ack> [words]       a server message box (ack 0: the words; n: string n with the words)
+//   anno <text>                          a GM announcement to every player
+//   changeserver <account>               a move to this same server
+//   day <account>                        a new day's daily bonus
+//   kick <account> [ack], drop <account>, quit
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,6 +30,7 @@ namespace GameServerStub
         public string Password;
         public string Token;
         public EAccountTypeEnum Type;
+        public string Device;
     }
 
     public partial class GameServer
@@ -29,7 +41,7 @@ namespace GameServerStub
         public int TcpPort;
         TcpListener _tcp;
 
-        partial void Command(string[] words);
+        public partial void Command(string line);
         partial void InitPlayer(Account acc);
         partial void Accept(TcpClient client);
         partial void CloseAll();
@@ -46,20 +58,26 @@ namespace GameServerStub
             {
                 string line = Console.ReadLine();
                 if (line == null) Thread.Sleep(Timeout.Infinite); // no typed input: it runs until it is stopped
-                string[] w = line.Trim().Split(' ', 2);
-                if (w[0] == "quit") break;
-                lock (server) server.Command(w);
+                if (line.Trim() == "quit") break;
+                server.Command(line);
             }
             server.Stop();
             return 0;
+        }
+
+        // The folder holding the client's settings and data files.
+        static string RepoDir()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, SettingsFile))) dir = Path.GetDirectoryName(dir);
+            return dir;
         }
 
         // The ports the client's settings file gives the account API and the game server.
         static void DefaultPorts(out int httpPort, out int tcpPort)
         {
             httpPort = tcpPort = 0;
-            string dir = AppContext.BaseDirectory;
-            while (dir != null && !File.Exists(Path.Combine(dir, SettingsFile))) dir = Path.GetDirectoryName(dir);
+            string dir = RepoDir();
             if (dir == null) return;
             foreach (XmlElement e in XmlDocument(Path.Combine(dir, SettingsFile)).GetElementsByTagName("define"))
             {
@@ -70,6 +88,27 @@ namespace GameServerStub
         }
 
         const string SettingsFile = "003_AnimationOrTween/Resources/data/big5/rdxapidefine.xml";
+
+        // The game's data (level.xml, viplevel.xml, ...) read from the client's data folder.
+        class DataHolder : LorleTor.GameDataHolder
+        {
+            protected override void DoLoadXML(XmlDocument xmlDoc, string fileName) { xmlDoc.Load(Path.Combine(RepoDir(), Path.GetDirectoryName(SettingsFile), fileName)); }
+        }
+
+        class Data : LorleTor.GameDataManager
+        {
+            protected override LorleTor.GameDataHolder CreateGameDataHolder() { return new DataHolder(); }
+        }
+
+        public readonly LorleTor.GameDataManager GDM = LoadData();
+
+        static LorleTor.GameDataManager LoadData()
+        {
+            var gdm = new Data();
+            gdm.Init();
+            while (!gdm.ProcessLoading()) { }
+            return gdm;
+        }
 
         static XmlDocument XmlDocument(string path)
         {

@@ -307,13 +307,65 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
-    public void ExitLeavesTheMachineForTheMachineWait()
+    public void ExitLeavesTheMachineForTheLobby()
     {
         InSlot();
         Click("TestWnd/Top/btnExit");
         Assert.True(Until(() => Host.Find("TestWnd") == null), Host.Dump());
+        Assert.Equal(0, GlobalPlayData.Instance.MainPlayerData.RoomID);
         Assert.Equal(-1, GlobalPlayData.Instance.MainPlayerData.MachineIndex);
         Assert.Equal(-1, ServerPlayer.MachineIndex);
+    }
+
+    [Fact]
+    public void TypedExperiencePastALevelReachesTheClient()
+    {
+        InSlot();
+        int level = GlobalPlayData.Instance.MainPlayerData.Level + 1;
+        _server.Command("exp " + GlobalPlayData.Instance.MainAccountData.UserAccount + " " + (MainMono.ClientM.GDM.GetExpByLevel(level) - ServerPlayer.Exp));
+        Assert.True(Until(() => LevelUpWndHandler.LevelUPLevel == level), Host.Dump());
+        WaitLabel("TestWnd/Down/lbLevel", level.ToString());
+    }
+
+    [Fact]
+    public void InviteCodeOfAnotherPlayerIsCreditedAndTheOwnRefused()
+    {
+        InSlot();
+        Account owner;
+        lock (_server) owner = _server.NewAccount("friend" + _server.Accounts.Count, null, EAccountTypeEnum.ATE_NATIVE);
+        ulong before = ServerPlayer.Money;
+        Assert.Equal(string.Empty, _host.Command("link fruit://event/" + owner.Name));
+        Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.Money == before + GameServer.INVITE_MONEY), Host.Dump());
+        Assert.Equal(100000UL + GameServer.INVITE_MONEY, _server.Players[owner].Money);
+        Click("MsgBoxWnd/win/btnOK");
+        Assert.Equal(string.Empty, _host.Command("link fruit://event/" + GlobalPlayData.Instance.MainAccountData.UserAccount));
+        Assert.True(Until(() => Host.Dump().Contains(MainMono.ClientM.GDM.GetString(GameServer.ERR_OWN_CODE))), Host.Dump());
+        Assert.Equal(before + GameServer.INVITE_MONEY, ServerPlayer.Money);
+        Click("MsgBoxWnd/win/btnOK");
+    }
+
+    [Fact]
+    public void LeaderboardAnswerFillsTheBoards()
+    {
+        InSlot();
+        MainMono.ClientM.Send((uint)GameCmdDefine.GET_LEADERBOARD, new protocolMap.CMD_GET_LEADERBOARD_ARG());
+        Assert.True(Until(() => LeaderBoardWndHandler.MyRanks.All(rank => rank > 0)), Host.Dump());
+        Assert.All(LeaderBoardWndHandler.Leaderboards, board => Assert.NotEmpty(board));
+        uint rich = LeaderBoardWndHandler.MyRanks[3];
+        Assert.Equal(GlobalPlayData.Instance.MainPlayerData.Name, LeaderBoardWndHandler.Leaderboards[3][(int)rich - 1].Name);
+        Assert.Equal((long)ServerPlayer.Money, LeaderBoardWndHandler.MyRankDatas[3].Score);
+    }
+
+    [Fact]
+    public void JackpotEffectSpinPaysTheJackpotShown()
+    {
+        InSlot();
+        ulong lineBet = (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex];
+        _server.Command("jackpot 50000 3000");
+        Assert.True(Until(() => Number("TestWnd/Top/Group/BigJPGroup/lbMoney") == 50000), Host.Dump());
+        _server.Command("next 999999999 9");
+        Assert.Equal(400 * lineBet + 50000, Spin(999999999));
+        Assert.True(Until(() => Number("TestWnd/Top/Group/BigJPGroup/lbMoney") == 0), Host.Dump());
     }
 
     [Fact]
