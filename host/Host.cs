@@ -6,7 +6,9 @@
 //   link <uri>          an app link opened on the device
 //   dump                the visible windows' labels, sprites and button states
 //   pause | resume      OnApplicationPause(true | false)
-//   quit                OnApplicationQuit, then exit
+//   quit                OnApplicationQuit, then exit (the host also exits when the client quits the application)
+// Optional start arguments, the device's install-time data: --deferred-link <uri> (the Facebook deferred app link)
+// and --referrer <text> (the install referrer).
 // A path is the names of objects from any visible object down, "/" between them (e.g. page0/btnLoginGuest).
 using System;
 using System.Collections.Concurrent;
@@ -19,7 +21,6 @@ public class Host
 {
     public const float FRAME_TIME = 1f / 30;
     public readonly MainMono Mono;
-    public bool Quitting;
 
     public Host()
     {
@@ -28,12 +29,15 @@ public class Host
 
     public static int Main(string[] args)
     {
+        for (int i = 0; i + 1 < args.Length; i += 2)
+            if (args[i] == "--deferred-link") RdxPlugin.DeferredAppLink = args[i + 1];
+            else if (args[i] == "--referrer") RdxPlugin.InstallReferrer = args[i + 1];
         var host = new Host();
         var lines = new ConcurrentQueue<string>();
         new Thread(() => { string l; while ((l = Console.ReadLine()) != null) lines.Enqueue(l); lines.Enqueue("quit"); }) { IsBackground = true }.Start();
         var clock = Stopwatch.StartNew();
         double last = 0;
-        while (!host.Quitting)
+        while (!PlayerLoop.Quitted)
         {
             string line;
             while (lines.TryDequeue(out line)) Console.Write(host.Command(line));
@@ -45,11 +49,10 @@ public class Host
         return 0;
     }
 
-    // One frame of the device: the player loop, then the app links the device passes on.
+    // One frame of the device: the player loop (the slot screen's update delivers the app links).
     public void Frame(float deltaTime = FRAME_TIME)
     {
         PlayerLoop.Step(deltaTime);
-        AppLink.Instance.Update();
     }
 
     // Runs one typed command; returns what it prints.
@@ -80,7 +83,7 @@ public class Host
             case "dump": return Dump();
             case "pause": PlayerLoop.Pause(true); return string.Empty;
             case "resume": PlayerLoop.Pause(false); return string.Empty;
-            case "quit": PlayerLoop.Quit(); Quitting = true; return string.Empty;
+            case "quit": PlayerLoop.Quit(); return string.Empty;
         }
         return "commands: click <path>, type <path> <text>, key escape, link <uri>, dump, pause, resume, quit\n";
     }
@@ -121,7 +124,8 @@ public class Host
         return null;
     }
 
-    // The stand-in for the renderer: every active object's label text, sprite name and button state.
+    // The stand-in for the renderer: every active object's label text, sprite name and button state, then the
+    // device's scheduled local notifications and the analytics hits.
     public static string Dump()
     {
         var sb = new StringBuilder();
@@ -130,6 +134,8 @@ public class Host
             if (root.activeInHierarchy && root.transform.childCount > 0) sb.Append('[').Append(root.name).Append("]\n");
             Dump(root.transform, root.name, sb);
         }
+        foreach (var n in RdxPlugin.Notifications) sb.Append("notification ").Append(n).Append('\n');
+        foreach (string hit in GoogleAnalytics.Hits) sb.Append("analytics ").Append(hit).Append('\n');
         return sb.ToString();
     }
 

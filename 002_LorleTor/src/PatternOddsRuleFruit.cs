@@ -318,6 +318,7 @@ namespace LorleTor
 			{
 				_currentExtraCalcOddsInfo.HitAllRule = false;
 				_currentExtraCalcOddsInfo.ANY_SEVEN_Num = 0;
+				_currentExtraCalcOddsInfo.TotalHitLineNum = 0;
 				for (int HitAnyNumRule_index = 0; HitAnyNumRule_index < g.HitAnyNumRule.Length; HitAnyNumRule_index++)
 				{
 					g.HitAnyNumRule[HitAnyNumRule_index] = false;

@@ -159,6 +159,7 @@ public class ClientAgent : ALVARIOConnAgentBase
         if (GlobalWndData.InitLogin == true)
         {
             WndManager.Instance.CloseAllWnd();
+            ForceToTitle = 0;
 
             if (string.IsNullOrEmpty(GlobalWndData.ConnectError))
             { 

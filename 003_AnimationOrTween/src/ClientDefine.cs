@@ -35,7 +35,7 @@ public static class Proj1Define
 
 	public static int GetDisplayMachineID(int roomID, int machineID)
 	{
-		return roomID * 1000 + machineID + 1;
+		return roomID * 1000 + machineID;
 	}
 
 	// 依等級限制押注索引, clamp: true 夾在範圍內, false 超出時繞回另一端 (+/- 按鈕)
@@ -233,6 +233,6 @@ public enum OPEN_HISTORY_TYPE
 // OpenHistoryData.Type: 一般開獎為 0
 public enum jackpot_type
 {
-	JTYPE_BIG = 1,
-	JTYPE_SMALL = 2,
+	JTYPE_BIG = 9,
+	JTYPE_SMALL = 8,
 }

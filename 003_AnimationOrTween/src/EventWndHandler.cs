@@ -278,8 +278,11 @@ public class EventWndHandler : WndHandler
 
                             _loading.SetActive(false);
                         }
-                        _win.SetActive(true);
-                        InitDynamicUIComps();
+                        else
+                        {
+                            _win.SetActive(true);
+                            InitDynamicUIComps();
+                        }
                     });
             }
             else

@@ -288,7 +288,7 @@ public class IAPWndHandler : WndHandler
 
         comp.lbInfo0.text = string.Format("{0:n0}", item.Amount);
         comp.lbInfo1.text = string.Format("{0}%", item.Free);
-        comp.lbInfo2.text = string.Format("{0}%", vipData.topUpBonus*100);
+        comp.lbInfo2.text = string.Format("{0}%", (vipData.topUpBonus*100).ToFloat1NoneZeroStr());
         comp.lbInfo3.text = string.Format("{0:n0}", item.GetTotal(vipData.topUpBonus));
         comp.lbInfo4.text = item.GetPrice();
         comp.sprSale.gameObject.SetActive(item.Sale);

@@ -48,7 +48,7 @@ public class ImageLoader
                 yield break;
             }
             Directory.CreateDirectory(CachePath);
-            File.WriteAllText(cacheFile, www.text);
+            File.WriteAllBytes(cacheFile, www.bytes);
         }
 
         Texture2D tex = new Texture2D(2, 2);

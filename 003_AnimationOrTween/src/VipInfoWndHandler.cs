@@ -173,13 +173,13 @@ public class VipInfoWndHandler : WndHandler
         switch (index)
         {
             case 0:
-                return (levelGD.topUpBonus * 100f) + "%";
+                return (levelGD.topUpBonus * 100f).ToFloat1NoneZeroStr() + "%";
             case 1:
-                return (levelGD.expBonus * 100f) + "%";
+                return (levelGD.expBonus * 100f).ToFloat1NoneZeroStr() + "%";
             case 2:
                 return GetMoneyShortString(levelGD.levelUpBonusMoney);
             case 3:
-                return (levelGD.leaderboardBonus * 100f) + "%";
+                return (levelGD.leaderboardBonus * 100f).ToFloat1NoneZeroStr() + "%";
             case 4:
                 return string.Format("{0} Hr", (levelGD.onlineBonus / 60f).ToFloat1NoneZeroStr());
             case 5:

@@ -6,6 +6,7 @@ namespace LorleTor
     public volatile bool isDone = false;
     public volatile string error = "";
     public volatile string text = "";
+    public volatile byte[] bytes;
 
     public RDXWWW(string url)
     {

@@ -45,9 +45,12 @@ namespace LorleTor
                 {
                     using (var res = await client.GetAsync(www.Url, token))
                     {
-                        string body = await res.Content.ReadAsStringAsync(token);
+                        byte[] body = await res.Content.ReadAsByteArrayAsync(token);
                         if (res.IsSuccessStatusCode)
-                            www.text = body;
+                        {
+                            www.bytes = body;
+                            www.text = System.Text.Encoding.UTF8.GetString(body);
+                        }
                         else
                             www.error = (int)res.StatusCode + " " + res.ReasonPhrase;
                     }

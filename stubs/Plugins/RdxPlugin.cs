@@ -1,7 +1,7 @@
 // Stand-in for RdxPlugin, the game's native Android plugin: Facebook app events and deferred app links,
 // preferences shared between the company's apps, local notifications and the install referrer.
 // Shared strings are kept for the run; scheduled notifications are kept in a list that can be printed;
-// no deferred link or referrer exists here.
+// the deferred link and the referrer are the install-time data the host is started with.
 using System;
 using System.Collections.Generic;
 
@@ -18,9 +18,13 @@ public static class RdxPlugin
     public static readonly List<LocalNotification> Notifications = new List<LocalNotification>();
     private static readonly Dictionary<string, string> shared = new Dictionary<string, string>();
 
+    public static string DeferredAppLink, InstallReferrer = "";
     public static event Action<string> onDeferredAppLinkDataFetchedEvent;
 
-    public static void FBFetchDeferredAppLinkData(string appId) { }
+    public static void FBFetchDeferredAppLinkData(string appId)
+    {
+        if (!string.IsNullOrEmpty(DeferredAppLink)) onDeferredAppLinkDataFetchedEvent?.Invoke(DeferredAppLink);
+    }
     public static void FBActivateApp(string appId) { }
     public static void FBDeactivateApp(string appId) { }
 
@@ -39,5 +43,5 @@ public static class RdxPlugin
 
     public static void CancelAllLocalNotification() { Notifications.Clear(); }
 
-    public static string GetInstallReferrer() { return ""; }
+    public static string GetInstallReferrer() { return InstallReferrer; }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the in-app store plugin (Google Play billing) behind ClientIAPManager: a product query
-// (every product is on sale under its own name), and purchases. Every purchase is refused as unpaid unless a test's own call
+// (the products of its catalog, Products, with their prices), and purchases. Every purchase is refused as unpaid unless a test's own call
 // StorePlugin.MarkPaid(productId) has paid for it first; a paid purchase gives a receipt signed by this store,
 // which StorePlugin.Verify checks (the game server stand-in credits only verified receipts).
 using System;
@@ -29,13 +29,20 @@ public static class StorePlugin
 
     public static readonly List<string> Consumed = new List<string>();
 
+    // The store's catalog: product id and price.
+    public static readonly Dictionary<string, string> Products = new Dictionary<string, string>
+    {
+        { "coin1", "NT$30" }, { "coin2", "NT$90" }, { "coin3", "NT$170" }, { "coin4", "NT$390" }, { "coin5", "NT$890" }, { "coin6", "NT$1,990" },
+        { "sale1", "NT$30" }, { "sale2", "NT$150" }, { "sale3", "NT$300" },
+    };
+
     public static void Init(string storeKey) { }
 
     public static void QueryProducts(string[] productIds, Action<List<StoreProduct>> onResult)
     {
         var list = new List<StoreProduct>();
         foreach (var id in productIds)
-            list.Add(new StoreProduct { ProductId = id, Price = "" });
+            if (Products.ContainsKey(id)) list.Add(new StoreProduct { ProductId = id, Price = Products[id] });
         onResult(list);
     }
 

@@ -41,11 +41,11 @@ namespace UnityEngine
 
         public static void Pause(bool paused) { foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationPause", paused); }
         // Sends OnApplicationQuit once (Application.Quit comes here).
-        private static bool quit;
+        public static bool Quitted { get; private set; }
         public static void Quit()
         {
-            if (quit) return;
-            quit = true;
+            if (Quitted) return;
+            Quitted = true;
             foreach (var mb in behaviours.ToArray()) if (mb.awoken) Call(mb, "OnApplicationQuit");
         }
 

@@ -72,10 +72,10 @@ public class GameDataTests
         Directory.Delete(dir, true);
     }
 
-    static PatternOddsRuleFruit.CExtraCalcOddsInfoFruit Calc(ulong rawID, out float odds)
+    static PatternOddsRuleFruit.CExtraCalcOddsInfoFruit Calc(ulong rawID, out float odds, PatternOddsRuleFruit.CExtraCalcOddsInfoFruit extra = null)
     {
         PatternOddsRuleBase rule = new PatternOddsRuleFruit();
-        var extra = (PatternOddsRuleFruit.CExtraCalcOddsInfoFruit)rule.CreateExtraInfo();
+        extra = extra ?? (PatternOddsRuleFruit.CExtraCalcOddsInfoFruit)rule.CreateExtraInfo();
         PatternOddsRuleFruit.CExtraCalcOddsInfoFruit.CheckHitResult = true;
         var pattern = new CPatternData { RawID = rawID };
         rule.DataIDToBlockData(pattern.RawID, ref pattern.BlockData);
@@ -109,6 +109,14 @@ public class GameDataTests
         Assert.Equal(20f, odds);
         Assert.Equal(new[] { false, false, true, false, false, false, false, false }, extra.HitLineRule);
         Assert.Equal(0, extra.ExtraGroupsNum);
+    }
+
+    [Fact]
+    public void HitLineCountIsTheLastBoardsOnly()
+    {
+        // the slot keeps one extra info for every spin, and its joker choice reads the count
+        var extra = Calc(999999999UL, out float odds);
+        Assert.Equal(1, Calc(762555876UL, out odds, extra).TotalHitLineNum);
     }
 
     [Fact]

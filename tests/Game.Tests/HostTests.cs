@@ -334,4 +334,15 @@ public class HostTests : IClassFixture<HostTests.Session>
         Assert.True(Until(() => MainMono.Instance.IsConnectToServer, 20), Host.Dump());
         WaitFor("TestWnd/Right/btnSpin");
     }
+
+    [Fact]
+    public void KickDuringLoginLeavesALaterDropToReconnect()
+    {
+        Title();
+        Click("TitleWnd/page0/btnLoginGuest");
+        Assert.True(Until(() => MainMono.ClientM.MainAgent != null), Host.Dump());
+        // kicked before ENTER_GAME, while the login is under way
+        Assert.True(Until(() => { _server.Kick(GlobalPlayData.Instance.MainAccountData.UserAccount); return MainMono.ClientM.MainAgent == null; }), Host.Dump());
+        DroppedConnectionReconnectsIntoTheGame();
+    }
 }
