@@ -335,11 +335,12 @@ public class HostTests : IClassFixture<HostTests.Session>
         lock (_server) owner = _server.NewAccount("friend" + _server.Accounts.Count, null, EAccountTypeEnum.ATE_NATIVE);
         ulong before = ServerPlayer.Money;
         Assert.Equal(string.Empty, _host.Command("link fruit://event/" + owner.Name));
+        Assert.Equal(string.Empty, _host.Command("link fruit://event/" + GlobalPlayData.Instance.MainAccountData.UserAccount));
+        Click("TestWnd/Right/BetGroup/btnAdd"); // the slot passes the links on at its next update
         Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.Money == before + GameServer.INVITE_MONEY), Host.Dump());
         Assert.Equal(100000UL + GameServer.INVITE_MONEY, _server.Players[owner].Money);
         Click("MsgBoxWnd/win/btnOK");
-        Assert.Equal(string.Empty, _host.Command("link fruit://event/" + GlobalPlayData.Instance.MainAccountData.UserAccount));
-        Assert.True(Until(() => Host.Dump().Contains(MainMono.ClientM.GDM.GetString(GameServer.ERR_OWN_CODE))), Host.Dump());
+        WaitLabel("MsgBoxWnd/win/lbInfo", MainMono.ClientM.GDM.GetString(GameServer.ERR_OWN_CODE));
         Assert.Equal(before + GameServer.INVITE_MONEY, ServerPlayer.Money);
         Click("MsgBoxWnd/win/btnOK");
     }
