@@ -58,7 +58,9 @@ namespace GameServerStub
         // GDM string ids sent as acks and announcements (string.xml): unknown error, login expired, a big win,
         // an invite code used before, the player's own, an unknown one.
         public const int ERR_UNKNOWN = 1, ERR_LOGIN = 9, ANNO_BIG_WIN = 30, ERR_CODE_USED = 5, ERR_OWN_CODE = 11, ERR_NO_CODE = 12;
-        static readonly long[] COIN_AMOUNTS = { 30000, 100000, 200000, 500000, 1200000, 3000000 };
+        // The store stand-in's products (StorePlugin.Products): the store window's coin packs, then the sale packs.
+        internal static readonly string[] PRODUCTS = { "coin1", "coin2", "coin3", "coin4", "coin5", "coin6", "sale1", "sale2", "sale3" };
+        static readonly long[] AMOUNTS = { 30000, 100000, 200000, 500000, 1200000, 3000000, 60000, 300000, 600000 };
 
         // The next spin (typed `next`, or a test's NextRawID alone): its board (0 = drawn), effect (-1 = none) and joker.
         public ulong NextRawID;
@@ -67,7 +69,6 @@ namespace GameServerStub
         // The fever gauges and the fever mode of each machine and bet.
         public readonly int[,,] Fever = new int[MACHINE_COUNT, Proj1Define.MAX_BET_INDEX + 1, 3];
         public readonly int[,] FeverMode = new int[MACHINE_COUNT, Proj1Define.MAX_BET_INDEX + 1];
-        public int HistoryID;
         public readonly PatternOddsRuleBase Rule = new PatternOddsRuleFruit();
         public readonly Random Rand = new Random();
         public readonly Dictionary<Account, Player> Players = new Dictionary<Account, Player>();
@@ -232,12 +233,10 @@ namespace GameServerStub
             return rawID;
         }
 
-        // The coin products the store stand-in sells.
         internal static PRT_REQ_IAP_ARG.IAPItem Product(string id)
         {
-            for (int i = 0; i < COIN_AMOUNTS.Length; i++)
-                if (id == "coin" + (i + 1)) return new PRT_REQ_IAP_ARG.IAPItem { Id = id, Amount = COIN_AMOUNTS[i], Free = i * 5, Vp = (i + 1) * 10 };
-            return null;
+            int i = Array.IndexOf(PRODUCTS, id);
+            return i < 0 ? null : new PRT_REQ_IAP_ARG.IAPItem { Id = id, Amount = AMOUNTS[i], Free = i % 6 * 5, Vp = (i % 6 + 1) * 10 };
         }
 
         // SERVER_DISCONNECT, then the connection is closed: the client goes back to the title. Ack 2 (a blocked
@@ -365,6 +364,8 @@ namespace GameServerStub
             if (Acc == null || _server.Players[Acc].Blocked)
             {
                 Send((int)CRootCmdDefine.LOGIN, new PRT_LOGIN_ARGS { ack = Acc == null ? GameServer.ERR_LOGIN : (int)CLanguage.ELanguageId.ERR_LOGIN_BLOCK_DEVICE });
+                Console.WriteLine("game login refused: " + (Acc == null ? "unknown token" : Acc.Name + " is blocked"));
+                if (Acc != null) Close(); // a blocked account's connection is closed: the client goes to the title
                 Acc = null;
                 return;
             }
@@ -490,7 +491,7 @@ namespace GameServerStub
                 bool seven = Enumerable.Range(0, 8).Any(l => x.HitLineRule[l] && board.BlockData[PatternOddsRuleFruit.FRUIT_LINE_DEFINE[l, 0]] <= PatternOddsRuleFruit.ELEM_SEVEN2);
                 _p.History.Add(new OpenHistoryData
                 {
-                    DataID = ++s.HistoryID, Type = type == 9 ? (int)jackpot_type.JTYPE_BIG : type == 8 ? (int)jackpot_type.JTYPE_SMALL : 0,
+                    DataID = _p.History.Count + 1, Type = type == 9 ? (int)jackpot_type.JTYPE_BIG : type == 8 ? (int)jackpot_type.JTYPE_SMALL : 0,
                     ExtType = shown >= 1 && shown <= 7 ? shown : seven ? 9 : 8, Name = _p.Name, MachineID = seat,
                     OpenMoney = win, OpenTime = DateTime.Now.ToBinary(), RawID = rawID,
                 });
@@ -601,14 +602,13 @@ namespace GameServerStub
             SendPlayerData();
         }
 
-        // Tab 0: the player's own spins; tabs 1 and 2: every player's big and small jackpots.
+        // The player's spins that won or carried an effect, on the game tab (TABLE_GAME_HISTORY).
         void OnGetOpenHistory(RecvData recv)
         {
             var arg = recv.readProtoBuf<CMD_GET_OPEN_HISTORY_ARG>();
             int type = arg != null ? arg.Type : 0;
             var ret = new protocolMap.PRT_OPEN_HISTORY_ARG { Type = type };
-            foreach (var p in _server.Players.Values)
-                foreach (var h in p.History) if ((type == 0 ? p == _p : h.Type == type) && h.DataID > (arg != null ? arg.LastID : 0)) ret.OHDatas.Add(h);
+            foreach (var h in _p.History) if (type == (int)OPEN_HISTORY_TYPE.TABLE_GAME_HISTORY && h.DataID > (arg != null ? arg.LastID : 0)) ret.OHDatas.Add(h);
             Send((int)CMD_HALL_BASE.HS_CMD_GET_OPEN_HISTORY, ret);
             Log("open history " + type + ": " + ret.OHDatas.Count + " records");
         }
@@ -616,9 +616,9 @@ namespace GameServerStub
         void OnReqIAP(RecvData recv)
         {
             var ret = new PRT_REQ_IAP_ARG { Type = IAPType.COIN, Banner = "iap_banner.png" };
-            for (int i = 1; GameServer.Product("coin" + i) != null; i++)
+            foreach (string id in GameServer.PRODUCTS.Where(id => id.StartsWith("coin")))
             {
-                var item = GameServer.Product("coin" + i);
+                var item = GameServer.Product(id);
                 item.Sale = InSale(item.Id);
                 ret.Items.Add(item);
             }
@@ -804,6 +804,7 @@ namespace GameServerStub
                 case "bonus": GiveBonus((BonusType)int.Parse(w[2]), int.Parse(w[3])); break;
                 case "sale":
                     int seconds = int.Parse(w[3]);
+                    if (!w.Skip(4).All(StorePlugin.Products.ContainsKey)) { Console.WriteLine("sale items must be store products: " + string.Join(" ", StorePlugin.Products.Keys)); break; }
                     if (w[2] == "super") { _p.SuperSaleEnd = DateTime.Now.AddSeconds(seconds); _p.SuperSaleItems = w.Skip(4).ToList(); }
                     else { _p.EventSaleEnd = DateTime.Now.AddSeconds(seconds); _p.EventSaleItems = w.Skip(4).ToList(); }
                     SendSale(seconds > 0 && w[2] == "super", seconds > 0 && w[2] != "super");
