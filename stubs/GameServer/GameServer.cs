@@ -8,7 +8,7 @@
 //   exp <account> <n>, vp <account> <n> experience and VIP points added (levels from level.xml, viplevel.xml)
 //   gm <account> [rate x7]               the GM flag, then the world fill rates
 //   bonus <account> <type> <money>       a GET_BONUS (1 line, 4 clear coin, 5 clear level)
-//   sale <account> super|event <seconds> <productId>...   a sale (0 seconds ends it)
+//   sale <account> super|event <seconds> <productId>...   a sale of store products (0 seconds ends it)
 //   msgbox <account> <ack> [words]       a server message box (ack 0: the words; n: string n with the words)
 //   anno <text>                          a GM announcement to every player
 //   changeserver <account>               a move to this same server
