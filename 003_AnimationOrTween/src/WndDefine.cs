@@ -32,7 +32,7 @@ public enum EWNDTYPE
 
 public enum WndClassType
 {
-    Login = 2,
+    Login = (int)EWNDTYPE.EWT_MAIN,
     Login_Robot = 3,
 }
 
@@ -48,7 +48,7 @@ public class CWnd
         GUIAlert = (int)EWNDTYPE.EWT_MESSAGE_BOX,
         MachineIndex = (int)EWNDTYPE.EWT_MAIN,
         Alert = (int)EWndStat.BG,
-        Login = (int)WndClassType.Login,
+        Login = 2,
         MachineSel = 5,
         MachineWait = 6,
         DailyBonus = (int)GUIStatus.DailyBonus,
