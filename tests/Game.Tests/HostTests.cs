@@ -294,6 +294,49 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
+    public void SettingsRenameThePlayerAndRefuseAnInvalidName()
+    {
+        InSlot();
+        Click("TestWnd/Top/btnSystem");
+        Assert.Equal(string.Empty, _host.Command("type SettingWnd/win/inputName bad%name"));
+        Click("SettingWnd/win/btnRename");
+        WaitLabel("MsgBoxWnd/win/lbInfo", string.Format(WndManager.GetWndString(9, 46), '%'));
+        Click("MsgBoxWnd/win/btnOK");
+        string name = "renamed" + _server.Accounts.Count;
+        Assert.Equal(string.Empty, _host.Command("type SettingWnd/win/inputName " + name));
+        Click("SettingWnd/win/btnRename");
+        WaitLabel("SettingWnd/win/lbName", name);
+        Assert.Equal(name, ServerPlayer.Name);
+        Click("SettingWnd/win/btnClose");
+    }
+
+    [Fact]
+    public void LeaderBoardShowsTheBoardsTheServerSent()
+    {
+        InSlot();
+        Click("TestWnd/Right/btnLeaderBoard");
+        Click("LeaderBoardWnd/win/btnTab3");
+        string money = ServerPlayer.Money.ToString("n0"), row = null;
+        Assert.True(Until(() => Label((row = "LeaderBoardWnd/win/ListPanel/List/Grid/Item" + (LeaderBoardWndHandler.MyRanks[3] - 1)) + "/lbName")
+            == GlobalPlayData.Instance.MainPlayerData.Name && Label("LeaderBoardWnd/win/My/lbScore") == money), Host.Dump());
+        Assert.Equal(money, Label(row + "/lbScore"));
+        Click("LeaderBoardWnd/win/btnClose");
+    }
+
+    [Fact]
+    public void SaleBuyRefusedUnpaidCreditsNothing()
+    {
+        InSlot();
+        ulong before = ServerPlayer.Money;
+        _server.Command("sale " + GlobalPlayData.Instance.MainAccountData.UserAccount + " super 600 sale1");
+        Click("SaleWnd/win/ListPanel/List/Grid/Item0/btnBuy");
+        Assert.True(Until(() => Host.Dump().Contains("unpaid")), Host.Dump());
+        Assert.Equal(before, ServerPlayer.Money);
+        Click("MsgBoxWnd/win/btnOK");
+        Click("SaleWnd/win/btnClose");
+    }
+
+    [Fact]
     public void OpenHistoryReplaysARecordedSpin()
     {
         InSlot();
@@ -307,14 +350,19 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
-    public void ExitLeavesTheMachineForTheLobby()
+    public void ExitShowsTheLobbyWhereAChosenMachineOpensTheSlot()
     {
         InSlot();
         Click("TestWnd/Top/btnExit");
-        Assert.True(Until(() => Host.Find("TestWnd") == null), Host.Dump());
-        Assert.Equal(0, GlobalPlayData.Instance.MainPlayerData.RoomID);
-        Assert.Equal(-1, GlobalPlayData.Instance.MainPlayerData.MachineIndex);
+        string row = "MachineSelWnd/MachineListPanel/MachineList/Grid/Item1";
+        WaitLabel(row + "/lbState", "空機台");
         Assert.Equal(-1, ServerPlayer.MachineIndex);
+        string number = Label(row + "/lbNo");
+        Click(row + "/btnSel");
+        WaitFor("TestWnd/Right/btnSpin");
+        Assert.Null(Host.Find("MachineSelWnd"));
+        Assert.EndsWith(number, Label("TestWnd/Top/Group/lbRoom"));
+        Assert.Equal(ServerPlayer.MachineIndex, GlobalPlayData.Instance.MainPlayerData.MachineIndex);
     }
 
     [Fact]
@@ -348,6 +396,7 @@ public class HostTests : IClassFixture<HostTests.Session>
     public void LeaderboardAnswerFillsTheBoards()
     {
         InSlot();
+        Array.Clear(LeaderBoardWndHandler.MyRanks, 0, 4); // ranks an earlier player got
         MainMono.ClientM.Send((uint)GameCmdDefine.GET_LEADERBOARD, new protocolMap.CMD_GET_LEADERBOARD_ARG());
         Assert.True(Until(() => LeaderBoardWndHandler.MyRanks.All(rank => rank > 0)), Host.Dump());
         Assert.All(LeaderBoardWndHandler.Leaderboards, board => Assert.NotEmpty(board));
