@@ -121,29 +121,6 @@ public class BonusEffectWndHandler
 	}
 }
 
-public class LevelUpWndHandler
-{
-	public static int LevelUPLevel = 0;
-
-	// 沒有升級畫面: 直接視為已關閉
-	public static void CheckLevelUp()
-	{
-		LevelUPLevel = 0;
-	}
-}
-
-public class ResultEffectWndHandler
-{
-	public enum EResultEffectType { FULL_BOARD, BIG_JP, SMALL_JP, FEVER }
-
-	// 效果播完才回呼 onEnd; 沒有效果畫面時立即結束
-	public static void ShowEffect(EResultEffectType type, ulong money, int extIndex, Action onEnd)
-	{
-		if (onEnd != null)
-			onEnd();
-	}
-}
-
 public class FeverComboWndHandler
 {
 	public static void ShowCombo(int combo)

@@ -8,11 +8,13 @@ public enum WndType
 {
     VipInfoWnd = 17,
     Vip = VipInfoWnd,
+    LevelUpWnd = 19,
     VipLevelUpWnd = 20,
     IAP = 22,
     NetPayWnd = IAP,
     TopDoorAnimWnd = 24,
     WaitWnd = 25,
+    ResultEffectWnd = 27,
 }
 
 public enum GUIStatus

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using GameServerStub;
 using UnityEngine;
 using Xunit;
@@ -195,6 +196,39 @@ public class HostTests : IClassFixture<HostTests.Session>
         Assert.Equal(400 * lineBet, Spin(999999999)); // nine cherries: 400 times the line bet
         Assert.Equal(before - 8 * lineBet + 400 * lineBet, ServerPlayer.Money);
         Assert.True(Until(() => Number("TestWnd/Down/lbInfo3Value") == 400 * lineBet && Number("TestWnd/Down/lbInfo1Value") == ServerPlayer.Money), Host.Dump());
+    }
+
+    [Fact]
+    public void FullBoardShowsTheResultEffectAndTheSpinGoesOnAfterIt()
+    {
+        InSlot();
+        ulong lineBet = (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex];
+        _server.NextRawID = 999999999; // nine cherries
+        Click("TestWnd/Right/btnSpin");
+        WaitLabel("ResultEffectWnd/win/lbMoney", (400 * lineBet).ToString("n0"));
+        Assert.Equal("全盤櫻桃", Label("ResultEffectWnd/win/lbTitle"));
+        Assert.True(TestWndHandler.IsSpining);
+        Click("ResultEffectWnd/win/btnOK");
+        Assert.True(Until(() => !TestWndHandler.IsSpining), Host.Dump());
+    }
+
+    [Fact]
+    public void LevelUpShowsAtTheSpinEndAndTheNextSpinDoesNotWait()
+    {
+        InSlot();
+        // the stand-in server sends no LEVEL_UP yet: the test sends it on the player's connection
+        var conns = (System.Collections.Generic.List<GameConn>)typeof(GameServer).GetField("_conns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_server);
+        lock (_server) conns.First(c => c.Acc != null && c.Acc.Name == GlobalPlayData.Instance.MainAccountData.UserAccount)
+            .Send((int)GameCmdDefine.LEVEL_UP, new protocolMap.PRT_LEVEL_UP_ARG { Level = 2 });
+        _server.NextRawID = 987658765; // no win
+        Click("TestWnd/Right/btnSpin");
+        WaitLabel("LevelUpWnd/back/lbInfo2", "你已升到 2 級");
+        Assert.Equal("升級獎勵 2000 金幣", Label("LevelUpWnd/back/lbInfo4"));
+        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump()); // the slot hides it after about 7 s
+        Assert.Null(Host.Find("LevelUpWnd"));
+        float start = Time.time;
+        Spin(987658765);
+        Assert.True(Time.time - start < 7); // the level-up wait alone is 7 s
     }
 
     [Fact]
