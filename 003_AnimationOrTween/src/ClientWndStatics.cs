@@ -107,27 +107,6 @@ public class GMWaterPosInfoWndHandler
 	public static PRT_WATERPOS_DATA_ARG WaterPosData;
 }
 
-public class BonusEffectWndHandler
-{
-	public static string Text;
-
-	public static void ShowText(string text)
-	{
-		Text = text;
-	}
-
-	public static void Show(int strID, float fromX, float fromY, int fromW, int fromH, float toX, float toY, int toW, int toH, int ext, bool sound)
-	{
-	}
-}
-
-public class FeverComboWndHandler
-{
-	public static void ShowCombo(int combo)
-	{
-	}
-}
-
 public class SettingWndHandler
 {
 	public const string PREFS_PUSH = "SETTING_PUSH";

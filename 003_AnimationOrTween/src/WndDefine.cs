@@ -14,7 +14,9 @@ public enum WndType
     NetPayWnd = IAP,
     TopDoorAnimWnd = 24,
     WaitWnd = 25,
+    BonusEffectWnd = 26,
     ResultEffectWnd = 27,
+    FeverComboWnd = 28,
 }
 
 public enum GUIStatus
