@@ -64,20 +64,6 @@ public class LeaderBoardWndHandler
 	}
 }
 
-public class AnnoWndHandler
-{
-	public enum EANNO_TYPE { GM, NORMAL }
-	public enum EANNO_GROUP { GM, NORMAL }
-
-	public static void AddAnnoMsg(string msg, EANNO_TYPE type, EANNO_GROUP group)
-	{
-	}
-
-	public static void ClearAnnoMsg()
-	{
-	}
-}
-
 public class SaleWndHandler
 {
 	public static bool DataValid = false;

@@ -6,6 +6,7 @@ namespace LorleTor.StructField
 
 public enum WndType
 {
+    AnnoWnd = 12,
     VipInfoWnd = 17,
     Vip = VipInfoWnd,
     LevelUpWnd = 19,
