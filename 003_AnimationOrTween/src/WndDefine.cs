@@ -7,6 +7,7 @@ namespace LorleTor.StructField
 public enum WndType
 {
     AnnoWnd = 12,
+    PayTableWnd = 14,
     VipInfoWnd = 17,
     Vip = VipInfoWnd,
     LevelUpWnd = 19,
