@@ -106,11 +106,3 @@ public class SettingWndHandler
 	{
 	}
 }
-
-public class CriticalErrorWndHandler
-{
-	public static void ShowCriticalError(string msg)
-	{
-		Console.Error.WriteLine(msg);
-	}
-}

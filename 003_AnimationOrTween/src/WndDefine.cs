@@ -19,6 +19,7 @@ public enum WndType
     BonusEffectWnd = 26,
     ResultEffectWnd = 27,
     FeverComboWnd = 28,
+    CriticalErrorWnd = 29,
 }
 
 public enum GUIStatus
