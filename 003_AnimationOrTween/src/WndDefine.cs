@@ -6,13 +6,20 @@ namespace LorleTor.StructField
 
 public enum WndType
 {
+    AnnoWnd = 12,
+    PayTableWnd = 14,
     VipInfoWnd = 17,
     Vip = VipInfoWnd,
+    LevelUpWnd = 19,
     VipLevelUpWnd = 20,
     IAP = 22,
     NetPayWnd = IAP,
     TopDoorAnimWnd = 24,
     WaitWnd = 25,
+    BonusEffectWnd = 26,
+    ResultEffectWnd = 27,
+    FeverComboWnd = 28,
+    CriticalErrorWnd = 29,
 }
 
 public enum GUIStatus

@@ -198,6 +198,20 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
+    public void FullBoardShowsTheResultEffectAndTheSpinGoesOnAfterIt()
+    {
+        InSlot();
+        ulong lineBet = (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex];
+        _server.NextRawID = 999999999; // nine cherries
+        Click("TestWnd/Right/btnSpin");
+        WaitLabel("ResultEffectWnd/win/lbMoney", (400 * lineBet).ToString("n0"));
+        Assert.Equal("全盤櫻桃", Label("ResultEffectWnd/win/lbTitle"));
+        Assert.True(TestWndHandler.IsSpining);
+        Click("ResultEffectWnd/win/btnOK");
+        Assert.True(Until(() => !TestWndHandler.IsSpining), Host.Dump());
+    }
+
+    [Fact]
     public void SpinRefusedForShortMoneyChargesNothing()
     {
         InSlot();
@@ -366,13 +380,22 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
-    public void TypedExperiencePastALevelReachesTheClient()
+    public void TypedExperiencePastALevelShowsTheLevelUpAndTheNextSpinDoesNotWait()
     {
         InSlot();
         int level = GlobalPlayData.Instance.MainPlayerData.Level + 1;
         _server.Command("exp " + GlobalPlayData.Instance.MainAccountData.UserAccount + " " + (MainMono.ClientM.GDM.GetExpByLevel(level) - ServerPlayer.Exp));
         Assert.True(Until(() => LevelUpWndHandler.LevelUPLevel == level), Host.Dump());
         WaitLabel("TestWnd/Down/lbLevel", level.ToString());
+        _server.NextRawID = 987658765; // no win
+        Click("TestWnd/Right/btnSpin");
+        WaitLabel("LevelUpWnd/back/lbInfo2", "你已升到 " + level + " 級");
+        Assert.Equal("升級獎勵 " + MainMono.ClientM.GDM.GetLevelData(level).levelUpBonusMoney + " 金幣", Label("LevelUpWnd/back/lbInfo4"));
+        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump()); // the slot hides it after about 7 s
+        Assert.Null(Host.Find("LevelUpWnd"));
+        float start = Time.time;
+        Spin(987658765);
+        Assert.True(Time.time - start < 7); // the level-up wait alone is 7 s
     }
 
     [Fact]
