@@ -6,13 +6,20 @@ namespace LorleTor.StructField
 
 public enum WndType
 {
+    AnnoWnd = 12,
+    PayTableWnd = 14,
     VipInfoWnd = 17,
     Vip = VipInfoWnd,
+    LevelUpWnd = 19,
     VipLevelUpWnd = 20,
     IAP = 22,
     NetPayWnd = IAP,
     TopDoorAnimWnd = 24,
     WaitWnd = 25,
+    BonusEffectWnd = 26,
+    ResultEffectWnd = 27,
+    FeverComboWnd = 28,
+    CriticalErrorWnd = 29,
 }
 
 public enum GUIStatus
@@ -32,7 +39,7 @@ public enum EWNDTYPE
 
 public enum WndClassType
 {
-    Login = 2,
+    Login = (int)EWNDTYPE.EWT_MAIN,
     Login_Robot = 3,
 }
 
@@ -48,7 +55,7 @@ public class CWnd
         GUIAlert = (int)EWNDTYPE.EWT_MESSAGE_BOX,
         MachineIndex = (int)EWNDTYPE.EWT_MAIN,
         Alert = (int)EWndStat.BG,
-        Login = (int)WndClassType.Login,
+        Login = 2,
         MachineSel = 5,
         MachineWait = 6,
         DailyBonus = (int)GUIStatus.DailyBonus,

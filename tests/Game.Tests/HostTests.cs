@@ -198,6 +198,20 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
+    public void FullBoardShowsTheResultEffectAndTheSpinGoesOnAfterIt()
+    {
+        InSlot();
+        ulong lineBet = (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex];
+        _server.NextRawID = 999999999; // nine cherries
+        Click("TestWnd/Right/btnSpin");
+        WaitLabel("ResultEffectWnd/win/lbMoney", (400 * lineBet).ToString("n0"));
+        Assert.Equal("全盤櫻桃", Label("ResultEffectWnd/win/lbTitle"));
+        Assert.True(TestWndHandler.IsSpining);
+        Click("ResultEffectWnd/win/btnOK");
+        Assert.True(Until(() => !TestWndHandler.IsSpining), Host.Dump());
+    }
+
+    [Fact]
     public void SpinRefusedForShortMoneyChargesNothing()
     {
         InSlot();
@@ -294,6 +308,49 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
+    public void SettingsRenameThePlayerAndRefuseAnInvalidName()
+    {
+        InSlot();
+        Click("TestWnd/Top/btnSystem");
+        Assert.Equal(string.Empty, _host.Command("type SettingWnd/win/inputName bad%name"));
+        Click("SettingWnd/win/btnRename");
+        WaitLabel("MsgBoxWnd/win/lbInfo", string.Format(WndManager.GetWndString(9, 46), '%'));
+        Click("MsgBoxWnd/win/btnOK");
+        string name = "renamed" + _server.Accounts.Count;
+        Assert.Equal(string.Empty, _host.Command("type SettingWnd/win/inputName " + name));
+        Click("SettingWnd/win/btnRename");
+        WaitLabel("SettingWnd/win/lbName", name);
+        Assert.Equal(name, ServerPlayer.Name);
+        Click("SettingWnd/win/btnClose");
+    }
+
+    [Fact]
+    public void LeaderBoardShowsTheBoardsTheServerSent()
+    {
+        InSlot();
+        Click("TestWnd/Right/btnLeaderBoard");
+        Click("LeaderBoardWnd/win/btnTab3");
+        string money = ServerPlayer.Money.ToString("n0"), row = null;
+        Assert.True(Until(() => Label((row = "LeaderBoardWnd/win/ListPanel/List/Grid/Item" + (LeaderBoardWndHandler.MyRanks[3] - 1)) + "/lbName")
+            == GlobalPlayData.Instance.MainPlayerData.Name && Label("LeaderBoardWnd/win/My/lbScore") == money), Host.Dump());
+        Assert.Equal(money, Label(row + "/lbScore"));
+        Click("LeaderBoardWnd/win/btnClose");
+    }
+
+    [Fact]
+    public void SaleBuyRefusedUnpaidCreditsNothing()
+    {
+        InSlot();
+        ulong before = ServerPlayer.Money;
+        _server.Command("sale " + GlobalPlayData.Instance.MainAccountData.UserAccount + " super 600 sale1");
+        Click("SaleWnd/win/ListPanel/List/Grid/Item0/btnBuy");
+        Assert.True(Until(() => Host.Dump().Contains("unpaid")), Host.Dump());
+        Assert.Equal(before, ServerPlayer.Money);
+        Click("MsgBoxWnd/win/btnOK");
+        Click("SaleWnd/win/btnClose");
+    }
+
+    [Fact]
     public void OpenHistoryReplaysARecordedSpin()
     {
         InSlot();
@@ -307,24 +364,38 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
-    public void ExitLeavesTheMachineForTheLobby()
+    public void ExitShowsTheLobbyWhereAChosenMachineOpensTheSlot()
     {
         InSlot();
         Click("TestWnd/Top/btnExit");
-        Assert.True(Until(() => Host.Find("TestWnd") == null), Host.Dump());
-        Assert.Equal(0, GlobalPlayData.Instance.MainPlayerData.RoomID);
-        Assert.Equal(-1, GlobalPlayData.Instance.MainPlayerData.MachineIndex);
+        string row = "MachineSelWnd/MachineListPanel/MachineList/Grid/Item1";
+        WaitLabel(row + "/lbState", "空機台");
         Assert.Equal(-1, ServerPlayer.MachineIndex);
+        string number = Label(row + "/lbNo");
+        Click(row + "/btnSel");
+        WaitFor("TestWnd/Right/btnSpin");
+        Assert.Null(Host.Find("MachineSelWnd"));
+        Assert.EndsWith(number, Label("TestWnd/Top/Group/lbRoom"));
+        Assert.Equal(ServerPlayer.MachineIndex, GlobalPlayData.Instance.MainPlayerData.MachineIndex);
     }
 
     [Fact]
-    public void TypedExperiencePastALevelReachesTheClient()
+    public void TypedExperiencePastALevelShowsTheLevelUpAndTheNextSpinDoesNotWait()
     {
         InSlot();
         int level = GlobalPlayData.Instance.MainPlayerData.Level + 1;
         _server.Command("exp " + GlobalPlayData.Instance.MainAccountData.UserAccount + " " + (MainMono.ClientM.GDM.GetExpByLevel(level) - ServerPlayer.Exp));
         Assert.True(Until(() => LevelUpWndHandler.LevelUPLevel == level), Host.Dump());
         WaitLabel("TestWnd/Down/lbLevel", level.ToString());
+        _server.NextRawID = 987658765; // no win
+        Click("TestWnd/Right/btnSpin");
+        WaitLabel("LevelUpWnd/back/lbInfo2", "你已升到 " + level + " 級");
+        Assert.Equal("升級獎勵 " + MainMono.ClientM.GDM.GetLevelData(level).levelUpBonusMoney + " 金幣", Label("LevelUpWnd/back/lbInfo4"));
+        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump()); // the slot hides it after about 7 s
+        Assert.Null(Host.Find("LevelUpWnd"));
+        float start = Time.time;
+        Spin(987658765);
+        Assert.True(Time.time - start < 7); // the level-up wait alone is 7 s
     }
 
     [Fact]
@@ -349,6 +420,7 @@ public class HostTests : IClassFixture<HostTests.Session>
     public void LeaderboardAnswerFillsTheBoards()
     {
         InSlot();
+        Array.Clear(LeaderBoardWndHandler.MyRanks, 0, 4); // ranks an earlier player got
         MainMono.ClientM.Send((uint)GameCmdDefine.GET_LEADERBOARD, new protocolMap.CMD_GET_LEADERBOARD_ARG());
         Assert.True(Until(() => LeaderBoardWndHandler.MyRanks.All(rank => rank > 0)), Host.Dump());
         Assert.All(LeaderBoardWndHandler.Leaderboards, board => Assert.NotEmpty(board));
