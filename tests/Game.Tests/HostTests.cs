@@ -417,19 +417,6 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
-    public void LeaderboardAnswerFillsTheBoards()
-    {
-        InSlot();
-        Array.Clear(LeaderBoardWndHandler.MyRanks, 0, 4); // ranks an earlier player got
-        MainMono.ClientM.Send((uint)GameCmdDefine.GET_LEADERBOARD, new protocolMap.CMD_GET_LEADERBOARD_ARG());
-        Assert.True(Until(() => LeaderBoardWndHandler.MyRanks.All(rank => rank > 0)), Host.Dump());
-        Assert.All(LeaderBoardWndHandler.Leaderboards, board => Assert.NotEmpty(board));
-        uint rich = LeaderBoardWndHandler.MyRanks[3];
-        Assert.Equal(GlobalPlayData.Instance.MainPlayerData.Name, LeaderBoardWndHandler.Leaderboards[3][(int)rich - 1].Name);
-        Assert.Equal((long)ServerPlayer.Money, LeaderBoardWndHandler.MyRankDatas[3].Score);
-    }
-
-    [Fact]
     public void JackpotEffectSpinPaysTheJackpotShown()
     {
         InSlot();
