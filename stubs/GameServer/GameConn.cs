@@ -180,7 +180,7 @@ namespace GameServerStub
             if (c != null) c.ChangeMachine(machine);
         }
 
-        // The board of rawID by the game's rule (a fresh extra info each time, as its line count is never reset).
+        // The board of rawID by the game's rule, with its own extra info (hits and line count of this board).
         internal CPatternData Board(ulong rawID, out CExtraInfo x)
         {
             var board = new CPatternData { RawID = rawID };
