@@ -64,4 +64,15 @@ public class GMWaterPosInfoWndHandler : WndHandler
     {
         RequestGUIHide(WndType);
     }
+
+    public override bool OnAddToOrder()
+    {
+        return true;
+    }
+
+    public override bool OnEscapeClick()
+    {
+        OnClickClose(null);
+        return true;
+    }
 }

@@ -119,12 +119,9 @@ public class MachineSelWndHandler : WndHandler
         DirtyGameLanch = false;
 
         _machines = new List<CMachineData>(Array.FindAll(MachineDatas, m => m != null));
-        if (FindBestFreeStartIndex && _machines.Count > 0)
-        {
-            FindBestFreeStartIndex = false;
-            MachineList.StartIndex = Math.Max(0, _machines.FindIndex(m => !m.MachineData.Data1.HavePlayer && !m.MachineData.Data1.HaveKeep));
-        }
-        MachineList.DynamicItemNum = _machines.Count - MachineList.StartIndex;
+        // 列表不能捲動: 每台機台都有自己的列, 不從第一台空機台開始
+        FindBestFreeStartIndex = false;
+        MachineList.DynamicItemNum = _machines.Count;
         MachineList.RefreshItem();
     }
 

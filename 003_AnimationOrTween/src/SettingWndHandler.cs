@@ -60,7 +60,7 @@ public class SettingWndHandler : WndHandler
 
     protected override void V_OnVisiable(bool visiable)
     {
-        if (visiable && string.IsNullOrEmpty(GlobalPlayData.Instance.MainPlayerData.UserInviteCode))
+        if (visiable)
         {
             CMD_GET_INVITE_CODE_ARG arg = new CMD_GET_INVITE_CODE_ARG();
             arg.Type = (uint)EInviteCodeType.MINE;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using LorleTor;
 
@@ -160,11 +161,15 @@ public class WndManager
         RequestGUIShow(wndID);
     }
 
+    // a hide may show another window again (TestWnd's shows the marquee): those are hidden too
     public void CloseAllWnd()
     {
-        foreach (CWndInfo info in _wndInfos.Values)
+        while (_wndInfos.Values.Any(info => info.Visible))
         {
-            RequestGUIHide(info.WndID);
+            foreach (CWndInfo info in _wndInfos.Values)
+            {
+                RequestGUIHide(info.WndID);
+            }
         }
     }
 
