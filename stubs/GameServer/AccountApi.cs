@@ -83,9 +83,10 @@ namespace GameServerStub
             return new Dictionary<string, object> { { "msg", "ok" } };
         }
 
-        static Dictionary<string, object> Error(string msg, int code)
+        // the game's own text for the code: the title shows "msg" as it is
+        Dictionary<string, object> Error(int code)
         {
-            return new Dictionary<string, object> { { "msg", msg }, { "code", code } };
+            return new Dictionary<string, object> { { "msg", _server.GDM.GetString(code) }, { "code", code } };
         }
 
         // A device a GM account logged in from sees the title's dev area.
@@ -114,7 +115,7 @@ namespace GameServerStub
         Dictionary<string, object> LoginFacebook(string fbToken, string device)
         {
             // the Facebook stand-in's tokens
-            if (!fbToken.StartsWith("local-fb-")) return Error("facebook token refused", CODE_WRONG_PASSWORD);
+            if (!fbToken.StartsWith("local-fb-")) return Error(CODE_WRONG_PASSWORD);
             string name = "fb" + fbToken.Substring("local-fb-".Length);
             Account acc;
             if (!_server.Accounts.TryGetValue(name, out acc)) acc = _server.NewAccount(name, null, EAccountTypeEnum.ATE_FACEBOOK);
@@ -127,12 +128,12 @@ namespace GameServerStub
             _server.Accounts.TryGetValue(name, out acc);
             if (create)
             {
-                if (name == string.Empty || acc != null) return Error("account taken", CODE_ACCOUNT_TAKEN);
+                if (name == string.Empty || acc != null) return Error(CODE_ACCOUNT_TAKEN);
                 acc = _server.NewAccount(name, password, EAccountTypeEnum.ATE_NATIVE);
             }
             else if (acc == null || acc.Password != password)
             {
-                return Error("wrong account or password", CODE_WRONG_PASSWORD);
+                return Error(CODE_WRONG_PASSWORD);
             }
             return LoginData(acc, device);
         }

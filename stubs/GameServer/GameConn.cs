@@ -162,9 +162,10 @@ namespace GameServerStub
             return ret;
         }
 
+        // Only a player with a connection holds a seat.
         internal Player Seated(int machine, Player other)
         {
-            return Players.Values.FirstOrDefault(p => p != other && p.RoomID == ROOM && p.MachineIndex == machine);
+            return Players.Values.FirstOrDefault(p => p != other && p.RoomID == ROOM && p.MachineIndex == machine && _conns.Any(c => c.Player == p));
         }
 
         internal Player Keeper(int machine, Player other)
@@ -370,6 +371,9 @@ namespace GameServerStub
                 return;
             }
             _p = _server.Players[Acc];
+            // a seat someone online took or keeps meanwhile (a new player's is machine 0): the first free one, else the lobby
+            if (_p.RoomID == GameServer.ROOM && _p.MachineIndex >= 0 && (_server.Seated(_p.MachineIndex, _p) != null || _server.Keeper(_p.MachineIndex, _p) != null))
+                _p.MachineIndex = Enumerable.Range(0, GameServer.MACHINE_COUNT).Where(i => _server.Seated(i, _p) == null && _server.Keeper(i, _p) == null).DefaultIfEmpty(-1).First();
             Console.WriteLine("game login " + Acc.Name + (args.InitLogin ? "" : " (reconnect)"));
             if (!string.IsNullOrEmpty(args.UserName) && _p.Name == Acc.Name) _p.Name = args.UserName;
             var login = new PRT_LOGIN_ARGS { ack = 0, Type = (int)Acc.Type };
@@ -551,7 +555,7 @@ namespace GameServerStub
             _p.Money += (ulong)money;
             Send((int)GameCmdDefine.GET_BONUS, new PRT_GET_BONUS_ARG { Type = type, Money = money });
             SendPlayerData();
-            Log("bonus " + type + " " + money);
+            Log("bonus " + (int)type + " " + money);
         }
 
         void OnReqResultAnno(RecvData recv)
@@ -708,7 +712,7 @@ namespace GameServerStub
         {
             string name = recv.readProtoBuf<CMD_CHANGE_NAME_ARG>()?.Name;
             char invalid;
-            bool ok = PlayerNameValidator.Validate(name, out invalid) && _p.RenameCount > 0 && !_server.Players.Values.Any(p => p != _p && p.Name == name);
+            bool ok = PlayerNameValidator.Validate(name, out invalid) && _p.RenameCount > 0;
             Send((int)GameCmdDefine.CHANGE_NAME, new PRT_CHANGE_NAME_ARG { Ack = ok ? 0 : GameServer.ERR_UNKNOWN, InvalidChar = invalid == '\0' ? string.Empty : invalid.ToString() });
             Log("rename to " + name + (ok ? "" : " refused"));
             if (!ok) return;

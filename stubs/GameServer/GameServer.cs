@@ -3,7 +3,8 @@
 // project's packet format). One console program, bound to 127.0.0.1 only.
 // Usage: GameServer [httpPort] [tcpPort]   (defaults: the ports in the client's settings file)
 // Typed commands (what the real server decides by its own rules):
-//   next <rawID> <effType> [jokerPos]   the next spin's board (0: drawn to fit) and effect (0-9)
+//   next <rawID> <effType> [joker]      the next spin's board (0: drawn to fit) and effect (0-9); a joker >= 0
+//                                        gives it a joker, whose cell the client picks (none under odds 10)
 //   jackpot <big> <small>                the pools, sent to every player
 //   exp <account> <n>, vp <account> <n> experience and VIP points added (levels from level.xml, viplevel.xml)
 //   gm <account> [rate x7]               the GM flag, then the world fill rates
