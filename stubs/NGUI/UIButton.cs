@@ -71,9 +71,11 @@ public class UIInput : MonoBehaviour
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
     public List<EventDelegate> onChange = new List<EventDelegate>();
     public bool isSelected;
+    public UILabel label;
     private string mValue = "";
+    private string mDefaultText;
 
-    // Setting a new value runs onChange.
+    // Setting a new value shows it and runs onChange.
     public string value
     {
         get { return mValue; }
@@ -82,11 +84,19 @@ public class UIInput : MonoBehaviour
             if (value == null) value = "";
             if (mValue == value) return;
             mValue = value;
+            UpdateLabel();
             EventDelegate.Execute(onChange);
         }
     }
 
-    public void UpdateLabel() { }
+    // The value in the input's label (its child "Label"), or the label's first text (the default text) while empty.
+    public void UpdateLabel()
+    {
+        if (label == null) label = transform.Find("Label")?.GetComponent<UILabel>();
+        if (label == null) return;
+        if (mDefaultText == null) mDefaultText = label.text;
+        label.text = mValue == "" ? mDefaultText : mValue;
+    }
 }
 
 public static class UICamera

@@ -179,7 +179,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         Click("TitleWnd/page0/btnGoPage1");
         Assert.Equal(string.Empty, _host.Command("type TitleWnd/page1/edtPassword wrong"));
         Click("TitleWnd/page1/btnLoginNative");
-        WaitLabel("TitleWnd/StatusPanel/Info2", "wrong account or password");
+        WaitLabel("TitleWnd/StatusPanel/Info2", MainMono.ClientM.GDM.GetString(AccountApi.CODE_WRONG_PASSWORD));
         Click("TitleWnd/StatusPanel/btnLoginGO");
         Assert.Equal(string.Empty, _host.Command("type TitleWnd/page1/edtPassword secret1"));
         Click("TitleWnd/page1/btnLoginNative");
@@ -429,12 +429,48 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     [Fact]
-    public void KickGoesBackToTheTitle()
+    public void KickGoesBackToTheTitleAndTheNextLoginShowsTheHints()
     {
         InSlot();
         _server.Kick(GlobalPlayData.Instance.MainAccountData.UserAccount);
         WaitLabel("TitleWnd/StatusPanel/Info2", MainMono.ClientM.GDM.GetString(GameServer.ERR_UNKNOWN));
         Assert.Null(MainMono.ClientM.MainAgent);
+        Assert.Null(Host.Find("AnnoWnd")); // the marquee, which the slot's hide showed again, is closed too
+        GuestToDailyBonus();
+        ToSlot();
+        WaitLabel("AnnoWnd/lbMsg", MainMono.ClientM.GDM.GetHintsData(1).text);
+    }
+
+    // A guest keeps its machine and is kicked; the next one sits elsewhere, moves to machine 020 and is kicked;
+    // the lobby of the third lists every machine from 001: the kept one kept, 020 free.
+    [Fact]
+    public void OnlyOnlinePlayersAndKeepsHoldMachinesAndTheLobbyListsThemAll()
+    {
+        GuestToDailyBonus();
+        ToSlot();
+        Player keeper = ServerPlayer;
+        int kept = keeper.MachineIndex;
+        Click("TestWnd/Right/btnKeep");
+        Click("KeepWnd/win/btnAdd");
+        Click("KeepWnd/win/btnOk");
+        Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.KeepRoomID == 1), Host.Dump());
+        try
+        {
+            GuestToDailyBonus();
+            ToSlot();
+            Assert.NotEqual(kept, ServerPlayer.MachineIndex);
+            string rows = "MachineSelWnd/MachineListPanel/MachineList/Grid/Item";
+            Click("TestWnd/Top/btnExit");
+            Click(rows + "19/btnSel");
+            WaitFor("TestWnd/Right/btnSpin");
+            GuestToDailyBonus();
+            ToSlot();
+            Click("TestWnd/Top/btnExit");
+            WaitLabel(rows + "19/lbState", "空機台");
+            Assert.Equal("001", Label(rows + "0/lbNo"));
+            Assert.Equal("保留中", Label(rows + kept + "/lbState"));
+        }
+        finally { lock (_server) keeper.KeepDateTime = 0; } // the other tests find the machine free
     }
 
     [Fact]
