@@ -65,15 +65,15 @@ public class MsgBoxWndHandler:WndHandler
 
     void OnClickBtnNo(EventArgObj arg)
     {
+        _tweenState = 3; // before the reverse, which ends at once when the box is still at its start
         _tween.PlayReverse();
-        _tweenState = 3;
     }
 
 
     void OnClickBtnOk(EventArgObj arg)
     {
-        _tween.PlayReverse();
         _tweenState = 2;
+        _tween.PlayReverse();
     }
 #endregion
 
