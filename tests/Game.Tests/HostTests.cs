@@ -72,6 +72,7 @@ public class HostTests : IClassFixture<HostTests.Session>
     }
 
     Player ServerPlayer { get { lock (_server) return _server.Players.First(p => p.Key.Name == GlobalPlayData.Instance.MainAccountData.UserAccount).Value; } }
+    string AccountName { get { return GlobalPlayData.Instance.MainAccountData.UserAccount; } }
 
     // Back to the title's first page: a client still in the game is kicked.
     void Title()
@@ -456,5 +457,152 @@ public class HostTests : IClassFixture<HostTests.Session>
         // kicked before ENTER_GAME, while the login is under way
         Assert.True(Until(() => { _server.Kick(GlobalPlayData.Instance.MainAccountData.UserAccount); return MainMono.ClientM.MainAgent == null; }), Host.Dump());
         DroppedConnectionReconnectsIntoTheGame();
+    }
+
+    [Fact]
+    public void GMToolsShowTheRatesTheNextBoardAndTheWaterPositions()
+    {
+        InSlot();
+        _server.Command("gm " + AccountName + " 1 2 3 4 5 6 7");
+        WaitFor("TestWnd/Left/btnWaterPos");
+        Click("TestWnd/Left/btnGM");
+        WaitLabel("GMWnd/win/lbRate6", "個人 7");
+        Assert.Equal("世界 1", Label("GMWnd/win/lbRate0"));
+        _server.NextRawID = 999654321; // cells 1 to 6, then a line of cherries
+        Click("GMWnd/win/btnOddsPattern");
+        string reels = "七2小 Bar3小 Bar2小 Bar1小 銅鐘小 西瓜小 櫻桃小 櫻桃小 櫻桃小";
+        Func<string> shown = () => string.Join(" ", Enumerable.Range(0, 9).Select(i => Host.Find("TestWnd/Board/RV" + i + "/WellaviaRollerList/Grid/Item1/Sprite").GetComponent<UISprite>().spriteName));
+        Assert.True(Until(() => shown() == reels), Host.Dump());
+        float odds = TestWndHandler.ResultPatternData.Odds;
+        Click("GMWnd/win/btnClose");
+        Click("TestWnd/Right/btnSpin"); // the server keeps the board shown for the next spin
+        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
+        Assert.Equal(999654321UL, TestWndHandler.ResultPatternData.RawID);
+        Assert.True(odds > 0 && TestWndHandler.ResultWinMoney == (ulong)(odds * Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex]));
+        Click("TestWnd/Left/btnWaterPos");
+        WaitLabel("GMWaterPosInfoWnd/win/lbBet", Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex].ToString("n0"));
+        WaitLabel("GMWaterPosInfoWnd/win/ListPanel/List/Grid/Item4/lbName", "Fever3");
+        Assert.Equal(GameServer.FEVER_STEPS.ToString(), Label("GMWaterPosInfoWnd/win/ListPanel/List/Grid/Item4/lbOpenPos"));
+        Click("GMWaterPosInfoWnd/win/btnClose");
+        lock (_server) ServerPlayer.Flag = 0; // the device's later titles show no dev area
+    }
+
+    [Fact]
+    public void FeverSpinsMoveTheGaugeAndShowTheCombo()
+    {
+        InSlot();
+        int gauge = _server.Fever[ServerPlayer.MachineIndex, ServerPlayer.BetIndex, 0] + 1;
+        _server.Command("next 0 1");
+        Spin(0);
+        WaitLabel("TestWnd/Left/FeverGroup1/lbNum", gauge + "/5");
+        _server.Command("next 654328765 4"); // a fever mode spin that pays nothing ends the mode
+        Click("TestWnd/Right/btnSpin");
+        WaitLabel("FeverComboWnd/lbCombo", "COMBO 1");
+        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
+    }
+
+    [Fact]
+    public void VipPointsPastALevelShowTheVipLevelUpAndPayItsReward()
+    {
+        InSlot();
+        var vip = MainMono.ClientM.GDM.GetVipLevelData(GlobalPlayData.Instance.MainPlayerData.VipLevel + 1);
+        ulong money = ServerPlayer.Money + (ulong)vip.levelUpBonusMoney;
+        _server.Command("vp " + AccountName + " " + (vip.exp0 - ServerPlayer.VipPoint));
+        WaitLabel("VipLevelUpWnd/back/lbInfo2", "你已成為 " + vip.vipName);
+        Assert.Equal(vip.levelUpBonusMoney + " 金幣", Label("VipLevelUpWnd/back/lbInfo4"));
+        Click("VipLevelUpWnd/back/btnClose");
+        Assert.True(Until(() => Host.Find("VipLevelUpWnd") == null), Host.Dump());
+        Assert.True(Until(() => Number("TestWnd/Down/lbInfo1Value") == money), Host.Dump());
+    }
+
+    [Fact]
+    public void PauseSchedulesTheNotificationsResumeClearsThemAndThePushToggleStopsThem()
+    {
+        InSlot();
+        DateTime now = DateTime.Now, first = now < DateTime.Today.AddHours(16) ? DateTime.Today.AddHours(19) : DateTime.Today.AddHours(43);
+        Assert.Equal(string.Empty, _host.Command("pause"));
+        int[] days = { 1, 2, 8, 15 }; // below level 30
+        Assert.Equal(days.Length, RdxPlugin.Notifications.Count);
+        for (int i = 0; i < days.Length; i++)
+        {
+            var n = RdxPlugin.Notifications[i];
+            Assert.Equal((i + 1, WndManager.GetWndString(0, 7 + i)), (n.RequestCode, n.Body));
+            Assert.InRange(n.DelaySec, (first.AddDays(days[i] - 1) - now).TotalSeconds - 2, (first.AddDays(days[i] - 1) - now).TotalSeconds + 3 * 3600);
+        }
+        Assert.Equal(string.Empty, _host.Command("resume"));
+        Assert.Empty(RdxPlugin.Notifications);
+        Click("TestWnd/Top/btnSystem");
+        Click("SettingWnd/win/btnPush");
+        WaitLabel("SettingWnd/win/btnPush/Label", "推播：關");
+        _host.Command("pause");
+        Assert.Empty(RdxPlugin.Notifications);
+        _host.Command("resume");
+        Click("SettingWnd/win/btnPush");
+        Click("SettingWnd/win/btnClose");
+    }
+
+    [Fact]
+    public void ChangeServerReconnectsIntoTheSlotAndTheNextSpinGoesThrough()
+    {
+        InSlot();
+        ulong money = ServerPlayer.Money, lineBet = (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex];
+        _server.Command("changeserver " + AccountName);
+        Assert.True(Until(() => !MainMono.Instance.IsConnectToServer));
+        Assert.True(Until(() => MainMono.Instance.IsConnectToServer && ClientAgent.OnEnterGameGot, 20), Host.Dump());
+        WaitFor("TestWnd/Right/btnSpin");
+        Assert.Equal(money, GlobalPlayData.Instance.MainPlayerData.Money);
+        Spin(987658765); // no win
+        Assert.Equal(money - 8 * lineBet, ServerPlayer.Money);
+    }
+
+    [Fact]
+    public void PayTableShowsItsRowsAndCloses()
+    {
+        InSlot();
+        Click("TestWnd/Left/btnTable");
+        for (int i = 0; MainMono.ClientM.GDM.GetStringWndData(14, i + 1) != null; i++)
+            WaitLabel("PayTableWnd/win/ListPanel/List/Grid/Item" + i + "/lbText", WndManager.GetWndString(14, i + 1));
+        // nine cherries pay 400 line bets (GameDataTests): 40 times the total bet of 8 lines, and 10 on each line
+        Assert.Equal("全盤 櫻桃：總押注 x40", Label("PayTableWnd/win/ListPanel/List/Grid/Item9/lbText"));
+        Assert.Equal("一線 3 個 櫻桃：單線 x10", Label("PayTableWnd/win/ListPanel/List/Grid/Item24/lbText"));
+        Click("PayTableWnd/win/btnClose");
+        Assert.True(Until(() => Host.Find("PayTableWnd") == null), Host.Dump());
+    }
+
+    [Fact]
+    public void ExceptionInTheLoopShowsTheCriticalErrorAndTheSlotGoesOn()
+    {
+        InSlot();
+        System.Collections.IEnumerator Throw() { yield return null; throw new InvalidOperationException("broken on purpose"); }
+        MainMono.Instance.StartCoroutine(Throw());
+        Assert.True(Until(() => Label("CriticalErrorWnd/win/lbMsg").Contains("InvalidOperationException: broken on purpose")), Host.Dump());
+        Click("CriticalErrorWnd/win/btnOK");
+        Assert.True(Until(() => Host.Find("CriticalErrorWnd") == null), Host.Dump());
+        Assert.Equal(400UL * (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex], Spin(999999999));
+    }
+
+    [Fact]
+    public void DeferredCampaignLinkIsTheGuestLoginsCampaign()
+    {
+        RdxPlugin.DeferredAppLink = "fruit://campaign/spring";
+        RdxPlugin.FBFetchDeferredAppLinkData(CurrentBundleVersion.FacebookAppID); // as MainMono's start asks the device
+        GuestToDailyBonus();
+        Assert.Equal("spring", MainMono.Instance.FBCampaign);
+        ToSlot();
+    }
+
+    [Fact]
+    public void ServerMessageBoxAndClearCoinBonusShowTheirBoxes()
+    {
+        InSlot();
+        ulong money = ServerPlayer.Money + 3000;
+        _server.Command("msgbox " + AccountName + " 31 Bob 500");
+        WaitLabel("MsgBoxWnd/win/lbInfo", string.Format(MainMono.ClientM.GDM.GetString(31), "Bob", "500"));
+        Click("MsgBoxWnd/win/btnOK");
+        _server.Command("bonus " + AccountName + " 4 3000");
+
+        WaitLabel("MsgBoxWnd/win/lbInfo", string.Format(WndManager.GetWndString((int)CWnd.EType.GUIAlert, 23), 3000));
+        Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.Money == money && ServerPlayer.Money == money), Host.Dump());
+        Click("MsgBoxWnd/win/btnOK");
     }
 }
