@@ -463,6 +463,7 @@ public class HostTests : IClassFixture<HostTests.Session>
     public void GMToolsShowTheRatesTheNextBoardAndTheWaterPositions()
     {
         InSlot();
+        Assert.True(Until(() => Host.Find("TestWnd/Left/btnGM") == null), Host.Dump());
         _server.Command("gm " + AccountName + " 1 2 3 4 5 6 7");
         WaitFor("TestWnd/Left/btnWaterPos");
         Click("TestWnd/Left/btnGM");
