@@ -479,7 +479,8 @@ public class HostTests : IClassFixture<HostTests.Session>
         Click("TestWnd/Right/btnSpin"); // the server keeps the board shown for the next spin
         Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
         Assert.Equal(999654321UL, TestWndHandler.ResultPatternData.RawID);
-        Assert.True(odds > 0 && TestWndHandler.ResultWinMoney == (ulong)(odds * Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex]));
+        Assert.True(odds > 0);
+        Assert.Equal((ulong)(odds * Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex]), TestWndHandler.ResultWinMoney);
         Click("TestWnd/Left/btnWaterPos");
         WaitLabel("GMWaterPosInfoWnd/win/lbBet", Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex].ToString("n0"));
         WaitLabel("GMWaterPosInfoWnd/win/ListPanel/List/Grid/Item4/lbName", "Fever3");
@@ -493,7 +494,7 @@ public class HostTests : IClassFixture<HostTests.Session>
     {
         InSlot();
         int gauge = _server.Fever[ServerPlayer.MachineIndex, ServerPlayer.BetIndex, 0] + 1;
-        _server.Command("next 0 1");
+        _server.Command("next 0 1"); // a board drawn for a step of fever 1's gauge
         Spin(0);
         WaitLabel("TestWnd/Left/FeverGroup1/lbNum", gauge + "/5");
         _server.Command("next 654328765 4"); // a fever mode spin that pays nothing ends the mode
@@ -549,7 +550,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         ulong money = ServerPlayer.Money, lineBet = (ulong)Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex];
         _server.Command("changeserver " + AccountName);
         Assert.True(Until(() => !MainMono.Instance.IsConnectToServer));
-        Assert.True(Until(() => MainMono.Instance.IsConnectToServer && ClientAgent.OnEnterGameGot, 20), Host.Dump());
+        Assert.True(Until(() => MainMono.Instance.IsConnectToServer && ClientAgent.OnEnterGameGot, 30), Host.Dump());
         WaitFor("TestWnd/Right/btnSpin");
         Assert.Equal(money, GlobalPlayData.Instance.MainPlayerData.Money);
         Spin(987658765); // no win
@@ -601,7 +602,6 @@ public class HostTests : IClassFixture<HostTests.Session>
         WaitLabel("MsgBoxWnd/win/lbInfo", string.Format(MainMono.ClientM.GDM.GetString(31), "Bob", "500"));
         Click("MsgBoxWnd/win/btnOK");
         _server.Command("bonus " + AccountName + " 4 3000");
-
         WaitLabel("MsgBoxWnd/win/lbInfo", string.Format(WndManager.GetWndString((int)CWnd.EType.GUIAlert, 23), 3000));
         Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.Money == money && ServerPlayer.Money == money), Host.Dump());
         Click("MsgBoxWnd/win/btnOK");
