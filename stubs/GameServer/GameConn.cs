@@ -602,7 +602,7 @@ namespace GameServerStub
             _p.Money -= cost;
             _p.KeepRoomID = _p.RoomID;
             _p.KeepMachineIndex = _p.MachineIndex;
-            _p.KeepDateTime = DateTimeOffset.Now.AddHours(hours).ToUnixTimeSeconds();
+            _p.KeepDateTime = DateTimeOffset.Now.AddMinutes(hours * 60 + (_server.GDM.GetVipLevelData(VipLevel)?.keepTimeBonus ?? 0)).ToUnixTimeSeconds(); // as KeepWnd shows it
             SendPlayerData();
         }
 

@@ -452,8 +452,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         Player keeper = ServerPlayer;
         int kept = keeper.MachineIndex;
         Click("TestWnd/Right/btnKeep");
-        Click("KeepWnd/win/btnAdd");
-        Click("KeepWnd/win/btnOk");
+        Click("KeepWnd/win/btnOk"); // no hours: the VIP level's bonus time
         Assert.True(Until(() => GlobalPlayData.Instance.MainPlayerData.KeepRoomID == 1), Host.Dump());
         try
         {
