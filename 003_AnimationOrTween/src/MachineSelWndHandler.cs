@@ -119,8 +119,7 @@ public class MachineSelWndHandler : WndHandler
         DirtyGameLanch = false;
 
         _machines = new List<CMachineData>(Array.FindAll(MachineDatas, m => m != null));
-        // 列表不能捲動: 每台機台都有自己的列, 不從第一台空機台開始
-        FindBestFreeStartIndex = false;
+        // 列表不能捲動: 每台機台都有自己的列, 不從第一台空機台開始 (FindBestFreeStartIndex 不用)
         MachineList.DynamicItemNum = _machines.Count;
         MachineList.RefreshItem();
     }

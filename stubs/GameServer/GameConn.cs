@@ -168,6 +168,12 @@ namespace GameServerStub
             return Players.Values.FirstOrDefault(p => p != other && p.RoomID == ROOM && p.MachineIndex == machine && _conns.Any(c => c.Player == p));
         }
 
+        // Nobody else sits at it or keeps it.
+        internal bool Free(int machine, Player p)
+        {
+            return Seated(machine, p) == null && Keeper(machine, p) == null;
+        }
+
         internal Player Keeper(int machine, Player other)
         {
             return Players.Values.FirstOrDefault(p => p != other && p.KeepRoomID == ROOM && p.KeepMachineIndex == machine
@@ -372,8 +378,8 @@ namespace GameServerStub
             }
             _p = _server.Players[Acc];
             // a seat someone online took or keeps meanwhile (a new player's is machine 0): the first free one, else the lobby
-            if (_p.RoomID == GameServer.ROOM && _p.MachineIndex >= 0 && (_server.Seated(_p.MachineIndex, _p) != null || _server.Keeper(_p.MachineIndex, _p) != null))
-                _p.MachineIndex = Enumerable.Range(0, GameServer.MACHINE_COUNT).Where(i => _server.Seated(i, _p) == null && _server.Keeper(i, _p) == null).DefaultIfEmpty(-1).First();
+            if (_p.RoomID == GameServer.ROOM && _p.MachineIndex >= 0 && !_server.Free(_p.MachineIndex, _p))
+                _p.MachineIndex = Enumerable.Range(0, GameServer.MACHINE_COUNT).Where(i => _server.Free(i, _p)).DefaultIfEmpty(-1).First();
             Console.WriteLine("game login " + Acc.Name + (args.InitLogin ? "" : " (reconnect)"));
             if (!string.IsNullOrEmpty(args.UserName) && _p.Name == Acc.Name) _p.Name = args.UserName;
             var login = new PRT_LOGIN_ARGS { ack = 0, Type = (int)Acc.Type };
@@ -529,7 +535,7 @@ namespace GameServerStub
         {
             int left = _p.RoomID == GameServer.ROOM ? _p.MachineIndex : -1;
             bool inRoom = index >= 0 && index < GameServer.MACHINE_COUNT;
-            bool free = inRoom && _server.Seated(index, _p) == null && _server.Keeper(index, _p) == null;
+            bool free = inRoom && _server.Free(index, _p);
             _p.RoomID = inRoom ? GameServer.ROOM : 0;
             _p.MachineIndex = free ? index : -1;
             _p.Wanted = inRoom && !free ? index : -1;
