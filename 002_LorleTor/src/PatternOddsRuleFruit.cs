@@ -317,6 +317,9 @@ namespace LorleTor
 			if (CExtraCalcOddsInfoFruit.CheckHitResult)
 			{
 				_currentExtraCalcOddsInfo.HitAllRule = false;
+				_currentExtraCalcOddsInfo.MustOpenWithFruit = false;
+				_currentExtraCalcOddsInfo.MustOpenWithBar = false;
+				_currentExtraCalcOddsInfo.MustOpenWithSeven = false;
 				_currentExtraCalcOddsInfo.ANY_SEVEN_Num = 0;
 				_currentExtraCalcOddsInfo.TotalHitLineNum = 0;
 				for (int HitAnyNumRule_index = 0; HitAnyNumRule_index < g.HitAnyNumRule.Length; HitAnyNumRule_index++)

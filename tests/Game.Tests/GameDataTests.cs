@@ -112,11 +112,13 @@ public class GameDataTests
     }
 
     [Fact]
-    public void HitLineCountIsTheLastBoardsOnly()
+    public void HitLineCountAndMustOpenFlagsAreTheLastBoardsOnly()
     {
         // the slot keeps one extra info for every spin, and its joker choice reads the count
         var extra = Calc(999999999UL, out float odds);
+        Assert.True(extra.MustOpenWithFruit);
         Assert.Equal(1, Calc(762555876UL, out odds, extra).TotalHitLineNum);
+        Assert.False(extra.MustOpenWithFruit || extra.MustOpenWithBar || extra.MustOpenWithSeven);
     }
 
     [Fact]
