@@ -37,7 +37,14 @@ public class GameDataTests
     [Fact]
     public void ShippedFilesLoadAndAnswerLookups()
     {
+        // the data's dot decimals are read the same under a comma-decimal culture
+        var culture = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+        culture.NumberFormat.NumberDecimalSeparator = ",";
+        culture.NumberFormat.NumberGroupSeparator = ".";
+        var current = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = culture;
         var gdm = Load(DataDir());
+        System.Globalization.CultureInfo.CurrentCulture = current;
         Assert.Null(gdm.ErrorString);
 
         Assert.Equal("Facebook 登入", gdm.GetStringWndData(2, 1).text);
@@ -49,6 +56,7 @@ public class GameDataTests
         Assert.Equal(10, gdm.GetLevelByExp(99999));
 
         Assert.Equal(0, gdm.GetVipLevelData(0).exp0);
+        Assert.Equal(0.05f, gdm.GetVipLevelData(1).topUpBonus);
         Assert.Equal(8, gdm.GetVipLevelByExp(400000));
         Assert.Equal(0, gdm.GetVipExpBottom(50));
         Assert.Equal(100, gdm.GetVipExpTop(50));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using LorleTor;
 using UnityEngine;
 using Xunit;
@@ -64,5 +65,39 @@ public class WindowTests
         Steps(1);
         Assert.Null(GameObject.Find("KeepWnd"));
         Assert.NotNull(GameObject.Find("TitleWnd"));
+    }
+
+    class MappedItem { [AutoMapping] public UILabel lb; }
+
+    class MappedLists
+    {
+        [AutoMapping(MaxLookUpNum = 2)] public List<UILabel> lbs;
+        [AutoMapping(MaxLookUpNum = 2)] public List<GameObject> gos;
+        [AutoMapping(MaxLookUpNum = 2)] public List<MappedItem> items;
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        var go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        return go;
+    }
+
+    [Fact]
+    public void ListsWithoutAnObjectNameMapTheFieldNameAndIndex()
+    {
+        var root = new GameObject("mapped");
+        for (int i = 0; i < 2; i++)
+        {
+            Child(root, "lbs" + i).AddComponent<UILabel>();
+            Child(root, "gos" + i);
+            Child(Child(root, "items" + i), "lb").AddComponent<UILabel>();
+        }
+        var lists = new MappedLists();
+        AutoMappingUtil.ProcessAutoMapping(lists, lists, root.transform);
+        Assert.Equal("lbs1", lists.lbs[1].name);
+        Assert.Equal("gos1", lists.gos[1].name);
+        Assert.Equal("items1", lists.items[1].lb.transform.parent.name);
+        UnityEngine.Object.Destroy(root);
     }
 }

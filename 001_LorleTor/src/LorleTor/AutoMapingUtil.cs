@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Globalization;
 
 namespace LorleTor
 {
@@ -293,7 +294,7 @@ namespace LorleTor
 
 
                                                     Component uiButton = GetComponentByAttributeName(argTypes[0], fieldInfos[i].Name + Index.ToString(),
-                                                        AM.ObjectName + Index.ToString(),
+                                                        string.IsNullOrEmpty(AM.ObjectName) ? null : AM.ObjectName + Index.ToString(),
                                                         guiEventFromMethodInfo,
                                                        parent);
 
@@ -303,7 +304,7 @@ namespace LorleTor
                                                 else if(argTypes[0] == typeof(UnityEngine.GameObject))
                                                 {
                                                     GameObject gObject = GetGameObjectByAttributeName(fieldInfos[i].Name + Index.ToString(),
-                                                       AM.ObjectName + Index.ToString(),
+                                                       string.IsNullOrEmpty(AM.ObjectName) ? null : AM.ObjectName + Index.ToString(),
                                                        parent);
                                                     list.Add((object)gObject);
                                                 }
@@ -311,7 +312,7 @@ namespace LorleTor
                                                 {                                              
                                                     object itemObj = Activator.CreateInstance(argTypes[0]);
                                                     GameObject gObject = null;
-                                                    Transform goTran = parent.Find(ResolveAttributeName(AM.ObjectName + Index.ToString(), fieldInfos[i].Name + Index.ToString()) );                                                       
+                                                    Transform goTran = parent.Find(ResolveAttributeName(string.IsNullOrEmpty(AM.ObjectName) ? null : AM.ObjectName + Index.ToString(), fieldInfos[i].Name + Index.ToString()) );                                                       
                                                         if (goTran != null)
                                                         {
                                                             gObject = goTran.gameObject;
@@ -404,7 +405,7 @@ namespace LorleTor
         {
             float ret = defaultValue;
 
-            if (!float.TryParse(value, out ret))
+            if (!float.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ret))
             {
                 ret = defaultValue;
             }
@@ -422,7 +423,7 @@ namespace LorleTor
         {
             double ret = defaultValue;
 
-            if (!double.TryParse(value, out ret))
+            if (!double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ret))
             {
                 ret = defaultValue;
             }
