@@ -63,13 +63,13 @@ public class Host
         GameObject go = w.Length > 1 ? Find(w[1]) : null;
         switch (w[0])
         {
-            case "click":
+            case "click" when w.Length > 1:
                 if (go == null) return "not found: " + w[1] + "\n";
                 foreach (UIButton btn in go.GetComponents<UIButton>())
                     if (!btn.isEnabled) return "disabled: " + w[1] + "\n";
                 UICamera.Notify(go, "OnClick", null);
                 return string.Empty;
-            case "type":
+            case "type" when w.Length > 1:
                 UIInput[] inputs = go != null ? go.GetComponents<UIInput>() : new UIInput[0];
                 if (inputs.Length == 0) return "not found: " + w[1] + "\n";
                 inputs[0].value = w.Length > 2 ? w[2] : string.Empty;

@@ -164,6 +164,9 @@ public class IAPWndHandler : WndHandler
         }
         else
         {
+            _imageLoader.Stop();
+            if (_textureBG.mainTexture != _orgin && _textureBG.mainTexture != null)
+                UnityEngine.Object.Destroy(_textureBG.mainTexture);
             _textureBG.mainTexture = _orgin;
             _curUrl = string.Empty;
         }

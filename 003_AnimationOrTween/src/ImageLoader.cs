@@ -8,8 +8,8 @@ using LorleTor;
 
 /// <summary>
 /// Loads a picture from a URL through RDXWWW, keeping a copy in a cache folder. The callback gets
-/// (url, texture) when it is loaded, then (url, null) once showDelay seconds have passed; on an
-/// error it gets (url, null) at once. Stop drops the load under way.
+/// (url, texture), the picture's bytes loaded into it, then (url, null) once showDelay seconds have passed;
+/// on an error, or bytes that are no picture, it gets (url, null) at once. Stop drops the load under way.
 /// </summary>
 public class ImageLoader
 {
@@ -30,6 +30,7 @@ public class ImageLoader
     private IEnumerator LoadProcess(int loadID, string url, float showDelay, Action<string, Texture2D> callback)
     {
         string cacheFile = Path.Combine(CachePath, Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(url))));
+        byte[] bytes;
         if (!File.Exists(cacheFile))
         {
             RDXWWW www = new RDXWWW(url);
@@ -47,11 +48,22 @@ public class ImageLoader
                 callback(url, null);
                 yield break;
             }
+            bytes = www.bytes;
             Directory.CreateDirectory(CachePath);
-            File.WriteAllBytes(cacheFile, www.bytes);
+            File.WriteAllBytes(cacheFile, bytes);
+        }
+        else
+        {
+            bytes = File.ReadAllBytes(cacheFile);
         }
 
         Texture2D tex = new Texture2D(2, 2);
+        if (!tex.LoadImage(bytes))
+        {
+            WellaviaDebug.Log("ImageLoader " + url + ": not an image");
+            callback(url, null);
+            yield break;
+        }
         tex.name = url;
         callback(url, tex);
         yield return new WaitForSeconds(showDelay);

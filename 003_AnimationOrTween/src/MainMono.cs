@@ -85,6 +85,7 @@ public class MainMono : MonoBehaviour
 			_msg_sbJs.AppendFormat("if(this.console) {0}('{1}')", 
 				sMaskWxpType, 
 				WellaviaUtils.EncodeJsString(_msg_sbMsg.ToString().Replace("\n", " <-- ")));
+			Application.ExternalEval(_msg_sbJs.ToString());
 		}
 		
 		this._msg_sbMsg.Length = 0;

@@ -53,11 +53,16 @@ public class RDXAPI
 	{
 		StringBuilder url = new StringBuilder(RDXAPIDefine.Define("RDX_API_PATH"));
 		url.Append(api).Append("?env=").Append(Uri.EscapeDataString(Env));
+		string postData = null;
 		for (int i = 0; i + 1 < args.Length; i += 2)
 		{
-			url.Append('&').Append(args[i]).Append('=').Append(Uri.EscapeDataString(args[i + 1] ?? string.Empty));
+			// the password goes in the POST body, never in the URL
+			if (args[i] == "pwd")
+				postData = "pwd=" + Uri.EscapeDataString(args[i + 1] ?? string.Empty);
+			else
+				url.Append('&').Append(args[i]).Append('=').Append(Uri.EscapeDataString(args[i + 1] ?? string.Empty));
 		}
-		_processors.Add(new ALVARIOHttpAPIProcessor(url.ToString(), onSuccess, onError, null));
+		_processors.Add(new ALVARIOHttpAPIProcessor(url.ToString(), onSuccess, onError, null, postData));
 	}
 
 	public void CheckVer(bool checkSPDevice, string ver, string bundle, string devType, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onSuccess, ALVARIOHttpAPIProcessor.RequestHttpUrlApiEvent onError)

@@ -21,7 +21,7 @@ public class RDXTweenPositionEx : TweenPosition
         }
         if (ExtraScaleTo.x != 0f || ExtraScaleTo.y != 0f)
         {
-            transform.localScale = new Vector3(1f + (ExtraScaleTo.x - 1f) * factor, 1f + (ExtraScaleTo.y - 1f) * factor, 1f);
+            transform.localScale = new Vector3(ExtraScaleTo.x != 0f ? 1f + (ExtraScaleTo.x - 1f) * factor : 1f, ExtraScaleTo.y != 0f ? 1f + (ExtraScaleTo.y - 1f) * factor : 1f, 1f);
         }
         if (ExtraRotTo.x != 0f || ExtraRotTo.y != 0f || ExtraRotTo.z != 0f)
         {

@@ -124,6 +124,7 @@ public class SaleWndHandler : WndHandler
     void OnClickClose(EventArgObj arg)
     {
         _imageLoader.Stop();
+        _curUrl = null;
         DataValid = false;
         RequestGUIHide(WndType);
     }

@@ -1602,6 +1602,10 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                     ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FULL_BOARD,
                         ResultWinMoney, _extraInfo.ExtraGroups[0] - 1, OnPlayRollResultEffect_Normal_EffectEnd);
                 }
+                else
+                {
+                    MainMono.Instance.StartCoroutine(this.OnSpinEnd());
+                }
             }
             else
             {

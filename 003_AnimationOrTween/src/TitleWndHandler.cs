@@ -623,7 +623,7 @@ public class TitleWndHandler : WndHandler
             {
                 updateTitle = jsonData.GetString("updateTitle", "版本檢查");
                 updateStr = jsonData.GetString("updateStr", "版本:" + sNewVer + "\n已有新版本");
-                ShowStatus(true, false, updateTitle, updateStr, OnCheckVerSuccess_Ret1_Go);
+                ShowStatus(true, true, updateTitle, updateStr, OnCheckVerSuccess_Ret1_Go);
             }
         }
         else if (ret == 2)
@@ -927,10 +927,8 @@ public class TitleWndHandler : WndHandler
         {
             PlayerPrefs.SetString(RDXAPI.Env + "_LOGIN_ACCOUNT", account);
         }
-        if (!string.IsNullOrEmpty(password))
-        {
-            PlayerPrefs.SetString(RDXAPI.Env + "_LOGIN_PASSWORD", password);
-        }
+        // the password is not kept on the device (an earlier one is cleared): it is typed at each native login
+        PlayerPrefs.SetString(RDXAPI.Env + "_LOGIN_PASSWORD", string.Empty);
     }
 
     public string GetLastLoginType()

@@ -11,6 +11,7 @@ public class TopDoorAnimWndHandler : WndHandler
 
     public static Boolean AnimStart = false;
     public static Boolean AnimClose = false;
+    static deleOnFinish _onFinish;
 
     [AutoMapping("BackDoorAnim/Left")]
     UISprite _sprLeft = null;
@@ -22,6 +23,7 @@ public class TopDoorAnimWndHandler : WndHandler
 	public static void Show(deleOnFinish onFinish = null)
     {
         TopDoorAnimWndHandler.AnimStart = true;
+        _onFinish = onFinish;
         WndManager.Instance.RequestGUIShow(WndType.TopDoorAnimWnd);
         WndManager.Instance.MarkUIDirty(WndType.TopDoorAnimWnd);
     }
@@ -77,6 +79,10 @@ public class TopDoorAnimWndHandler : WndHandler
 
     void OnShowFinish()
     {
+        if (_onFinish != null)
+        {
+            _onFinish();
+        }
     }
 
     void OnCloseFinish()

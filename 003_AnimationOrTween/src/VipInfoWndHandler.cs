@@ -63,7 +63,7 @@ public class VipInfoWndHandler : WndHandler
 
         if (curVIPLevelGD != null)
         {
-            if (guiCurrVipIndex == 8)
+            if (nextVIPLevelGD == null)
             {
                 _sprVipIcon1.spriteName = curVIPLevelGD.iconName;
                 _sprVipIcon2.spriteName = curVIPLevelGD.iconName;

@@ -14,7 +14,7 @@ namespace LorleTor
         public string SimFakeResult = "";
         protected object _extData = null;
 
-        public ALVARIOHttpAPIProcessor(string url, RequestHttpUrlApiEvent onSuccess, RequestHttpUrlApiEvent onError, object extData)
+        public ALVARIOHttpAPIProcessor(string url, RequestHttpUrlApiEvent onSuccess, RequestHttpUrlApiEvent onError, object extData, string postData = null)
         {
             _onSuccess = onSuccess;
             _onError = onError;
@@ -23,7 +23,7 @@ namespace LorleTor
 
             if (SimulateMode == false)
             {
-                _www = new RDXWWW(_url);
+                _www = new RDXWWW(_url, postData);
             }
         }
 

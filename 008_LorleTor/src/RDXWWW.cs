@@ -7,8 +7,9 @@ namespace LorleTor
     public volatile string error = "";
     public volatile string text = "";
     public volatile byte[] bytes;
+    public volatile string PostData;
 
-    public RDXWWW(string url)
+    public RDXWWW(string url, string postData = null)
     {
       if (string.IsNullOrEmpty(url))
       {
@@ -20,6 +21,7 @@ namespace LorleTor
       this.Url = url;
       this.error = "";
       this.text = "";
+      this.PostData = postData;
       RDXWWWManager.Instance.RegistWWW(this);
     }
   }

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 
 namespace LorleTor
 {
-    // performs the HTTP GET of every RDXWWW off the main thread
+    // performs the HTTP GET (a form POST for an RDXWWW with PostData) of every RDXWWW off the main thread
     public class RDXWWWManager
     {
         private static readonly RDXWWWManager _instance = new RDXWWWManager();
@@ -43,7 +43,8 @@ namespace LorleTor
             {
                 try
                 {
-                    using (var res = await client.GetAsync(www.Url, token))
+                    using (var res = await (www.PostData == null ? client.GetAsync(www.Url, token)
+                        : client.PostAsync(www.Url, new StringContent(www.PostData, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded"), token)))
                     {
                         byte[] body = await res.Content.ReadAsByteArrayAsync(token);
                         if (res.IsSuccessStatusCode)

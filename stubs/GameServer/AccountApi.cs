@@ -51,6 +51,8 @@ namespace GameServerStub
         void Handle(HttpListenerContext ctx)
         {
             var q = ctx.Request.QueryString;
+            // the password comes in the form POST body
+            var form = System.Web.HttpUtility.ParseQueryString(new System.IO.StreamReader(ctx.Request.InputStream).ReadToEnd());
             string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
             string api = path.Substring(path.LastIndexOf('/') + 1).ToLowerInvariant();
             Dictionary<string, object> ret;
@@ -61,8 +63,8 @@ namespace GameServerStub
                     case "checkver": ret = Ok(); ret["ret"] = 0; if (IsGMDevice(q["did"])) ret["dev"] = 1; break;
                     case "loginguest": ret = LoginGuest(q["did"] ?? string.Empty); break;
                     case "loginfacebook": ret = LoginFacebook(q["token"] ?? string.Empty, q["did"]); break;
-                    case "loginnative": ret = LoginNative(q["acc"] ?? string.Empty, q["pwd"] ?? string.Empty, false, q["did"]); break;
-                    case "createnative": ret = LoginNative(q["acc"] ?? string.Empty, q["pwd"] ?? string.Empty, true, q["did"]); break;
+                    case "loginnative": ret = LoginNative(q["acc"] ?? string.Empty, form["pwd"] ?? string.Empty, false, q["did"]); break;
+                    case "createnative": ret = LoginNative(q["acc"] ?? string.Empty, form["pwd"] ?? string.Empty, true, q["did"]); break;
                     default: Reply(ctx, "image/png", BlankPng); return;
                 }
             }

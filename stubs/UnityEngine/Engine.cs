@@ -1,4 +1,4 @@
-// Stand-in for the rest of the Unity engine the client touches: Application (URLs, quit), Screen,
+// Stand-in for the rest of the Unity engine the client touches: Application (URLs, quit, web page script: none here), Screen,
 // SleepTimeout, SystemInfo, Input/KeyCode (keys the host presses), Color, Rect, Matrix4x4, Camera, Animator,
 // Texture, Texture2D, and AndroidJavaClass/AndroidJavaObject (which throw: this is not Android).
 using System;
@@ -12,6 +12,7 @@ namespace UnityEngine
         public static bool runInBackground;
 
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
+        public static void ExternalEval(string script) { }
         public static void Quit() { PlayerLoop.Quit(); }
     }
 
@@ -127,6 +128,15 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
+
+        // Reads a PNG's size (no pixels: nothing renders here); false for data that is no PNG.
+        public bool LoadImage(byte[] data)
+        {
+            if (data == null || data.Length < 24 || data[0] != 0x89 || data[1] != 'P' || data[2] != 'N' || data[3] != 'G') return false;
+            width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
+            height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
+            return true;
+        }
     }
 
     public class AndroidJavaObject

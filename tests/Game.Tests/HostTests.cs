@@ -119,6 +119,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         Click("DailyBonusWnd/win/btnFinish");
         Assert.True(Until(() => EventWndHandler._currEventDefineData != null), Host.Dump());
         WaitLabel("EventWnd/win/btnGo" + eventButton + "/Label", eventButton == 1 ? "關閉" : "領取");
+        Assert.Equal(1, EventWndHandler._currEventDefineData.TexPicBG.width); // the stand-in's 1x1 picture, decoded
         Click("EventWnd/win/btnGo" + eventButton);
         WaitFor("TestWnd/Right/btnSpin");
     }
@@ -152,6 +153,9 @@ public class HostTests : IClassFixture<HostTests.Session>
     {
         Title();
         Assert.Contains("TitleWnd/lbVer label \"v" + CurrentBundleVersion.version + "\"", Host.Dump());
+        // a click or type with no path prints the commands
+        Assert.StartsWith("commands:", _host.Command("click"));
+        Assert.StartsWith("commands:", _host.Command("type"));
     }
 
     [Fact]
@@ -175,6 +179,8 @@ public class HostTests : IClassFixture<HostTests.Session>
         Click("RegAccPanel/btnCreate");
         DailyBonusReady();
         Assert.Equal(name, GlobalPlayData.Instance.MainAccountData.UserAccount);
+        Assert.Equal(string.Empty, PlayerPrefs.GetString(RDXAPI.Env + "_LOGIN_PASSWORD")); // the account is kept, not the password
+        Assert.Equal(name, PlayerPrefs.GetString(RDXAPI.Env + "_LOGIN_ACCOUNT"));
 
         Title();
         Click("TitleWnd/page0/btnGoPage1");
@@ -550,6 +556,16 @@ public class HostTests : IClassFixture<HostTests.Session>
         Click("VipLevelUpWnd/back/btnClose");
         Assert.True(Until(() => Host.Find("VipLevelUpWnd") == null), Host.Dump());
         Assert.True(Until(() => Number("TestWnd/Down/lbInfo1Value") == money), Host.Dump());
+
+        // at the last level the VIP window shows Max
+        var top = MainMono.ClientM.GDM.GetVipLevelData(MainMono.ClientM.GDM.GetVipLevelDataMaxID());
+        _server.Command("vp " + AccountName + " " + (top.exp0 - ServerPlayer.VipPoint));
+        Click("VipLevelUpWnd/back/btnClose");
+        Click("TestWnd/Right/btnIAP");
+        Click("IAPWnd/btnVip");
+        WaitLabel("VipInfoWnd/lbVipValue", "Max");
+        Click("VipInfoWnd/btnClose");
+        Title();
     }
 
     [Fact]

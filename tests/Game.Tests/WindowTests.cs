@@ -67,6 +67,17 @@ public class WindowTests
         Assert.NotNull(GameObject.Find("TitleWnd"));
     }
 
+    [Fact]
+    public void TopDoorCallsItsFinishCallbackOnceOpen()
+    {
+        StartClient();
+        int done = 0;
+        TopDoorAnimWndHandler.Show(() => done++);
+        StepUntil(() => done == 1);
+        TopDoorAnimWndHandler.Close();
+        Steps(30);
+    }
+
     class MappedItem { [AutoMapping] public UILabel lb; }
 
     class MappedLists
