@@ -139,14 +139,14 @@ namespace LorleTor
         {
             if (allow.Count == 0)
                 return true;
-            return allow.BinarySearch(new IPRange(ip)) >= 0;
+            return allow.Exists(r => r.From <= ip && ip <= r.To);
         }
 
         public bool IsDeny(uint ip)
         {
             if (deny.Count == 0)
                 return false;
-            return deny.BinarySearch(new IPRange(ip)) >= 0;
+            return deny.Exists(r => r.From <= ip && ip <= r.To);
         }
 
         public void SortAllow()

@@ -172,6 +172,15 @@ public class FrameworkTests
         Assert.True(rule.IsDeny(ip("10.9.0.3")));
         Assert.False(rule.IsDeny(ip("10.0.0.6")));
         Assert.True(rule.IsIgnoreCheck(ip("8.8.8.8")));
+
+        // a narrower range nested inside a wide one, then a range after both
+        File.WriteAllText(file, "<rules><allow from='10.0.0.0' to='10.255.255.255'/><allow from='10.9.0.0' to='10.9.0.9'/><allow from='11.0.0.0'/>" +
+            "<deny from='10.0.0.0' to='10.255.255.255'/><deny from='10.9.0.0' to='10.9.0.9'/><deny from='11.0.0.0'/></rules>");
+        rule = new IPRule();
+        rule.Load(file);
+        File.Delete(file);
+        Assert.True(rule.IsAllow(ip("10.200.0.1")));
+        Assert.True(rule.IsDeny(ip("10.200.0.1")));
     }
 
     [Fact]
