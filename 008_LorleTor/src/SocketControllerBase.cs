@@ -202,7 +202,7 @@ namespace LorleTor
 
       if (callonconnect)
       {
-        _onConnectedCB();
+        if (_onConnectedCB != null) _onConnectedCB();
       }
 
       if (calldisconnect)
@@ -219,7 +219,7 @@ namespace LorleTor
             }
           }
           InnerOnDisconnectPre(); //做些善后处理，在确定socket干净了之后才能做的，比如最后发出去的数据已经完全发出去了。
-          _onDisConnectCB();
+          if (_onDisConnectCB != null) _onDisConnectCB();
         }
       }
     }

@@ -105,6 +105,15 @@ public class FrameworkTests
         agent.Disconnect("test end");
         Pump(agent, () => agent.Disconnected == 2);
         peerTask.Result.Close();
+
+        // a socket that no handler has subscribed to connects and disconnects
+        var bare = new AsyncConnSocket { PktCollector = new PacketCollectorType1(), AutoReConnect = false };
+        bare.ConnectTo("127.0.0.1", port);
+        for (int i = 0; i < 500 && bare.Stat != SocketControllerBase.status.connected; i++) Thread.Sleep(10);
+        bare.Update();
+        bare.Disconnect();
+        bare.Update();
+        Assert.Equal(SocketControllerBase.status.disconnect, bare.Stat);
         listener.Stop();
     }
 
