@@ -315,9 +315,10 @@ namespace LorleTor
             // 將剩餘的填補
             if (count > 0)
             {
-                System.Console.WriteLine(msg.Substring(j, count));
-                SetForegroundColor(_defaultConsoleColor);
+                System.Console.Write(msg.Substring(j, count));
             }
+            System.Console.WriteLine();
+            SetForegroundColor(_defaultConsoleColor);
         }
 
         public static void Info(string format, params object[] args)

@@ -193,6 +193,19 @@ public class FrameworkTests
     }
 
     [Fact]
+    public void ColorWriteLineEndsEachEntryOnItsOwnLine()
+    {
+        var console = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        WellaviaDebug.ColorWriteLine("[Red]red[-]");
+        WellaviaDebug.ColorWriteLine("[Gray]");
+        WellaviaDebug.ColorWriteLine("next");
+        Console.SetOut(console);
+        Assert.Equal("red" + Environment.NewLine + Environment.NewLine + "next" + Environment.NewLine, output.ToString());
+    }
+
+    [Fact]
     public void ApiDefineFallsBackToTheCommonGroup()
     {
         string env = RDXAPIDefine.ENV;
