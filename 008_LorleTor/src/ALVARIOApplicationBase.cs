@@ -173,11 +173,11 @@ namespace LorleTor
                 // 解析启动命令行参数。格式就不用多说了吧。
                 for (int i = 0; i < args.Length; ++i)
                 {
-                    if (args[i][0] == '-')
+                    if (args[i].Length > 0 && args[i][0] == '-')
                     {
                         if (!String.IsNullOrEmpty(ia.CmdStr))
                         {
-                            ica.Cmds.Add(ia.CmdStr, ia);
+                            ica.Cmds[ia.CmdStr] = ia;
                         }
                         ia = new CInitCmdArgObj();
                         ia.CmdStr = args[i].Substring(1);
@@ -194,7 +194,7 @@ namespace LorleTor
 
                 if (!String.IsNullOrEmpty(ia.CmdStr))
                 {
-                    ica.Cmds.Add(ia.CmdStr, ia);
+                    ica.Cmds[ia.CmdStr] = ia;
                 }
                 OnInitArg(ica);
             }
