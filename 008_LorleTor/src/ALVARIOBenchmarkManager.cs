@@ -141,7 +141,7 @@ namespace LorleTor
                 long ms = (TotalMs / (double)SampleSec).FloorToInt64();
                 stBuf.AppendFormat("{0, 10} ", string.Format("{0}({1})", ms, MaxMs));
                 double percent = 0;
-                if (ParentTotalTick > 0)
+                if (Depth > 1 && ParentTotalTick > 0)
                 {
                     if (ParentTotalTick >= TotalTick)
                     {
