@@ -375,7 +375,7 @@ namespace LorleTor
                         }
                         else
                         {
-                            _onLogCB(sb.ToString());
+                            _onLogCB("{0}", sb.ToString());
                         }
                     }
                 }
@@ -413,7 +413,7 @@ namespace LorleTor
                         }
                         else
                         {
-                            _onLogWarningCB(sb.ToString());
+                            _onLogWarningCB("{0}", sb.ToString());
                         }
                     }
                 }
@@ -452,7 +452,7 @@ namespace LorleTor
                         }
                         else
                         {
-                            _onLogErrorCB(sb.ToString());
+                            _onLogErrorCB("{0}", sb.ToString());
                         }
                     }
                 }
