@@ -315,9 +315,10 @@ namespace LorleTor
             // 將剩餘的填補
             if (count > 0)
             {
-                System.Console.WriteLine(msg.Substring(j, count));
-                SetForegroundColor(_defaultConsoleColor);
+                System.Console.Write(msg.Substring(j, count));
             }
+            System.Console.WriteLine();
+            SetForegroundColor(_defaultConsoleColor);
         }
 
         public static void Info(string format, params object[] args)
@@ -374,7 +375,7 @@ namespace LorleTor
                         }
                         else
                         {
-                            _onLogCB(sb.ToString());
+                            _onLogCB("{0}", sb.ToString());
                         }
                     }
                 }
@@ -412,7 +413,7 @@ namespace LorleTor
                         }
                         else
                         {
-                            _onLogWarningCB(sb.ToString());
+                            _onLogWarningCB("{0}", sb.ToString());
                         }
                     }
                 }
@@ -451,7 +452,7 @@ namespace LorleTor
                         }
                         else
                         {
-                            _onLogErrorCB(sb.ToString());
+                            _onLogErrorCB("{0}", sb.ToString());
                         }
                     }
                 }

@@ -105,6 +105,15 @@ public class FrameworkTests
         agent.Disconnect("test end");
         Pump(agent, () => agent.Disconnected == 2);
         peerTask.Result.Close();
+
+        // a socket that no handler has subscribed to connects and disconnects
+        var bare = new AsyncConnSocket { PktCollector = new PacketCollectorType1(), AutoReConnect = false };
+        bare.ConnectTo("127.0.0.1", port);
+        for (int i = 0; i < 500 && bare.Stat != SocketControllerBase.status.connected; i++) Thread.Sleep(10);
+        bare.Update();
+        bare.Disconnect();
+        bare.Update();
+        Assert.Equal(SocketControllerBase.status.disconnect, bare.Stat);
         listener.Stop();
     }
 
@@ -172,6 +181,28 @@ public class FrameworkTests
         Assert.True(rule.IsDeny(ip("10.9.0.3")));
         Assert.False(rule.IsDeny(ip("10.0.0.6")));
         Assert.True(rule.IsIgnoreCheck(ip("8.8.8.8")));
+
+        // a narrower range nested inside a wide one, then a range after both
+        File.WriteAllText(file, "<rules><allow from='10.0.0.0' to='10.255.255.255'/><allow from='10.9.0.0' to='10.9.0.9'/><allow from='11.0.0.0'/>" +
+            "<deny from='10.0.0.0' to='10.255.255.255'/><deny from='10.9.0.0' to='10.9.0.9'/><deny from='11.0.0.0'/></rules>");
+        rule = new IPRule();
+        rule.Load(file);
+        File.Delete(file);
+        Assert.True(rule.IsAllow(ip("10.200.0.1")));
+        Assert.True(rule.IsDeny(ip("10.200.0.1")));
+    }
+
+    [Fact]
+    public void ColorWriteLineEndsEachEntryOnItsOwnLine()
+    {
+        var console = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        WellaviaDebug.ColorWriteLine("[Red]red[-]");
+        WellaviaDebug.ColorWriteLine("[Gray]");
+        WellaviaDebug.ColorWriteLine("next");
+        Console.SetOut(console);
+        Assert.Equal("red" + Environment.NewLine + Environment.NewLine + "next" + Environment.NewLine, output.ToString());
     }
 
     [Fact]
