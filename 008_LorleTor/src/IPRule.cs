@@ -139,14 +139,16 @@ namespace LorleTor
         {
             if (allow.Count == 0)
                 return true;
-            return allow.Exists(r => r.From <= ip && ip <= r.To);
+            IPRange probe = new IPRange(ip);
+            return allow.Exists(r => r.CompareTo(probe) == 0);
         }
 
         public bool IsDeny(uint ip)
         {
             if (deny.Count == 0)
                 return false;
-            return deny.Exists(r => r.From <= ip && ip <= r.To);
+            IPRange probe = new IPRange(ip);
+            return deny.Exists(r => r.CompareTo(probe) == 0);
         }
 
         public void SortAllow()

@@ -277,6 +277,8 @@ namespace LorleTor
                                         {
                                             for (int Index = 0; Index < AM.ArrayIndexSize; Index++)
                                             {
+                                                // no object name: the lookups fall back to the field name plus the index
+                                                string indexName = string.IsNullOrEmpty(AM.ObjectName) ? null : AM.ObjectName + Index.ToString();
                                                 if (argTypes[0].IsSubclassOf(typeof(UnityEngine.Component)))
                                                 {
                                                   PushEventIndex(Index);
@@ -294,7 +296,7 @@ namespace LorleTor
 
 
                                                     Component uiButton = GetComponentByAttributeName(argTypes[0], fieldInfos[i].Name + Index.ToString(),
-                                                        string.IsNullOrEmpty(AM.ObjectName) ? null : AM.ObjectName + Index.ToString(),
+                                                        indexName,
                                                         guiEventFromMethodInfo,
                                                        parent);
 
@@ -304,7 +306,7 @@ namespace LorleTor
                                                 else if(argTypes[0] == typeof(UnityEngine.GameObject))
                                                 {
                                                     GameObject gObject = GetGameObjectByAttributeName(fieldInfos[i].Name + Index.ToString(),
-                                                       string.IsNullOrEmpty(AM.ObjectName) ? null : AM.ObjectName + Index.ToString(),
+                                                       indexName,
                                                        parent);
                                                     list.Add((object)gObject);
                                                 }
@@ -312,7 +314,7 @@ namespace LorleTor
                                                 {                                              
                                                     object itemObj = Activator.CreateInstance(argTypes[0]);
                                                     GameObject gObject = null;
-                                                    Transform goTran = parent.Find(ResolveAttributeName(string.IsNullOrEmpty(AM.ObjectName) ? null : AM.ObjectName + Index.ToString(), fieldInfos[i].Name + Index.ToString()) );                                                       
+                                                    Transform goTran = parent.Find(ResolveAttributeName(indexName, fieldInfos[i].Name + Index.ToString()) );                                                       
                                                         if (goTran != null)
                                                         {
                                                             gObject = goTran.gameObject;
