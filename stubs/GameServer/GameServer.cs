@@ -88,7 +88,7 @@ namespace GameServerStub
             }
         }
 
-        const string SettingsFile = "003_AnimationOrTween/Resources/data/big5/rdxapidefine.xml";
+        const string SettingsFile = "Game/Resources/data/big5/rdxapidefine.xml";
 
         // The game's data (level.xml, viplevel.xml, ...) read from the client's data folder.
         class DataHolder : LorleTor.GameDataHolder

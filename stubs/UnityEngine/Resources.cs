@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Resources, TextAsset and PlayerPrefs (Unity engine).
-// Resources.Load reads files under Resources.Root (by default the nearest 003_AnimationOrTween/Resources
+// Resources.Load reads files under Resources.Root (by default the nearest Game/Resources
 // above the program's folder): "data/big5/machine" finds data/big5/machine.xml.
 // A path with no file loads as a blank placeholder prefab (a GameObject outside the scene whose tree
 // creates what Transform.Find and GetComponent ask for). PlayerPrefs keep their values for the run.
@@ -25,8 +25,8 @@ namespace UnityEngine
             get
             {
                 for (var dir = new DirectoryInfo(AppContext.BaseDirectory); root == null && dir != null; dir = dir.Parent)
-                    if (Directory.Exists(Path.Combine(dir.FullName, "003_AnimationOrTween", "Resources")))
-                        root = Path.Combine(dir.FullName, "003_AnimationOrTween", "Resources");
+                    if (Directory.Exists(Path.Combine(dir.FullName, "Game", "Resources")))
+                        root = Path.Combine(dir.FullName, "Game", "Resources");
                 return root;
             }
         }

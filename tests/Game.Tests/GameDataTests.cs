@@ -23,7 +23,7 @@ public class GameDataTests
     {
         var dir = new DirectoryInfo(AppContext.BaseDirectory);
         while (!File.Exists(Path.Combine(dir.FullName, "Game.slnx"))) dir = dir.Parent;
-        return Path.Combine(dir.FullName, "003_AnimationOrTween", "Resources", "data", "big5");
+        return Path.Combine(dir.FullName, "Game", "Resources", "data", "big5");
     }
 
     static RepoGameDataManager Load(string dir)
