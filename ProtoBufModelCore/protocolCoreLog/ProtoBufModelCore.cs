@@ -1,5 +1,4 @@
 using System;
-using xProtolcol;
 using xProtocol;
 
 namespace protocolCoreLog

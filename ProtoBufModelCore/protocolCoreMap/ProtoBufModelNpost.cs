@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using xProtocol;
-using xProtolcol;
 namespace protocolCoreMap
 {
     #region Messages

@@ -7,6 +7,3 @@ namespace xProtocol
         ANDROID = 1
     }
 }
-namespace xProtolcol
-{
-}
