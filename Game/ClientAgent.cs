@@ -818,7 +818,7 @@ public class ClientAgent : ALVARIOConnAgentBase
             TestWndHandler.ResultWinMoney = retA.RewardMoney;
             TestWndHandler.ResultFakeMoneyMask = true;
             TestWndHandler.ResultPatternData.RawID = retA.RawID;
-            TestWndHandler.ResultPatternData.BlockData = new byte[9];
+            TestWndHandler.ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
             TestWndHandler.RewardEffType = retA.RewardEffType;
             TestWndHandler.FeverAutoSpin = false;
             TestWndHandler.ResultAnnoID = retA.ResultAnnoID;
@@ -886,7 +886,7 @@ public class ClientAgent : ALVARIOConnAgentBase
             ulong rawID = retA.RawID;
             TestWndHandler.GotGMGetOddsResult = true;
             TestWndHandler.ResultPatternData.RawID = rawID;
-            TestWndHandler.ResultPatternData.BlockData = new byte[9];
+            TestWndHandler.ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
             _fruitRule.DataIDToBlockData(rawID, ref TestWndHandler.ResultPatternData.BlockData);
             WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
         }

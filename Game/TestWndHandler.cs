@@ -51,7 +51,7 @@ public class TestWndHandler : WndHandler
 
 	[LorleTor.AutoMapping("Down/VipGroup/vipCard")]
 	private UISprite _vipCard;
-	[LorleTor.AutoMapping("Board/RV", null, 9)]
+	[LorleTor.AutoMapping("Board/RV", null, ROLLER_NUM)]
 	public List<CRollListComp> _RollerLists;
 	[LorleTor.AutoMapping("Right/btnSpin", "OnClickSpin")]
 	public UIButton btnSpin;
@@ -109,11 +109,11 @@ public class TestWndHandler : WndHandler
 	private UILabel _lbPlayerProgExp;
 	[LorleTor.AutoMapping("Down/PicGroup")]
 	private UITexture _texPic;
-	[LorleTor.AutoMapping("Board/TopPanel/LineGroup/Line", null, 8)]
+	[LorleTor.AutoMapping("Board/TopPanel/LineGroup/Line", null, PatternOddsRuleFruit.FRUIT_LINE_NUM)]
 	private List<UISprite> _sprLines;
-	[LorleTor.AutoMapping("Board/TopPanel/BoxGroup/Box", null, 9)]
+	[LorleTor.AutoMapping("Board/TopPanel/BoxGroup/Box", null, ROLLER_NUM)]
 	private List<UISprite> _sprBoxes;
-	[LorleTor.AutoMapping("Board/TopPanel/LineNumGroup/Num", null, 8)]
+	[LorleTor.AutoMapping("Board/TopPanel/LineNumGroup/Num", null, PatternOddsRuleFruit.FRUIT_LINE_NUM)]
 	private List<LineNumGroup> _lineBets;
 	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll0", "OnSlickStopRoll0")]
 	private UIButtonHolder _btnStopRoll0;
@@ -177,8 +177,8 @@ public class TestWndHandler : WndHandler
     public static int FeverLevel3 = 0;
     public static int FeverLevelFake3 = -1;
     public static int JokerPos = -1;
-    public static bool[] JokerSavedHitLineRule = new bool[8];
-    public static bool[] JokerSavedHitAnyNumRule = new bool[9];
+    public static bool[] JokerSavedHitLineRule = new bool[PatternOddsRuleFruit.FRUIT_LINE_NUM];
+    public static bool[] JokerSavedHitAnyNumRule = new bool[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
     public static bool FeverAutoSpin = false;
     public static UInt32 ResultAnnoID = 0;
 	private int RollingNum;
@@ -277,7 +277,7 @@ public class TestWndHandler : WndHandler
 		--CurrentBetIndex;
 		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, false);
 		_lbBetNum.text = SimpleMoneyStr(money);
-		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * 8), string.Empty, false);
+		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
 		this.UpdateLineBet(money);
 
         if (GlobalPlayData.Instance.MainPlayerData.IsGM && oldBetIndex != CurrentBetIndex)
@@ -298,7 +298,7 @@ public class TestWndHandler : WndHandler
 		++CurrentBetIndex;
 		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, false);
 		_lbBetNum.text = SimpleMoneyStr(money);
-		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * 8), string.Empty, false);
+		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
 		this.UpdateLineBet(money);
 
         if (GlobalPlayData.Instance.MainPlayerData.IsGM && oldBetIndex != CurrentBetIndex)
@@ -374,7 +374,7 @@ public class TestWndHandler : WndHandler
         IsSpining = true;
         RewardEffType = ReplayRewardType;
         ResultPatternData.RawID = ReplayRawID;
-        ResultPatternData.BlockData = new byte[9];
+        ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
         _rule.DataIDToBlockData(ResultPatternData.RawID, ref ResultPatternData.BlockData);
         ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
         ResultWinMoney = ReplayWinMoney;
@@ -389,7 +389,7 @@ public class TestWndHandler : WndHandler
             return;
         }
 		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, true);
-		if (GlobalPlayData.Instance.MainPlayerData.Money < (UInt64)(money * 8))
+		if (GlobalPlayData.Instance.MainPlayerData.Money < (UInt64)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM))
 		{
 			MsgBoxWndHandler.MsgBox("無法轉動", "金幣不足", "確定");
 			TestWndHandler.GotResult = false;
@@ -423,7 +423,7 @@ public class TestWndHandler : WndHandler
             TestWndHandler.GotResult = true;
             TestWndHandler.IsSpining = true;
             TestWndHandler.ResultPatternData.RawID = ALVARIOUtils.RandUtil.RandUint64(0, 100000000);
-            TestWndHandler.ResultPatternData.BlockData = new byte[9];
+            TestWndHandler.ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
             TestWndHandler._rule.DataIDToBlockData(ResultPatternData.RawID, ref TestWndHandler.ResultPatternData.BlockData);
             TestWndHandler.ResultPatternData.Odds = TestWndHandler._rule.CalcOdds(ResultPatternData, TestWndHandler._extraInfo);
             TestWndHandler.ResultWinMoney = (UInt64)(TestWndHandler.ResultPatternData.Odds * money);
@@ -435,15 +435,15 @@ public class TestWndHandler : WndHandler
     private void ResetBoardRewardEffectState()
     {
         int i = 0;
-        for (i = 0; i < 8; ++i )
+        for (i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i )
         {
             _sprLines[i].gameObject.SetActive(false);
         }
-        for (i = 0; i < 9; ++i)
+        for (i = 0; i < ROLLER_NUM; ++i)
         {
             _sprBoxes[i].gameObject.SetActive(false);
         }
-        for (i = 0; i < 9; ++i)
+        for (i = 0; i < ROLLER_NUM; ++i)
         {
             var rollerInfo = _RollerLists[i].Roller.GetListItemCompInfoDataObj(1) as TestWndHandler.CRollingItemComp;
             if (rollerInfo != null)
@@ -485,7 +485,7 @@ public class TestWndHandler : WndHandler
 		{
 			TestWndHandler.GotResult = false;
 			MassRollItemPicIndex(true);
-			for (int i = 0; i < 9; ++i)
+			for (int i = 0; i < ROLLER_NUM; ++i)
 			{
 				_RollerLists[i].Roller.SetCurrentPosByItemIndex(_RollerLists[i].Roller.DynamicItemNum - 3, false);
 				_RollerLists[i].Roller.ShouldRoll = false;
@@ -508,7 +508,7 @@ public class TestWndHandler : WndHandler
             GotGMGetOddsResult = false;
             ResetBoardRewardEffectState();
             MassRollItemPicIndex(true);
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
                 _RollerLists[i].Roller.SetCurrentPosToLast(true);
                 _RollerLists[i].Roller.ShouldRoll = false;
@@ -532,7 +532,7 @@ public class TestWndHandler : WndHandler
 			if (!TestWndHandler.ResultFakeMoneyMask)
             {
                 _lbInfo1Value.SetTargetNumber(string.Empty, GlobalPlayData.Instance.MainPlayerData.Money, string.Empty, false);
-				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * 8), string.Empty, false);
+				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
                 if (TestWndHandler.ReplayWinMoney > 0)
                 {
                     _lbInfo3Value.SetTargetNumber(string.Empty, (UInt64)0, string.Empty, false);
@@ -548,7 +548,7 @@ public class TestWndHandler : WndHandler
                 {
                     _lbInfo1Value.SetTargetNumber(string.Empty, GlobalPlayData.Instance.MainPlayerData.Money - TestWndHandler.ResultWinMoney, string.Empty, false);
                 }
-				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * 8), string.Empty, false);
+				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
 				_lbInfo3Value.SetTargetNumber(string.Empty, TestWndHandler.ResultFakeLastWinMoney, string.Empty, false);
 			}
 		
@@ -997,7 +997,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
 
         int COL_NUM = PatternOddsRuleFruit.FRUIT_LINE_DEFINE.GetLength(1);
-        for (int i = 0; i < 8; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
         {
             if (_extraInfo.HitLineRule[i])
             {
@@ -1019,7 +1019,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 }
             }
         }
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             if (_extraInfo.HitAnyNumRule[i])
             {
@@ -1091,7 +1091,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         public int ElemType;
     }
 
-    private CHitIndexData[] _jokerProcessHitIndexs = new CHitIndexData[9];
+    private CHitIndexData[] _jokerProcessHitIndexs = new CHitIndexData[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
     private void SortJokerProcessHitIndexArray(CHitIndexData[] org)
     {
         for (int i = 0; i < org.Length; ++i)
@@ -1108,14 +1108,14 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
     }
 
-    private int[] _jokerMatchRuleHitIndexArray = new int[9];
+    private int[] _jokerMatchRuleHitIndexArray = new int[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
     private void CalcJokerMatchRuleHitIndexArray(CPatternData pattern, PatternOddsRuleFruit.CExtraCalcOddsInfoFruit extraInfo)
     {
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             this._jokerMatchRuleHitIndexArray[i] = 0;
         }
-        for (int i = 0; i < 8; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
         {
             if (extraInfo.HitLineRule[i])
             {
@@ -1142,7 +1142,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 }
             }
         }
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             if (extraInfo.HitAnyNumRule[i])
             {
@@ -1154,9 +1154,9 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
     private bool CheckJokerMatchRule(int index)
     {
         CPatternData jokerPattern = new CPatternData();
-        jokerPattern.BlockData = new byte[9];
+        jokerPattern.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
         PatternOddsRuleFruit.CExtraCalcOddsInfoFruit jokerExtraInfo = new PatternOddsRuleFruit.CExtraCalcOddsInfoFruit();
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             jokerPattern.BlockData[i] = ResultPatternData.BlockData[i];
         }
@@ -1198,9 +1198,9 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
     private double CalcJokerAppearRule(int index)
     {
         CPatternData jokerPattern = new CPatternData();
-        jokerPattern.BlockData = new byte[9];
+        jokerPattern.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
         PatternOddsRuleFruit.CExtraCalcOddsInfoFruit jokerExtraInfo = new PatternOddsRuleFruit.CExtraCalcOddsInfoFruit();
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             jokerPattern.BlockData[i] = ResultPatternData.BlockData[i];
         }
@@ -1246,7 +1246,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
             List<int> possibleMatchHitIndexs = new List<int>();
             if (ResultPatternData.Odds >= 10)
             {
-                for (int i = 0; i < 9; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
                     if (_jokerProcessHitIndexs[i] == null)
                     {
@@ -1256,7 +1256,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                     _jokerProcessHitIndexs[i].Num = 0;
                     _jokerProcessHitIndexs[i].ElemType = -1;
                 }
-                for (int i = 0; i < 8; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
                 {
                     if (_extraInfo.HitLineRule[i])
                     {
@@ -1285,14 +1285,14 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                         }
                     }
                 }
-                for (int i = 0; i < 9; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
                     if (_extraInfo.HitAnyNumRule[i])
                     {
                         _jokerProcessHitIndexs[i].Num++;
                     }
                 }
-                for (int i = 0; i < 9; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
                     if (_jokerProcessHitIndexs[i].Num >= 1)
                     {
@@ -1313,12 +1313,12 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
             {
                 _RollerLists[matchHitIndex].RollItemData[1].PicIndex = 10;  //第2個的picindex才是結果
                 this.JokerMode = matchHitIndex;
-                for (int i = 0; i < 9; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
                     TestWndHandler.JokerSavedHitAnyNumRule[i] = _extraInfo.HitAnyNumRule[i];
                     _extraInfo.HitAnyNumRule[i] = false;
                 }
-                for (int i = 0; i < 8; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
                 {
                     TestWndHandler.JokerSavedHitLineRule[i] = _extraInfo.HitLineRule[i];
                     _extraInfo.HitLineRule[i] = false;
@@ -1340,7 +1340,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         else if (RewardEffType == 1)
 		{
-            int winHitLineRule = ALVARIOUtils.RandUtil.RandInt(0, 8);
+            int winHitLineRule = ALVARIOUtils.RandUtil.RandInt(0, PatternOddsRuleFruit.FRUIT_LINE_NUM);
             _REGroupFeverUp0.PIC.spriteName = _picNames[10];
             _REGroupFeverUp1.PIC.spriteName = _picNames[10];
             for (int i = 0; i < 2; ++i)
@@ -1367,7 +1367,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 		}
         else if (RewardEffType == 4)
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
                 if (_RollerLists[i].RollItemData[1].PicIndex != 0 &&
                     _RollerLists[i].RollItemData[1].PicIndex != 1)
@@ -1379,7 +1379,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         else if (RewardEffType == 2)
 		{
             int winHitLineRule = 0;
-            for (int i = 0; i < 8; ++i)
+            for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
             {
                 if (_extraInfo.HitLineRule[i])
                 {
@@ -1430,7 +1430,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 		}
         else if (RewardEffType == 5)
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
                 if (_RollerLists[i].RollItemData[1].PicIndex != 4 &&
                     _RollerLists[i].RollItemData[1].PicIndex != 3 &&
@@ -1443,7 +1443,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         else if (RewardEffType == 3)
         {
             int winHitLineRule = 0;
-            for (int i = 0; i < 8; ++i)
+            for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
             {
                 if (_extraInfo.HitLineRule[i])
                 {
@@ -1488,7 +1488,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         else if (RewardEffType == 6)
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
                 if (_RollerLists[i].RollItemData[1].PicIndex != 7 &&
                     _RollerLists[i].RollItemData[1].PicIndex != 6 &&
@@ -1501,19 +1501,19 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         else if (RewardEffType == 9)
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
                 _RollerLists[i].RollItemData[1].PicIndex = 10;  //第2個的picindex才是結果
                 _extraInfo.HitAnyNumRule[i] = true;
             }
-            for (int i = 0; i < 8; ++i)
+            for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
             {
                 _extraInfo.HitLineRule[i] = true;
             }
         }
         else if (RewardEffType == 8)
         {
-            int winHitLineRule = (int)(ResultPatternData.RawID % 8);
+            int winHitLineRule = (int)(ResultPatternData.RawID % PatternOddsRuleFruit.FRUIT_LINE_NUM);
             for (int i = 0; i < 3; ++i)
             {
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
@@ -1542,11 +1542,11 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         _RollerLists[JokerMode].RollItemData[1].PicIndex = (int)ResultPatternData.BlockData[JokerMode];  //第2個的picindex才是結果
 
         TestWndHandler.ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             _extraInfo.HitAnyNumRule[i] = TestWndHandler.JokerSavedHitAnyNumRule[i];
         }
-        for (int i = 0; i < 8; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
         {
             _extraInfo.HitLineRule[i] = TestWndHandler.JokerSavedHitLineRule[i];
         }
