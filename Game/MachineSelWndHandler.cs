@@ -81,7 +81,7 @@ public class MachineSelWndHandler : WndHandler
         {
             AutoSelectBet = true;
             btnTimeReward.Reset();
-            RequestGUIShow(12);
+            RequestGUIShow((int)WndType.AnnoWnd);
         }
     }
 

@@ -29,6 +29,6 @@ public class MachineWaitWndHandler : WndHandler
     protected override void V_OnVisiable(bool visiable)
     {
         if (visiable)
-            RequestGUIShow(12);
+            RequestGUIShow((int)WndType.AnnoWnd);
     }
 }

@@ -496,7 +496,7 @@ public class MainMono : MonoBehaviour
 		}
 		
 		var msg = string.Format(WndManager.GetWndString(0, 21), money);
-		MsgBoxWndHandler.MsgBox(WndManager.GetWndString(0, 4), msg, WndManager.GetWndString(0, 0));
+		MsgBoxWndHandler.MsgBox(WndManager.GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertComplete), msg, WndManager.GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertButton));
 	}
 	
 	public bool IsMasterBundle

@@ -64,8 +64,8 @@ public class RenameInputHolder : UIInputHolder
         {
             if(!checkOnly)
             {
-                string errorMsg = string.Format(WndManager.GetWndString(9, 46), invalidChar);
-                MsgBoxWndHandler.MsgBox(WndManager.GetWndString(0, 3), errorMsg, WndManager.GetWndString(0, 0));
+                string errorMsg = string.Format(WndManager.GetWndString((int)CWnd.EType.FriendSetting, (int)FriendSettingWnd.ETextKey.NAME_INVALID_TEXT), invalidChar);
+                MsgBoxWndHandler.MsgBox(WndManager.GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertError), errorMsg, WndManager.GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertButton));
             }
 
             return null;
@@ -79,7 +79,7 @@ public class RenameInputHolder : UIInputHolder
                 if(!checkOnly)
                 {
                     string errorMsg = string.Format(WndManager.GetWndString(9, 59), invalidChar);
-                    MsgBoxWndHandler.MsgBox(WndManager.GetWndString(0, 3), errorMsg, WndManager.GetWndString(0, 0));
+                    MsgBoxWndHandler.MsgBox(WndManager.GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertError), errorMsg, WndManager.GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertButton));
                 }
 
                 return null;

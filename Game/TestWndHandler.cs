@@ -224,19 +224,19 @@ public class TestWndHandler : WndHandler
 
 	private void OnClickLeftTable(LorleTor.EventArgObj arg)
 	{
-		WndManager.Instance.RequestGUI(14);
+		WndManager.Instance.RequestGUI((int)WndType.PayTableWnd);
 	}
 	
 	private void OnClickLeftRecord(LorleTor.EventArgObj arg)
 	{
         if (GlobalPlayData.StandAlongMode) return;
-		WndManager.Instance.RequestGUI(15);
+		WndManager.Instance.RequestGUI((int)CWnd.EType.OpenHistory);
 	}
 	
 	private void OnClickLeftWaterPos(LorleTor.EventArgObj arg)
 	{
         if (GlobalPlayData.StandAlongMode) return;
-		WndManager.Instance.RequestGUI(16);
+		WndManager.Instance.RequestGUI((int)CWnd.EType.GMWaterPosInfo);
 	}
 	
 	private void OnClickLeftGM(LorleTor.EventArgObj arg)
@@ -284,12 +284,12 @@ public class TestWndHandler : WndHandler
         {
             protocolMap.CMD_REQ_WATERPOS_DATA_ARG arg2 = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG();
             arg2.BetMoney = money;
-            MainMono.ClientM.Send(2001, arg2, false);
+            MainMono.ClientM.Send((uint)GMCmdDefine.WATERPOS_DATA, arg2, false);
         }
 
         protocolMap.CMD_CHANGE_BET_ARG betArg = new protocolMap.CMD_CHANGE_BET_ARG();
         betArg.Bet = CurrentBetIndex;
-        MainMono.ClientM.Send(1005, betArg, false);
+        MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_BET, betArg, false);
 	}
 	
 	private void OnClickBetAdd(LorleTor.EventArgObj arg)
@@ -305,12 +305,12 @@ public class TestWndHandler : WndHandler
         {
             protocolMap.CMD_REQ_WATERPOS_DATA_ARG arg2 = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG();
             arg2.BetMoney = money;
-            MainMono.ClientM.Send(2001, arg2, false);
+            MainMono.ClientM.Send((uint)GMCmdDefine.WATERPOS_DATA, arg2, false);
         }
 
         protocolMap.CMD_CHANGE_BET_ARG betArg = new protocolMap.CMD_CHANGE_BET_ARG();
         betArg.Bet = CurrentBetIndex;
-        MainMono.ClientM.Send(1005, betArg, false);
+        MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_BET, betArg, false);
 	}
 	
 	private void OnClickExit(LorleTor.EventArgObj arg)
@@ -324,20 +324,20 @@ public class TestWndHandler : WndHandler
         {
             protocolMap.CMD_CHANGE_MACHINE_ARG arg2 = new protocolMap.CMD_CHANGE_MACHINE_ARG();
             arg2.MachineIndex = -1;
-            MainMono.ClientM.Send(1003, arg2, false);
+            MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_MACHINE, arg2, false);
         }
 	}
 	
 	private void OnClickSystem(LorleTor.EventArgObj arg)
 	{
-		RequestGUIShow(9);
+		RequestGUIShow((int)CWnd.EType.FriendSetting);
 	}
 
 	private void OnMsgBoxExit()
 	{
 		protocolMap.CMD_CHANGE_MACHINE_ARG arg = new protocolMap.CMD_CHANGE_MACHINE_ARG();
 		arg.MachineIndex = -1;
-		MainMono.ClientM.Send(1003, arg, false);
+		MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_MACHINE, arg, false);
 	}
 	
 	private void OnClickStopAll(LorleTor.EventArgObj arg)
@@ -345,7 +345,7 @@ public class TestWndHandler : WndHandler
 		_doStopRoller0 = true;
 		_doStopRoller1 = true;
 		_doStopRoller2 = true;
-		WndManager.Instance.MarkUIDirty(1);
+		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
 	
 	private void OnClickSpin(LorleTor.EventArgObj arg)
@@ -396,7 +396,7 @@ public class TestWndHandler : WndHandler
 			TestWndHandler.FeverAutoSpin = false;
 			TestWndHandler.IsSpining = false;
 			TestWndHandler.ResetStat = true;
-			WndManager.Instance.MarkUIDirty(1);
+			WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 			return;
 		}
 
@@ -413,7 +413,7 @@ public class TestWndHandler : WndHandler
             TestWndHandler.IsSpining = true;
             protocolMap.CMD_SPIN1_ARG arg = new protocolMap.CMD_SPIN1_ARG();
             arg.Bet = CurrentBetIndex;
-            MainMono.ClientM.Send(1001, arg, false);
+            MainMono.ClientM.Send((uint)GameCmdDefine.SPIN1, arg, false);
             ResultFakeMoneyMask = false;
             WndManager.Instance.MarkUIDirty(WndType);
         }
@@ -729,17 +729,17 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 	private void OnSlickStopRoll0(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller0 = true;
-		WndManager.Instance.MarkUIDirty(1);
+		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
 	private void OnSlickStopRoll1(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller1 = true;
-		WndManager.Instance.MarkUIDirty(1);
+		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
 	private void OnSlickStopRoll2(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller2 = true;
-		WndManager.Instance.MarkUIDirty(1);
+		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
 
 	private void UpdateRollingPic(int index, GameObject itemGO, object itemDataObj)
@@ -922,7 +922,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 		_doStopRoller0 = false;
 		_doStopRoller1 = false;
 		_doStopRoller2 = false;
-		WndManager.Instance.RequestGUIShow(12);
+		WndManager.Instance.RequestGUIShow(WndType.AnnoWnd);
 
         if (visiable)
         {
@@ -1561,7 +1561,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG arg = new protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG();
             arg.AnnoID = TestWndHandler.ResultAnnoID;
-            MainMono.ClientM.Send(1016, arg, false);
+            MainMono.ClientM.Send((uint)GameCmdDefine.REQ_RESULT_ANNO_ID, arg, false);
             TestWndHandler.ResultAnnoID = 0;
         }
 
@@ -1664,11 +1664,11 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 0, OnPlayRollResultEffect_Fever1Up_EffectEnd);
             FeverLevelFake1 = 5;
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
         }
         else
         {
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
             MainMono.Instance.StartCoroutine(this.OnSpinEnd());
         }
     }
@@ -1726,11 +1726,11 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 1, OnPlayRollResultEffect_Fever2Up_EffectEnd);
             FeverLevelFake2 = 5;
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
         }
         else
         {
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
             MainMono.Instance.StartCoroutine(this.OnSpinEnd());
         }
     }
@@ -1781,11 +1781,11 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 2, OnPlayRollResultEffect_Fever3Up_EffectEnd);
             FeverLevelFake3 = 5;
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
         }
         else
         {
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
             MainMono.Instance.StartCoroutine(this.OnSpinEnd());
         }
     }
@@ -1815,7 +1815,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         if (waitLevelupCnt >= 35)
         {
-            WndManager.Instance.RequestGUIHide(19);
+            WndManager.Instance.RequestGUIHide(WndType.LevelUpWnd);
         }
 		_btnBetDec.Btn.isEnabled = true;
 		_btnBetAdd.Btn.isEnabled = true;
@@ -1877,18 +1877,18 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 
         protocolMap.CMD_GET_BONUS_ARG arg2 = new protocolMap.CMD_GET_BONUS_ARG();
         arg2.Type = protocolMap.BonusType.BonusType_REWARD;
-        MainMono.ClientM.Send(1009, arg2, false);
+        MainMono.ClientM.Send((uint)GameCmdDefine.GET_BONUS, arg2, false);
         BonusEffectWndHandler.Show(6, (float)423, (float)197, 80, 40, (float)-242, (float)-295, 120, 40, (int)413, true);
     }
     
     private void OnClickLeaderBoard(LorleTor.EventArgObj arg)
     {
-        RequestGUIShow(18);
+        RequestGUIShow((int)CWnd.EType.LeaderBoard);
     }
 
     private void OnClickIAP(LorleTor.EventArgObj arg)
     {
-        RequestGUIShow(22);
+        RequestGUIShow((int)WndType.IAP);
     }
 
     private void OnClickKeep(LorleTor.EventArgObj arg)
@@ -1899,7 +1899,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
     private void OnOpenSuperSale(LorleTor.EventArgObj arg)
     {
         SaleWndHandler.UpdateSuperSale();
-        RequestGUIShow(23);
+        RequestGUIShow((int)CWnd.EType.Sale);
     }
 
     private void UpdateSuperSaleRemainTime()
@@ -1930,7 +1930,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
     private void OnOpenEventSale(LorleTor.EventArgObj arg)
     {
         SaleWndHandler.UpdateEventSale();
-        RequestGUIShow(23);
+        RequestGUIShow((int)CWnd.EType.Sale);
     }
 
     private void UpdateEventSaleRemainTime()

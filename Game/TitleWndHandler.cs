@@ -265,7 +265,7 @@ public class TitleWndHandler : WndHandler
                 }
                 else
                 {
-                    _btnStatusLoginGO2.Label.text = WndHandler.GetWndString(0, 0);
+                    _btnStatusLoginGO2.Label.text = WndHandler.GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertButton);
                 }
             }
             else
@@ -445,7 +445,7 @@ public class TitleWndHandler : WndHandler
         _lbPasswordTitle.text = GetWndString(2, 6);
         _btnP1GoBack.Label.text = GetWndString(2, 9);
 
-        _btnStatusLoginGO.Label.text = GetWndString(0, 0);
+        _btnStatusLoginGO.Label.text = GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertButton);
 
         _panelRegAccgGroup.OnStaticUIUpdate();
     }
