@@ -55,7 +55,7 @@ public class GMWaterPosInfoWndHandler : WndHandler
         if (visiable)
         {
             CMD_REQ_WATERPOS_DATA_ARG arg = new CMD_REQ_WATERPOS_DATA_ARG();
-            arg.BetMoney = Proj1Define.GetBetMoney(ref TestWndHandler.CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, true);
+            arg.BetMoney = Proj1Define.GetBetMoney(ref TestWndHandler.CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, true);
             MainMono.ClientM.Send((uint)GMCmdDefine.WATERPOS_DATA, arg, false);
         }
     }

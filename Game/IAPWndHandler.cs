@@ -287,7 +287,7 @@ public class IAPWndHandler : WndHandler
         CListItemComp comp = itemDataObj as CListItemComp;
         IAPItem item = IAPValidItems[index];
 
-        var vipData = MainMono.ClientM.GDM.GetVipLevelData((int)GlobalPlayData.Instance.MainPlayerData.VipLevel);
+        var vipData = MainMono.ClientM.GDM.GetVipLevelData(GlobalPlayData.Instance.MainPlayerData.VipLevel);
 
         comp.lbInfo0.text = string.Format("{0:n0}", item.Amount);
         comp.lbInfo1.text = string.Format("{0}%", item.Free);
@@ -295,7 +295,7 @@ public class IAPWndHandler : WndHandler
         comp.lbInfo3.text = string.Format("{0:n0}", item.GetTotal(vipData.topUpBonus));
         comp.lbInfo4.text = item.GetPrice();
         comp.sprSale.gameObject.SetActive(item.Sale);
-        comp.sprVip.spriteName = (int)GlobalPlayData.Instance.MainPlayerData.VipLevel < VipSpriteName.Length ? VipSpriteName[(int)GlobalPlayData.Instance.MainPlayerData.VipLevel] : VipSpriteName[0];
+        comp.sprVip.spriteName = GlobalPlayData.Instance.MainPlayerData.VipLevel < VipSpriteName.Length ? VipSpriteName[GlobalPlayData.Instance.MainPlayerData.VipLevel] : VipSpriteName[0];
         
         UIButtonControl btnControl = comp.btnCheck.Btn.GetComponent<UIButtonControl>();
         if (btnControl != null)
@@ -324,7 +324,7 @@ public class IAPWndHandler : WndHandler
 
         _secectItem = index;
         IAPItem item = IAPValidItems[index];
-        var vipData = MainMono.ClientM.GDM.GetVipLevelData((int)GlobalPlayData.Instance.MainPlayerData.VipLevel);
+        var vipData = MainMono.ClientM.GDM.GetVipLevelData(GlobalPlayData.Instance.MainPlayerData.VipLevel);
 
         lbVp.text = string.Format("+{0} VP", item.Vp);
         lbPoint.text = string.Format("{0:n0}", item.GetTotal(vipData.topUpBonus));

@@ -77,7 +77,7 @@ public class KeepWndHandler : WndHandler
 
     protected override void V_OnUIUpdate()
     {
-        var vipData = MainMono.ClientM.GDM.GetVipLevelData((int)GlobalPlayData.Instance.MainPlayerData.VipLevel);
+        var vipData = MainMono.ClientM.GDM.GetVipLevelData(GlobalPlayData.Instance.MainPlayerData.VipLevel);
 
         if (vipData != null)
         {

@@ -105,7 +105,7 @@ public class MachineSelWndHandler : WndHandler
         if (AutoSelectBet)
         {
             AutoSelectBet = false;
-            Proj1Define.GetBetMoney(ref TestWndHandler.CurrentBetIndex, (int)player.Level, true);
+            Proj1Define.GetBetMoney(ref TestWndHandler.CurrentBetIndex, player.Level, true);
             CMD_CHANGE_BET_ARG betArg = new CMD_CHANGE_BET_ARG();
             betArg.Bet = TestWndHandler.CurrentBetIndex;
             MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_BET, betArg, false);

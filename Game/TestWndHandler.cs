@@ -275,7 +275,7 @@ public class TestWndHandler : WndHandler
 	{
 		var oldBetIndex = CurrentBetIndex;
 		--CurrentBetIndex;
-		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, false);
+		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, false);
 		_lbBetNum.text = SimpleMoneyStr(money);
 		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
 		this.UpdateLineBet(money);
@@ -296,7 +296,7 @@ public class TestWndHandler : WndHandler
 	{
         var oldBetIndex = CurrentBetIndex;
 		++CurrentBetIndex;
-		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, false);
+		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, false);
 		_lbBetNum.text = SimpleMoneyStr(money);
 		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
 		this.UpdateLineBet(money);
@@ -388,7 +388,7 @@ public class TestWndHandler : WndHandler
         {
             return;
         }
-		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, true);
+		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, true);
 		if (GlobalPlayData.Instance.MainPlayerData.Money < (UInt64)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM))
 		{
 			MsgBoxWndHandler.MsgBox("無法轉動", "金幣不足", "確定");
@@ -490,7 +490,7 @@ public class TestWndHandler : WndHandler
 				_RollerLists[i].Roller.SetCurrentPosByItemIndex(_RollerLists[i].Roller.DynamicItemNum - 3, false);
 				_RollerLists[i].Roller.ShouldRoll = false;
 
-				_RollerLists[i].RollItemData[1].PicIndex = (int)ResultPatternData.BlockData[i];  //第2個的picindex才是結果
+				_RollerLists[i].RollItemData[1].PicIndex = ResultPatternData.BlockData[i];  //第2個的picindex才是結果
 			}
 
             TestWndHandler.ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
@@ -513,17 +513,17 @@ public class TestWndHandler : WndHandler
                 _RollerLists[i].Roller.SetCurrentPosToLast(true);
                 _RollerLists[i].Roller.ShouldRoll = false;
 
-                _RollerLists[i].RollItemData[1].PicIndex = (int)ResultPatternData.BlockData[i];  //第2個的picindex才是結果
+                _RollerLists[i].RollItemData[1].PicIndex = ResultPatternData.BlockData[i];  //第2個的picindex才是結果
                 _RollerLists[i].Roller.RefreshItem(false);
             }
             TestWndHandler.ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
             ShowRewardEffect();
         }
 
-		int Bet = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, true);
+		int Bet = Proj1Define.GetBetMoney(ref CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, true);
 		_lbPlayerName.text = GlobalPlayData.Instance.MainPlayerData.Name;
 		_lbPlayerLevel.text = GlobalPlayData.Instance.MainPlayerData.Level.ToString();
-		_progPlayerExp.value = (float)(GlobalPlayData.Instance.MainPlayerData.Exp.GetPercent(GlobalPlayData.Instance.MainPlayerData.ExpBottom, GlobalPlayData.Instance.MainPlayerData.ExpTop, true));
+		_progPlayerExp.value = GlobalPlayData.Instance.MainPlayerData.Exp.GetPercent(GlobalPlayData.Instance.MainPlayerData.ExpBottom, GlobalPlayData.Instance.MainPlayerData.ExpTop, true);
 		_lbPlayerProgExp.text = FloatExtension.ToPercentStr(GlobalPlayData.Instance.MainPlayerData.Exp.GetPercent(GlobalPlayData.Instance.MainPlayerData.ExpBottom, GlobalPlayData.Instance.MainPlayerData.ExpTop, true)) + "%";
 
 		_lbBetNum.text = SimpleMoneyStr(Bet);
@@ -535,7 +535,7 @@ public class TestWndHandler : WndHandler
 				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
                 if (TestWndHandler.ReplayWinMoney > 0)
                 {
-                    _lbInfo3Value.SetTargetNumber(string.Empty, (UInt64)0, string.Empty, false);
+                    _lbInfo3Value.SetTargetNumber(string.Empty, 0, string.Empty, false);
                 }
                 else
                 {
@@ -1005,7 +1005,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 for (int j = 0; j < COL_NUM; ++j)
                 {
                     int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, j];
-                    if (PatternOddsRuleFruit.IsElemMatch((int)TestWndHandler.ResultPatternData.BlockData[index], _extraInfo.HitLineRuleElemType[i]))
+                    if (PatternOddsRuleFruit.IsElemMatch(TestWndHandler.ResultPatternData.BlockData[index], _extraInfo.HitLineRuleElemType[i]))
                     {
                         var rollerInfo = _RollerLists[index].Roller.GetListItemCompInfoDataObj(1) as TestWndHandler.CRollingItemComp;
                         if (rollerInfo != null)
@@ -1122,16 +1122,16 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 int index1 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 0];
                 int index2 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 1];
                 int index3 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 2];
-                if (PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index1], extraInfo.HitLineRuleElemType[i])
-                    && PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index2], extraInfo.HitLineRuleElemType[i])
-                    && PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index3], extraInfo.HitLineRuleElemType[i]))
+                if (PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index1], extraInfo.HitLineRuleElemType[i])
+                    && PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index2], extraInfo.HitLineRuleElemType[i])
+                    && PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index3], extraInfo.HitLineRuleElemType[i]))
                 {
                     _jokerMatchRuleHitIndexArray[index1]++;
                     _jokerMatchRuleHitIndexArray[index2]++;
                     _jokerMatchRuleHitIndexArray[index3]++;
                 }
-                else if (PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index1], extraInfo.HitLineRuleElemType[i])
-                    && PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index2], extraInfo.HitLineRuleElemType[i]))
+                else if (PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index1], extraInfo.HitLineRuleElemType[i])
+                    && PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index2], extraInfo.HitLineRuleElemType[i]))
                 {
                     _jokerMatchRuleHitIndexArray[index1]++;
                     _jokerMatchRuleHitIndexArray[index2]++;
@@ -1263,9 +1263,9 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                         int index1 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 0];
                         int index2 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 1];
                         int index3 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 2];
-                        if (PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index1], _extraInfo.HitLineRuleElemType[i])
-                            && PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index2], _extraInfo.HitLineRuleElemType[i])
-                            && PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index3], _extraInfo.HitLineRuleElemType[i]))
+                        if (PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index1], _extraInfo.HitLineRuleElemType[i])
+                            && PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index2], _extraInfo.HitLineRuleElemType[i])
+                            && PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index3], _extraInfo.HitLineRuleElemType[i]))
                         {
                             _jokerProcessHitIndexs[index1].Num++;
                             _jokerProcessHitIndexs[index1].ElemType = _extraInfo.HitLineRuleElemType[i];
@@ -1274,8 +1274,8 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                             _jokerProcessHitIndexs[index3].Num++;
                             _jokerProcessHitIndexs[index3].ElemType = _extraInfo.HitLineRuleElemType[i];
                         }
-                        else if (PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index1], _extraInfo.HitLineRuleElemType[i])
-                            && PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index2], _extraInfo.HitLineRuleElemType[i]))
+                        else if (PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index1], _extraInfo.HitLineRuleElemType[i])
+                            && PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index2], _extraInfo.HitLineRuleElemType[i]))
                         {
                             continue;
                         }
@@ -1539,7 +1539,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         _RollerLists[JokerMode].Roller.SetCurrentPosByItemIndex(_RollerLists[JokerMode].Roller.DynamicItemNum - 15, false);
         _RollerLists[JokerMode].Roller.ShouldRoll = true;
-        _RollerLists[JokerMode].RollItemData[1].PicIndex = (int)ResultPatternData.BlockData[JokerMode];  //第2個的picindex才是結果
+        _RollerLists[JokerMode].RollItemData[1].PicIndex = ResultPatternData.BlockData[JokerMode];  //第2個的picindex才是結果
 
         TestWndHandler.ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
         for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
@@ -1878,7 +1878,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         protocolMap.CMD_GET_BONUS_ARG arg2 = new protocolMap.CMD_GET_BONUS_ARG();
         arg2.Type = protocolMap.BonusType.BonusType_REWARD;
         MainMono.ClientM.Send((uint)GameCmdDefine.GET_BONUS, arg2, false);
-        BonusEffectWndHandler.Show(6, (float)423, (float)197, 80, 40, (float)-242, (float)-295, 120, 40, (int)413, true);
+        BonusEffectWndHandler.Show(6, 423, 197, 80, 40, -242, -295, 120, 40, 413, true);
     }
     
     private void OnClickLeaderBoard(LorleTor.EventArgObj arg)

@@ -30,7 +30,7 @@ public class TimeRewardButton : UIButtonHolder
 
     public void UpdateRewardRemainTime()
     {
-        int iLeftTimeSec = (int)GlobalPlayData.Instance.MainPlayerData.TimeGetReward.LeftSec().CeilToInt();
+        int iLeftTimeSec = GlobalPlayData.Instance.MainPlayerData.TimeGetReward.LeftSec().CeilToInt();
         if(iLeftTimeSec < 0)
         {
             iLeftTimeSec = 0;
