@@ -115,11 +115,11 @@ public class TestWndHandler : WndHandler
 	private List<UISprite> _sprBoxes;
 	[LorleTor.AutoMapping("Board/TopPanel/LineNumGroup/Num", null, PatternOddsRuleFruit.FRUIT_LINE_NUM)]
 	private List<LineNumGroup> _lineBets;
-	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll0", "OnSlickStopRoll0")]
+	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll0", "OnClickStopRoll0")]
 	private UIButtonHolder _btnStopRoll0;
-	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll1", "OnSlickStopRoll1")]
+	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll1", "OnClickStopRoll1")]
 	private UIButtonHolder _btnStopRoll1;
-	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll2", "OnSlickStopRoll2")]
+	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll2", "OnClickStopRoll2")]
 	private UIButtonHolder _btnStopRoll2;
 	[LorleTor.AutoMapping("Left/FeverGroup1/lbNum")]
 	private UILabel _lbFever1;
@@ -726,17 +726,17 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 			_RollerLists[index].Roller.SetCurrentPos(toIndex * _RollerLists[index].Roller.ListItemSize + localPos);
 		}
 	}
-	private void OnSlickStopRoll0(LorleTor.EventArgObj arg)
+	private void OnClickStopRoll0(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller0 = true;
 		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
-	private void OnSlickStopRoll1(LorleTor.EventArgObj arg)
+	private void OnClickStopRoll1(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller1 = true;
 		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
-	private void OnSlickStopRoll2(LorleTor.EventArgObj arg)
+	private void OnClickStopRoll2(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller2 = true;
 		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
@@ -1204,9 +1204,9 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             jokerPattern.BlockData[i] = ResultPatternData.BlockData[i];
         }
-        double tmp1 = 0;
-        double tmp2 = 9990;
-        double tmp3 = 0;
+        double maxOdds = 0;
+        double lowOdds = 9990;
+        double moreLinesBonus = 0;
         int THl1 = 0;
         int THl2 = 9;
         System.Text.StringBuilder oddsStr = new System.Text.StringBuilder();
@@ -1215,26 +1215,24 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
             jokerPattern.BlockData[index] = (byte)i;
             jokerPattern.Odds = _rule.CalcOdds(jokerPattern, jokerExtraInfo);
             oddsStr.Append(" " + jokerPattern.Odds);
-            if (jokerPattern.Odds > tmp1)
+            if (jokerPattern.Odds > maxOdds)
             {
-                tmp1 = jokerPattern.Odds;
+                maxOdds = jokerPattern.Odds;
             }
-            if (tmp2 >= jokerPattern.Odds / 2
-                && jokerPattern.Odds < tmp2)
+            if (lowOdds >= jokerPattern.Odds / 2
+                && jokerPattern.Odds < lowOdds)
             {
-                tmp2 = jokerPattern.Odds;
+                lowOdds = jokerPattern.Odds;
             }
             THl1 = jokerExtraInfo.TotalHitLineNum;
             THl2 = jokerExtraInfo.TotalHitLineNum;
         }
         if (THl2 > _extraInfo.TotalHitLineNum)
         {
-            tmp3 = 500;
+            moreLinesBonus = 500;
         }
 
-        double val = 0;
-        val = tmp1 - tmp2 + (THl1 - THl2) * 500 + tmp3;
-        return val;
+        return maxOdds - lowOdds + (THl1 - THl2) * 500 + moreLinesBonus;
     }
 
     private void CheckJoker()
