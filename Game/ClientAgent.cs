@@ -1306,13 +1306,13 @@ public class ClientAgent : ALVARIOConnAgentBase
         LeaderBoardWndHandler.OldVersion = retA.Games.Count > 1 ? false : true;
 
         WellaviaDebug.Log("OnGameInfo version:{0}, {1}", retA.Version, LeaderBoardWndHandler.OldVersion);
-        if (retA != null && retA.Version != GameLancher.Instance.Version)
+        if (retA != null && retA.Version != GameLauncher.Instance.Version)
         {
-            GameLancher.Instance.ResetGame((int index) =>
+            GameLauncher.Instance.ResetGame((int index) =>
             {
                 if (index == 0)
                 {
-                    MachineSelWndHandler.DirtyGameLanch = true;
+                    MachineSelWndHandler.DirtyGameLaunch = true;
                     WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineSel);
                 }
             });
@@ -1337,7 +1337,7 @@ public class ClientAgent : ALVARIOConnAgentBase
 
                 if (!string.IsNullOrEmpty(gameInfo.GooglePlayUrl))
                 {
-                    GameLancher.Instance.AddGame(
+                    GameLauncher.Instance.AddGame(
                         gameInfo.Id,
                         gameInfo.Title,
                         GlobalWndData.GetStaticContentUrl(gameInfo.IconUrl),
@@ -1347,9 +1347,9 @@ public class ClientAgent : ALVARIOConnAgentBase
                         gameInfo.BundlePrefix.ToArray());
                 }
             }
-            GameLancher.Instance.Version = retA.Version;
+            GameLauncher.Instance.Version = retA.Version;
 
-            MachineSelWndHandler.DirtyGameLanch = true;
+            MachineSelWndHandler.DirtyGameLaunch = true;
             WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineSel);
         }
         
@@ -1384,7 +1384,7 @@ public class ClientAgent : ALVARIOConnAgentBase
         if (!MainMono.IsShieldEnv)
         {
             CMD_GET_GAME_INFO_ARG retA = new CMD_GET_GAME_INFO_ARG();
-            retA.Version = GameLancher.Instance.Version;
+            retA.Version = GameLauncher.Instance.Version;
             Send((ushort)CRootCmdDefine.GET_GAME_INFO, retA);
         }
     }

@@ -187,16 +187,16 @@ public static class AppHelper
 }
 
 // 遊戲推廣清單 (GET_GAME_INFO)
-public class GameLancher
+public class GameLauncher
 {
-	public static readonly GameLancher Instance = new GameLancher();
+	public static readonly GameLauncher Instance = new GameLauncher();
 
 	public int Version;
 	private int _gameNum;
 	private Action<int> _onGameReady;
 
 	// 沒有選遊戲的視窗, 不會有等待開啟的遊戲
-	public bool NeedLanch
+	public bool NeedLaunch
 	{
 		get { return false; }
 	}
@@ -219,7 +219,7 @@ public class GameLancher
 		_gameNum++;
 	}
 
-	public void Lanch()
+	public void Launch()
 	{
 	}
 }

@@ -60,7 +60,7 @@ public class IAPWndHandler : WndHandler
 
     static string _bannerUrl;
     string _curUrl;
-    Texture _orgin;
+    Texture _origin;
     ImageLoader _imageLoader = new ImageLoader();
 
     static List<IAPItem> IAPValidItems = new List<IAPItem>();
@@ -118,7 +118,7 @@ public class IAPWndHandler : WndHandler
         IAPList.Init(typeof(CListItemComp), this, UpdateIAPList);
         IAPList.DynamicItemNum = 0;
 
-        _orgin = _textureBG.mainTexture;
+        _origin = _textureBG.mainTexture;
     }
 
     protected override void V_OnStaticUIUpdate()
@@ -143,11 +143,11 @@ public class IAPWndHandler : WndHandler
             if (_curUrl != _bannerUrl)
             {
                 _imageLoader.Stop();
-                if (_textureBG.mainTexture != _orgin)
+                if (_textureBG.mainTexture != _origin)
                 {
                     if (_textureBG.mainTexture != null)
                         UnityEngine.Object.Destroy(_textureBG.mainTexture);
-                    _textureBG.mainTexture = _orgin;
+                    _textureBG.mainTexture = _origin;
                     _curUrl = string.Empty;
                 }
                 _imageLoader.Load(_bannerUrl,
@@ -165,9 +165,9 @@ public class IAPWndHandler : WndHandler
         else
         {
             _imageLoader.Stop();
-            if (_textureBG.mainTexture != _orgin && _textureBG.mainTexture != null)
+            if (_textureBG.mainTexture != _origin && _textureBG.mainTexture != null)
                 UnityEngine.Object.Destroy(_textureBG.mainTexture);
-            _textureBG.mainTexture = _orgin;
+            _textureBG.mainTexture = _origin;
             _curUrl = string.Empty;
         }
 

@@ -17,7 +17,7 @@ public class MachineSelWndHandler : WndHandler
     }
 
     public static bool AutoSelectBet = false;
-    public static bool DirtyGameLanch = false;
+    public static bool DirtyGameLaunch = false;
     public static bool FindBestFreeStartIndex = false;
     public static bool CheckRename = false;
     public static long ReturnBonus = 0;
@@ -116,7 +116,7 @@ public class MachineSelWndHandler : WndHandler
             MainMono.Instance.ShowBonusMsgBox(ReturnBonus, 0.5f);
             ReturnBonus = 0;
         }
-        DirtyGameLanch = false;
+        DirtyGameLaunch = false;
 
         _machines = new List<CMachineData>(Array.FindAll(MachineDatas, m => m != null));
         // 列表不能捲動: 每台機台都有自己的列, 不從第一台空機台開始 (FindBestFreeStartIndex 不用)

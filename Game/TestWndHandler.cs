@@ -183,7 +183,7 @@ public class TestWndHandler : WndHandler
     public static UInt32 ResultAnnoID = 0;
 	private int RollingNum;
 	private int CurrentAutoNum;
-	private Texture _orgin;
+	private Texture _origin;
 	private int _spinCount;
 	private int JokerMode = -1;
     private static int _feverComboNum = 1;
@@ -623,7 +623,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         else
         {
-            _texPic.mainTexture = _orgin;
+            _texPic.mainTexture = _origin;
         }
 		
 		AppLink.Instance.Update();
@@ -855,7 +855,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 			_RollerLists[i].Roller.RefreshItem(false);
 		}
 		this.MassRollItemPicIndex(false);
-		_orgin = _texPic.mainTexture;
+		_origin = _texPic.mainTexture;
 	}
 	
 	protected override void V_OnStaticUIUpdate()

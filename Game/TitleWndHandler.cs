@@ -93,7 +93,7 @@ public class TitleWndHandler : WndHandler
     private UIButtonHolder _btnStatusLoginGO2;
 
     [AutoMapping(Path = "RegAccPanel")]
-    private PanelRegAccGroup _panelRegAccgGroup;
+    private PanelRegAccGroup _panelRegAccGroup;
 
     private bool _resultOK = false;
     private string _loginAccount;
@@ -393,7 +393,7 @@ public class TitleWndHandler : WndHandler
     private void OnClickCreateNative(EventArgObj arg)
     {
         Debug.Log("OnClickCreateNative");
-        _panelRegAccgGroup.Open(string.Empty, true);
+        _panelRegAccGroup.Open(string.Empty, true);
     }
 
     private void onCreateNativeAccountSuccess(string msg, JSONObject jsonData, object extData)
@@ -419,7 +419,7 @@ public class TitleWndHandler : WndHandler
             RDXAPI.Env = "1758Play";
         }
 
-        _panelRegAccgGroup.EventForward._eventReceiverWndHandler = this;
+        _panelRegAccGroup.EventForward._eventReceiverWndHandler = this;
         SyncDeviceIdentify();
     }
 
@@ -447,7 +447,7 @@ public class TitleWndHandler : WndHandler
 
         _btnStatusLoginGO.Label.text = GetWndString((int)CWnd.EType.GUIAlert, (int)MsgLangKeyCode.AlertButton);
 
-        _panelRegAccgGroup.OnStaticUIUpdate();
+        _panelRegAccGroup.OnStaticUIUpdate();
     }
 
     protected override void V_OnUIUpdate()
@@ -507,9 +507,9 @@ public class TitleWndHandler : WndHandler
             _btnGoPage1.OwnerObj.SetActive(true);
         }
 
-        if (GameLancher.Instance.NeedLanch)
+        if (GameLauncher.Instance.NeedLaunch)
         {
-            GameLancher.Instance.Lanch();
+            GameLauncher.Instance.Launch();
         }
     }
 
@@ -839,7 +839,7 @@ public class TitleWndHandler : WndHandler
 
     private void OnClickEnv(EventArgObj arg)
     {
-        GameLancher.Instance.ResetVersion();
+        GameLauncher.Instance.ResetVersion();
         if (_envGroup.btnEnvs[arg.EventIndex].btn.Label.text != "StandAlong")
         {
             RDXAPI.Env = _envGroup.btnEnvs[arg.EventIndex].btn.Label.text;
@@ -875,9 +875,9 @@ public class TitleWndHandler : WndHandler
     {
         WellaviaDebug.Log("OnClickAccCreate");
         string account; string password; string playerName;
-        if (_panelRegAccgGroup.CheckInput(out account, out password, out playerName))
+        if (_panelRegAccGroup.CheckInput(out account, out password, out playerName))
         {
-            _panelRegAccgGroup.Close();
+            _panelRegAccGroup.Close();
             _resultOK = false;
             _loginAccount = account;
             _loginPassword = password;
@@ -892,7 +892,7 @@ public class TitleWndHandler : WndHandler
 
     private void OnClickAccCancel(EventArgObj arg)
     {
-        _panelRegAccgGroup.Close();
+        _panelRegAccGroup.Close();
     }
     #endregion
 
@@ -1016,7 +1016,7 @@ public class TitleWndHandler : WndHandler
 
     public override bool OnEscapeClick()
     {
-        if (_panelRegAccgGroup.IsOpen)
+        if (_panelRegAccGroup.IsOpen)
         {
             OnClickAccCancel(null);
         }
