@@ -54,28 +54,28 @@ public class MainMono : MonoBehaviour
 	{
 		if (false == DevelopLog) return;
 		
-		string sMaskWxpType = string.Empty;
+		string sConsoleFunc = string.Empty;
 		switch (logType)
 		{
 		case LogType.Assert:
 		case LogType.Log:
-			sMaskWxpType = "console.log";
+			sConsoleFunc = "console.log";
 			_msg_sbMsg.Append(sLog);
 			break;
 
 		case LogType.Exception:
-			sMaskWxpType = "console.error";
+			sConsoleFunc = "console.error";
 			_msg_sbMsg.AppendFormat("UnhandleException : {0}\n[StackTrace]:{1}", sLog, stackTrace);
 			CriticalErrorWndHandler.ShowCriticalError(_msg_sbMsg.ToString());
 			break;
 
 		case LogType.Error:
-			sMaskWxpType = "console.error";
+			sConsoleFunc = "console.error";
 			_msg_sbMsg.AppendFormat("{0},\n[StackTrace]:{1}", sLog, stackTrace);
 			break;
 
 		case LogType.Warning:
-			sMaskWxpType = "console.warn";
+			sConsoleFunc = "console.warn";
 			_msg_sbMsg.Append(sLog);
 			break;
 		}
@@ -83,7 +83,7 @@ public class MainMono : MonoBehaviour
 		if (Application.isWebPlayer)
 		{
 			_msg_sbJs.AppendFormat("if(this.console) {0}('{1}')", 
-				sMaskWxpType, 
+				sConsoleFunc, 
 				WellaviaUtils.EncodeJsString(_msg_sbMsg.ToString().Replace("\n", " <-- ")));
 			Application.ExternalEval(_msg_sbJs.ToString());
 		}
@@ -508,7 +508,6 @@ public class MainMono : MonoBehaviour
 	}
 	
 	public string MasterBundleId;
-	private static Dictionary<string, int> cn;
 	private void InitAppInfo()
 	{
 		AppLink.Instance.Init(WndManager.GetWndString(0, 22));

@@ -997,11 +997,11 @@ public class TitleWndHandler : WndHandler
         Debug.Log("Referrer = " + referrer);
         if (!string.IsNullOrEmpty(referrer))
         {
-            NameValueCollection Object = StringExtension.ParseQueryString(referrer.Replace("%3D", "=").Replace("%26", "&"));
-            string campaign2 = Object.Get("utm_campaign");
-            if (!string.IsNullOrEmpty(campaign2))
+            NameValueCollection query = StringExtension.ParseQueryString(referrer.Replace("%3D", "=").Replace("%26", "&"));
+            string utmCampaign = query.Get("utm_campaign");
+            if (!string.IsNullOrEmpty(utmCampaign))
             {
-                campaign = campaign2;
+                campaign = utmCampaign;
             }
         }
         Debug.Log("Campaign = " + campaign);
