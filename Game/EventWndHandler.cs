@@ -23,7 +23,7 @@ public class EventWndHandler : WndHandler
 
     public static List<CEventDefineData> EventDefines = new List<CEventDefineData>();
     public static CEventDefineData _currEventDefineData = null;
-    [AutoMapping("win/btnGo", "OnClickGo", 4)]
+    [AutoMapping("win/btnGo", "OnClickGo", MAX_BTN_NUM)]
     private List<UIButtonHolder> _btnGoBacks;
     [AutoMapping("/")]
     private UIPanel _panel;
@@ -251,7 +251,7 @@ public class EventWndHandler : WndHandler
             _currEventDefineData = null;
             if (EventDefines.Count > 0)
             {
-                _currEventDefineData = _currEventDefineData = EventDefines[0];
+                _currEventDefineData = EventDefines[0];
                 EventDefines.RemoveAt(0);
 
                 _textureBG.mainTexture = null;
