@@ -14,16 +14,16 @@ public class OpenHistoryWndHandler : WndHandler {
         [LorleTor.AutoMapping("lbInfo1")] public UILabel lbInfo1;
         [LorleTor.AutoMapping("lbInfo2")] public UILabel lbInfo2;
         [LorleTor.AutoMapping("lbInfo3")] public UILabel lbInfo3;
-        [LorleTor.AutoMapping("btnReplay", "OnClicReplay")] public UIButtonHolder btnReplay;
+        [LorleTor.AutoMapping("btnReplay", "OnClickReplay")] public UIButtonHolder btnReplay;
     }
     #region ClickEvent
-    [LorleTor.AutoMapping("btnPage0", "OnClicPage0")]
+    [LorleTor.AutoMapping("btnPage0", "OnClickPage0")]
     public UIButtonHolder btnPage0;
 
-    [LorleTor.AutoMapping("btnPage1", "OnClicPage1")]
+    [LorleTor.AutoMapping("btnPage1", "OnClickPage1")]
     public UIButtonHolder btnPage1;
 
-    [LorleTor.AutoMapping("btnPage2", "OnClicPage2")]
+    [LorleTor.AutoMapping("btnPage2", "OnClickPage2")]
     public UIButtonHolder btnPage2;
 
     [LorleTor.AutoMapping("btnExit", "OnClickExit")]
@@ -33,29 +33,29 @@ public class OpenHistoryWndHandler : WndHandler {
     {
         WndManager.Instance.RequestGUIHide((int)EWNDTYPE.EWT_OPEN_HISTORY);
     }
-    void OnClicPage0(EventArgObj arg)
+    void OnClickPage0(EventArgObj arg)
     {
         CurrentHistoryType = 0;
         WndManager.Instance.MarkUIDirty(WndType);
     }
 
-    void OnClicPage1(EventArgObj arg)
+    void OnClickPage1(EventArgObj arg)
     {
         CurrentHistoryType = 1;
         WndManager.Instance.MarkUIDirty(WndType);
     }
-    void OnClicPage2(EventArgObj arg)
+    void OnClickPage2(EventArgObj arg)
     {
         CurrentHistoryType = 2;
         WndManager.Instance.MarkUIDirty(WndType);
     }
 
-    void OnClicReplay(EventArgObj arg)
+    void OnClickReplay(EventArgObj arg)
     {
         int indexOfData = arg.EventIndex + _openHistoryList.StartIndex;
         if(CurrentHistoryType < HistoryUIInfo.Length && indexOfData < HistoryUIInfo[CurrentHistoryType].datas.Count)
         {
-            LorleTor.WellaviaDebug.Log("OnClicReplay " + HistoryUIInfo[CurrentHistoryType].datas[indexOfData].OrgData.RawID);
+            LorleTor.WellaviaDebug.Log("OnClickReplay " + HistoryUIInfo[CurrentHistoryType].datas[indexOfData].OrgData.RawID);
             TestWndHandler.DoReplay = true;
             TestWndHandler.ReplayRawID = HistoryUIInfo[CurrentHistoryType].datas[indexOfData].OrgData.RawID;
             TestWndHandler.ReplayWinMoney = (ulong)HistoryUIInfo[CurrentHistoryType].datas[indexOfData].OrgData.OpenMoney;
@@ -81,7 +81,7 @@ public class OpenHistoryWndHandler : WndHandler {
     [LorleTor.AutoMapping("OpenHistoryListPanel/OpenHistoryList")]
     public UIWellaviaDynamicList _openHistoryList;
     #endregion
-    #region Open History Ralated 
+    #region Open History Related 
 
     public class CClientOpenHistoryData
     {
