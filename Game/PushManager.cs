@@ -6,8 +6,6 @@ using System;
 
 public class PushBehaviour : MonoBehaviour
 {
-	private static EventHandler<ParsePushNotificationEventArgs> cp;
-	
 	void Awake()
 	{
 		ParsePush.ParsePushNotificationReceived += (object sender, ParsePushNotificationEventArgs args) => {};

@@ -255,10 +255,10 @@ public class VipInfoWndHandler : WndHandler
         [AutoMapping("lbInfo", MaxLookUpNum = 7)]
         public List<UILabel> lbInfos;
 
-        [AutoMapping("lbMoney", MaxLookUpNum = 6)]
+        [AutoMapping("lbMoney", MaxLookUpNum = GUI_VIP_LEVEL_MAX_NUM)]
         public List<UILabel> lbMoneys;
 
-        [AutoMapping("sprIcon", MaxLookUpNum = 6)]
+        [AutoMapping("sprIcon", MaxLookUpNum = GUI_VIP_LEVEL_MAX_NUM)]
         public List<UISprite> sprIcons;
     }
 }
