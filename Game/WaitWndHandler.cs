@@ -44,12 +44,12 @@ public class WaitWndHandler : WndHandler
     {
         if (_timeout > 0)
         {
-            TimeSpan v = ALVARIODateTime.Now - _time;
-            double TotalMilliseconds = v.TotalMilliseconds;
-            if (TotalMilliseconds > _timeout)
+            TimeSpan elapsed = ALVARIODateTime.Now - _time;
+            double elapsedMs = elapsed.TotalMilliseconds;
+            if (elapsedMs > _timeout)
             {
                 if (_callback != null)
-                    _callback((int)TotalMilliseconds);
+                    _callback((int)elapsedMs);
                 _timeout = 0;
                 RequestGUIHide(WndType.WaitWnd);
             }
