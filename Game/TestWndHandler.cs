@@ -188,9 +188,9 @@ public class TestWndHandler : WndHandler
 	private int JokerMode = -1;
     private static int _feverComboNum = 1;
 
-    public static readonly int[] FEVER1_ELEM_RANDOM_LIST = new int[]   {0, 1, 11};
-    public static readonly int[] FEVER2_ELEM_RANDOM_LIST = new int[]   {4, 3, 2, 11};
-    public static readonly int[] FEVER3_ELEM_RANDOM_LIST = new int[] { 6, 9, 7, 8, 11 };
+    public static readonly int[] FEVER1_ELEM_RANDOM_LIST = new int[]   { PatternOddsRuleFruit.ELEM_SEVEN1, PatternOddsRuleFruit.ELEM_SEVEN2, PatternOddsRuleFruit.ELEM_SP_NONE };
+    public static readonly int[] FEVER2_ELEM_RANDOM_LIST = new int[]   { PatternOddsRuleFruit.ELEM_BAR1, PatternOddsRuleFruit.ELEM_BAR2, PatternOddsRuleFruit.ELEM_BAR3, PatternOddsRuleFruit.ELEM_SP_NONE };
+    public static readonly int[] FEVER3_ELEM_RANDOM_LIST = new int[] { PatternOddsRuleFruit.ELEM_WATERMELON, PatternOddsRuleFruit.ELEM_CHERRY, PatternOddsRuleFruit.ELEM_GRAPE, PatternOddsRuleFruit.ELEM_ORANGE, PatternOddsRuleFruit.ELEM_SP_NONE };
 
     private void ShowTopEffect(bool show, float t = 0.5f)
     {
@@ -1309,7 +1309,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
             }
             if (matchHitIndex >= 0)
             {
-                _RollerLists[matchHitIndex].RollItemData[1].PicIndex = 10;  //第2個的picindex才是結果
+                _RollerLists[matchHitIndex].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_JACK;  //第2個的picindex才是結果
                 this.JokerMode = matchHitIndex;
                 for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
@@ -1339,12 +1339,12 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         else if (RewardEffType == 1)
 		{
             int winHitLineRule = ALVARIOUtils.RandUtil.RandInt(0, PatternOddsRuleFruit.FRUIT_LINE_NUM);
-            _REGroupFeverUp0.PIC.spriteName = _picNames[10];
-            _REGroupFeverUp1.PIC.spriteName = _picNames[10];
+            _REGroupFeverUp0.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_SP_JACK];
+            _REGroupFeverUp1.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_SP_JACK];
             for (int i = 0; i < 2; ++i)
 			{
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
-				_RollerLists[index].RollItemData[1].PicIndex = 10;
+				_RollerLists[index].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_JACK;
 				_extraInfo.HitAnyNumRule[index] = true;
                 if (i == 0)
                 {
@@ -1367,10 +1367,10 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             for (int i = 0; i < ROLLER_NUM; ++i)
             {
-                if (_RollerLists[i].RollItemData[1].PicIndex != 0 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 1)
+                if (_RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_SEVEN1 &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_SEVEN2)
                 {
-                    _RollerLists[i].RollItemData[1].PicIndex = 11;  //第2個的picindex才是結果
+                    _RollerLists[i].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_NONE;  //第2個的picindex才是結果
                 }
             }
         }
@@ -1382,22 +1382,22 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 if (_extraInfo.HitLineRule[i])
                 {
                     int index1 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 0];
-                    if (ResultPatternData.BlockData[index1] == 5)
+                    if (ResultPatternData.BlockData[index1] == PatternOddsRuleFruit.ELEM_BELL)
                     {
                         winHitLineRule = i;
                         break;
                     }
                 }
             }
-            _REGroupFeverUp0.PIC.spriteName = _picNames[5];
-            _REGroupFeverUp1.PIC.spriteName = _picNames[5];
-            _REGroupFeverUp2.PIC.spriteName = _picNames[5];
+            _REGroupFeverUp0.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_BELL];
+            _REGroupFeverUp1.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_BELL];
+            _REGroupFeverUp2.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_BELL];
             for (int i = 0; i < 3; ++i)
             {
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
                 if (GlobalPlayData.StandAlongMode)
                 {
-                    _RollerLists[index].RollItemData[1].PicIndex = 8;  //第2個的picindex才是結果
+                    _RollerLists[index].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_ORANGE;  //第2個的picindex才是結果
                 }
                 _extraInfo.HitAnyNumRule[index] = true;
                 if (i == 0)
@@ -1430,11 +1430,11 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             for (int i = 0; i < ROLLER_NUM; ++i)
             {
-                if (_RollerLists[i].RollItemData[1].PicIndex != 4 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 3 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 2)
+                if (_RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_BAR1 &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_BAR2 &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_BAR3)
                 {
-                    _RollerLists[i].RollItemData[1].PicIndex = 11;  //第2個的picindex才是結果
+                    _RollerLists[i].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_NONE;  //第2個的picindex才是結果
                 }
             }
         }
@@ -1447,22 +1447,22 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 {
                     int index1 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 0];
                     int index2 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 1];
-                    if (ResultPatternData.BlockData[index1] == 9
-                        && ResultPatternData.BlockData[index2] == 9)
+                    if (ResultPatternData.BlockData[index1] == PatternOddsRuleFruit.ELEM_CHERRY
+                        && ResultPatternData.BlockData[index2] == PatternOddsRuleFruit.ELEM_CHERRY)
                     {
                         winHitLineRule = i;
                         break;
                     }
                 }
             }
-            _REGroupFeverUp0.PIC.spriteName = _picNames[9];
-            _REGroupFeverUp1.PIC.spriteName = _picNames[9];
+            _REGroupFeverUp0.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_CHERRY];
+            _REGroupFeverUp1.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_CHERRY];
             for (int i = 0; i < 2; ++i)
             {
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
                 if (GlobalPlayData.StandAlongMode)
                 {
-                    _RollerLists[index].RollItemData[1].PicIndex = 9;  //第2個的picindex才是結果
+                    _RollerLists[index].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_CHERRY;  //第2個的picindex才是結果
                 }
                 _extraInfo.HitAnyNumRule[index] = true;
                 if (i == 0)
@@ -1488,12 +1488,12 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             for (int i = 0; i < ROLLER_NUM; ++i)
             {
-                if (_RollerLists[i].RollItemData[1].PicIndex != 7 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 6 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 9 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 8)
+                if (_RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_GRAPE &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_WATERMELON &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_CHERRY &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_ORANGE)
                 {
-                    _RollerLists[i].RollItemData[1].PicIndex = 11;  //第2個的picindex才是結果
+                    _RollerLists[i].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_NONE;  //第2個的picindex才是結果
                 }
             }
         }
@@ -1501,7 +1501,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             for (int i = 0; i < ROLLER_NUM; ++i)
             {
-                _RollerLists[i].RollItemData[1].PicIndex = 10;  //第2個的picindex才是結果
+                _RollerLists[i].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_JACK;  //第2個的picindex才是結果
                 _extraInfo.HitAnyNumRule[i] = true;
             }
             for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
@@ -1515,7 +1515,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
             for (int i = 0; i < 3; ++i)
             {
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
-                _RollerLists[index].RollItemData[1].PicIndex = 10;  //第2個的picindex才是結果
+                _RollerLists[index].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_JACK;  //第2個的picindex才是結果
                 _extraInfo.HitAnyNumRule[index] = true;
             }
             _extraInfo.HitLineRule[winHitLineRule] = true;
