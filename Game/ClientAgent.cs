@@ -967,7 +967,7 @@ public class ClientAgent : ALVARIOConnAgentBase
     {
         MainMono.ClientM.LastAlive.SetNow();
 
-        WellaviaDebug.Log(string.Format("On CheckAlive Ret."));
+        WellaviaDebug.Log("On CheckAlive Ret.");
     }
 
     protected void OnEventData(RecvData recvData)
@@ -978,7 +978,7 @@ public class ClientAgent : ALVARIOConnAgentBase
         {
             return;
         }
-        WellaviaDebug.Log(string.Format("OnEventData"));
+        WellaviaDebug.Log("OnEventData");
 
         PRT_EVENT_DATA_ARG retA = recvData.readProtoBuf<PRT_EVENT_DATA_ARG>();
         if (retA != null)
