@@ -20,11 +20,11 @@ public class PayTableWndHandler : WndHandler
 
     protected override void V_OnCreate()
     {
-        int num = 0;
-        while (MainMono.ClientM.GDM.GetStringWndData((int)WndType.PayTableWnd, num + 1) != null)
-            num++;
+        int rowCount = 0;
+        while (MainMono.ClientM.GDM.GetStringWndData((int)WndType.PayTableWnd, rowCount + 1) != null)
+            rowCount++;
         _list.Init(typeof(CListItemComp), this, UpdateListItem);
-        _list.DynamicItemNum = num;
+        _list.DynamicItemNum = rowCount;
     }
 
     protected override void V_OnStaticUIUpdate()
