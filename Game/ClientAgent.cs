@@ -818,7 +818,7 @@ public class ClientAgent : ALVARIOConnAgentBase
             TestWndHandler.ResultWinMoney = retA.RewardMoney;
             TestWndHandler.ResultFakeMoneyMask = true;
             TestWndHandler.ResultPatternData.RawID = retA.RawID;
-            TestWndHandler.ResultPatternData.BlockData = new byte[9];
+            TestWndHandler.ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
             TestWndHandler.RewardEffType = retA.RewardEffType;
             TestWndHandler.FeverAutoSpin = false;
             TestWndHandler.ResultAnnoID = retA.ResultAnnoID;
@@ -886,7 +886,7 @@ public class ClientAgent : ALVARIOConnAgentBase
             ulong rawID = retA.RawID;
             TestWndHandler.GotGMGetOddsResult = true;
             TestWndHandler.ResultPatternData.RawID = rawID;
-            TestWndHandler.ResultPatternData.BlockData = new byte[9];
+            TestWndHandler.ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
             _fruitRule.DataIDToBlockData(rawID, ref TestWndHandler.ResultPatternData.BlockData);
             WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
         }
@@ -967,7 +967,7 @@ public class ClientAgent : ALVARIOConnAgentBase
     {
         MainMono.ClientM.LastAlive.SetNow();
 
-        WellaviaDebug.Log(string.Format("On CheckAlive Ret."));
+        WellaviaDebug.Log("On CheckAlive Ret.");
     }
 
     protected void OnEventData(RecvData recvData)
@@ -978,7 +978,7 @@ public class ClientAgent : ALVARIOConnAgentBase
         {
             return;
         }
-        WellaviaDebug.Log(string.Format("OnEventData"));
+        WellaviaDebug.Log("OnEventData");
 
         PRT_EVENT_DATA_ARG retA = recvData.readProtoBuf<PRT_EVENT_DATA_ARG>();
         if (retA != null)
@@ -1306,13 +1306,13 @@ public class ClientAgent : ALVARIOConnAgentBase
         LeaderBoardWndHandler.OldVersion = retA.Games.Count > 1 ? false : true;
 
         WellaviaDebug.Log("OnGameInfo version:{0}, {1}", retA.Version, LeaderBoardWndHandler.OldVersion);
-        if (retA != null && retA.Version != GameLancher.Instance.Version)
+        if (retA != null && retA.Version != GameLauncher.Instance.Version)
         {
-            GameLancher.Instance.ResetGame((int index) =>
+            GameLauncher.Instance.ResetGame((int index) =>
             {
                 if (index == 0)
                 {
-                    MachineSelWndHandler.DirtyGameLanch = true;
+                    MachineSelWndHandler.DirtyGameLaunch = true;
                     WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineSel);
                 }
             });
@@ -1337,7 +1337,7 @@ public class ClientAgent : ALVARIOConnAgentBase
 
                 if (!string.IsNullOrEmpty(gameInfo.GooglePlayUrl))
                 {
-                    GameLancher.Instance.AddGame(
+                    GameLauncher.Instance.AddGame(
                         gameInfo.Id,
                         gameInfo.Title,
                         GlobalWndData.GetStaticContentUrl(gameInfo.IconUrl),
@@ -1347,9 +1347,9 @@ public class ClientAgent : ALVARIOConnAgentBase
                         gameInfo.BundlePrefix.ToArray());
                 }
             }
-            GameLancher.Instance.Version = retA.Version;
+            GameLauncher.Instance.Version = retA.Version;
 
-            MachineSelWndHandler.DirtyGameLanch = true;
+            MachineSelWndHandler.DirtyGameLaunch = true;
             WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineSel);
         }
         
@@ -1384,7 +1384,7 @@ public class ClientAgent : ALVARIOConnAgentBase
         if (!MainMono.IsShieldEnv)
         {
             CMD_GET_GAME_INFO_ARG retA = new CMD_GET_GAME_INFO_ARG();
-            retA.Version = GameLancher.Instance.Version;
+            retA.Version = GameLauncher.Instance.Version;
             Send((ushort)CRootCmdDefine.GET_GAME_INFO, retA);
         }
     }

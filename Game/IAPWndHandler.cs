@@ -60,7 +60,7 @@ public class IAPWndHandler : WndHandler
 
     static string _bannerUrl;
     string _curUrl;
-    Texture _orgin;
+    Texture _origin;
     ImageLoader _imageLoader = new ImageLoader();
 
     static List<IAPItem> IAPValidItems = new List<IAPItem>();
@@ -118,7 +118,7 @@ public class IAPWndHandler : WndHandler
         IAPList.Init(typeof(CListItemComp), this, UpdateIAPList);
         IAPList.DynamicItemNum = 0;
 
-        _orgin = _textureBG.mainTexture;
+        _origin = _textureBG.mainTexture;
     }
 
     protected override void V_OnStaticUIUpdate()
@@ -143,11 +143,11 @@ public class IAPWndHandler : WndHandler
             if (_curUrl != _bannerUrl)
             {
                 _imageLoader.Stop();
-                if (_textureBG.mainTexture != _orgin)
+                if (_textureBG.mainTexture != _origin)
                 {
                     if (_textureBG.mainTexture != null)
                         UnityEngine.Object.Destroy(_textureBG.mainTexture);
-                    _textureBG.mainTexture = _orgin;
+                    _textureBG.mainTexture = _origin;
                     _curUrl = string.Empty;
                 }
                 _imageLoader.Load(_bannerUrl,
@@ -165,9 +165,9 @@ public class IAPWndHandler : WndHandler
         else
         {
             _imageLoader.Stop();
-            if (_textureBG.mainTexture != _orgin && _textureBG.mainTexture != null)
+            if (_textureBG.mainTexture != _origin && _textureBG.mainTexture != null)
                 UnityEngine.Object.Destroy(_textureBG.mainTexture);
-            _textureBG.mainTexture = _orgin;
+            _textureBG.mainTexture = _origin;
             _curUrl = string.Empty;
         }
 
@@ -287,7 +287,7 @@ public class IAPWndHandler : WndHandler
         CListItemComp comp = itemDataObj as CListItemComp;
         IAPItem item = IAPValidItems[index];
 
-        var vipData = MainMono.ClientM.GDM.GetVipLevelData((int)GlobalPlayData.Instance.MainPlayerData.VipLevel);
+        var vipData = MainMono.ClientM.GDM.GetVipLevelData(GlobalPlayData.Instance.MainPlayerData.VipLevel);
 
         comp.lbInfo0.text = string.Format("{0:n0}", item.Amount);
         comp.lbInfo1.text = string.Format("{0}%", item.Free);
@@ -295,7 +295,7 @@ public class IAPWndHandler : WndHandler
         comp.lbInfo3.text = string.Format("{0:n0}", item.GetTotal(vipData.topUpBonus));
         comp.lbInfo4.text = item.GetPrice();
         comp.sprSale.gameObject.SetActive(item.Sale);
-        comp.sprVip.spriteName = (int)GlobalPlayData.Instance.MainPlayerData.VipLevel < VipSpriteName.Length ? VipSpriteName[(int)GlobalPlayData.Instance.MainPlayerData.VipLevel] : VipSpriteName[0];
+        comp.sprVip.spriteName = GlobalPlayData.Instance.MainPlayerData.VipLevel < VipSpriteName.Length ? VipSpriteName[GlobalPlayData.Instance.MainPlayerData.VipLevel] : VipSpriteName[0];
         
         UIButtonControl btnControl = comp.btnCheck.Btn.GetComponent<UIButtonControl>();
         if (btnControl != null)
@@ -324,7 +324,7 @@ public class IAPWndHandler : WndHandler
 
         _secectItem = index;
         IAPItem item = IAPValidItems[index];
-        var vipData = MainMono.ClientM.GDM.GetVipLevelData((int)GlobalPlayData.Instance.MainPlayerData.VipLevel);
+        var vipData = MainMono.ClientM.GDM.GetVipLevelData(GlobalPlayData.Instance.MainPlayerData.VipLevel);
 
         lbVp.text = string.Format("+{0} VP", item.Vp);
         lbPoint.text = string.Format("{0:n0}", item.GetTotal(vipData.topUpBonus));

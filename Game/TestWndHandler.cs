@@ -51,7 +51,7 @@ public class TestWndHandler : WndHandler
 
 	[LorleTor.AutoMapping("Down/VipGroup/vipCard")]
 	private UISprite _vipCard;
-	[LorleTor.AutoMapping("Board/RV", null, 9)]
+	[LorleTor.AutoMapping("Board/RV", null, ROLLER_NUM)]
 	public List<CRollListComp> _RollerLists;
 	[LorleTor.AutoMapping("Right/btnSpin", "OnClickSpin")]
 	public UIButton btnSpin;
@@ -109,17 +109,17 @@ public class TestWndHandler : WndHandler
 	private UILabel _lbPlayerProgExp;
 	[LorleTor.AutoMapping("Down/PicGroup")]
 	private UITexture _texPic;
-	[LorleTor.AutoMapping("Board/TopPanel/LineGroup/Line", null, 8)]
+	[LorleTor.AutoMapping("Board/TopPanel/LineGroup/Line", null, PatternOddsRuleFruit.FRUIT_LINE_NUM)]
 	private List<UISprite> _sprLines;
-	[LorleTor.AutoMapping("Board/TopPanel/BoxGroup/Box", null, 9)]
+	[LorleTor.AutoMapping("Board/TopPanel/BoxGroup/Box", null, ROLLER_NUM)]
 	private List<UISprite> _sprBoxes;
-	[LorleTor.AutoMapping("Board/TopPanel/LineNumGroup/Num", null, 8)]
+	[LorleTor.AutoMapping("Board/TopPanel/LineNumGroup/Num", null, PatternOddsRuleFruit.FRUIT_LINE_NUM)]
 	private List<LineNumGroup> _lineBets;
-	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll0", "OnSlickStopRoll0")]
+	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll0", "OnClickStopRoll0")]
 	private UIButtonHolder _btnStopRoll0;
-	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll1", "OnSlickStopRoll1")]
+	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll1", "OnClickStopRoll1")]
 	private UIButtonHolder _btnStopRoll1;
-	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll2", "OnSlickStopRoll2")]
+	[LorleTor.AutoMapping("Board/TopPanel/btnStopRoll2", "OnClickStopRoll2")]
 	private UIButtonHolder _btnStopRoll2;
 	[LorleTor.AutoMapping("Left/FeverGroup1/lbNum")]
 	private UILabel _lbFever1;
@@ -177,20 +177,20 @@ public class TestWndHandler : WndHandler
     public static int FeverLevel3 = 0;
     public static int FeverLevelFake3 = -1;
     public static int JokerPos = -1;
-    public static bool[] JokerSavedHitLineRule = new bool[8];
-    public static bool[] JokerSavedHitAnyNumRule = new bool[9];
+    public static bool[] JokerSavedHitLineRule = new bool[PatternOddsRuleFruit.FRUIT_LINE_NUM];
+    public static bool[] JokerSavedHitAnyNumRule = new bool[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
     public static bool FeverAutoSpin = false;
     public static UInt32 ResultAnnoID = 0;
 	private int RollingNum;
 	private int CurrentAutoNum;
-	private Texture _orgin;
+	private Texture _origin;
 	private int _spinCount;
 	private int JokerMode = -1;
     private static int _feverComboNum = 1;
 
-    public static readonly int[] FEVER1_ELEM_RANDOM_LIST = new int[]   {0, 1, 11};
-    public static readonly int[] FEVER2_ELEM_RANDOM_LIST = new int[]   {4, 3, 2, 11};
-    public static readonly int[] FEVER3_ELEM_RANDOM_LIST = new int[] { 6, 9, 7, 8, 11 };
+    public static readonly int[] FEVER1_ELEM_RANDOM_LIST = new int[]   { PatternOddsRuleFruit.ELEM_SEVEN1, PatternOddsRuleFruit.ELEM_SEVEN2, PatternOddsRuleFruit.ELEM_SP_NONE };
+    public static readonly int[] FEVER2_ELEM_RANDOM_LIST = new int[]   { PatternOddsRuleFruit.ELEM_BAR1, PatternOddsRuleFruit.ELEM_BAR2, PatternOddsRuleFruit.ELEM_BAR3, PatternOddsRuleFruit.ELEM_SP_NONE };
+    public static readonly int[] FEVER3_ELEM_RANDOM_LIST = new int[] { PatternOddsRuleFruit.ELEM_WATERMELON, PatternOddsRuleFruit.ELEM_CHERRY, PatternOddsRuleFruit.ELEM_GRAPE, PatternOddsRuleFruit.ELEM_ORANGE, PatternOddsRuleFruit.ELEM_SP_NONE };
 
     private void ShowTopEffect(bool show, float t = 0.5f)
     {
@@ -224,19 +224,19 @@ public class TestWndHandler : WndHandler
 
 	private void OnClickLeftTable(LorleTor.EventArgObj arg)
 	{
-		WndManager.Instance.RequestGUI(14);
+		WndManager.Instance.RequestGUI((int)WndType.PayTableWnd);
 	}
 	
 	private void OnClickLeftRecord(LorleTor.EventArgObj arg)
 	{
         if (GlobalPlayData.StandAlongMode) return;
-		WndManager.Instance.RequestGUI(15);
+		WndManager.Instance.RequestGUI((int)CWnd.EType.OpenHistory);
 	}
 	
 	private void OnClickLeftWaterPos(LorleTor.EventArgObj arg)
 	{
         if (GlobalPlayData.StandAlongMode) return;
-		WndManager.Instance.RequestGUI(16);
+		WndManager.Instance.RequestGUI((int)CWnd.EType.GMWaterPosInfo);
 	}
 	
 	private void OnClickLeftGM(LorleTor.EventArgObj arg)
@@ -275,42 +275,42 @@ public class TestWndHandler : WndHandler
 	{
 		var oldBetIndex = CurrentBetIndex;
 		--CurrentBetIndex;
-		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, false);
+		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, false);
 		_lbBetNum.text = SimpleMoneyStr(money);
-		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * 8), string.Empty, false);
+		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
 		this.UpdateLineBet(money);
 
         if (GlobalPlayData.Instance.MainPlayerData.IsGM && oldBetIndex != CurrentBetIndex)
         {
             protocolMap.CMD_REQ_WATERPOS_DATA_ARG arg2 = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG();
             arg2.BetMoney = money;
-            MainMono.ClientM.Send(2001, arg2, false);
+            MainMono.ClientM.Send((uint)GMCmdDefine.WATERPOS_DATA, arg2, false);
         }
 
         protocolMap.CMD_CHANGE_BET_ARG betArg = new protocolMap.CMD_CHANGE_BET_ARG();
         betArg.Bet = CurrentBetIndex;
-        MainMono.ClientM.Send(1005, betArg, false);
+        MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_BET, betArg, false);
 	}
 	
 	private void OnClickBetAdd(LorleTor.EventArgObj arg)
 	{
         var oldBetIndex = CurrentBetIndex;
 		++CurrentBetIndex;
-		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, false);
+		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, false);
 		_lbBetNum.text = SimpleMoneyStr(money);
-		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * 8), string.Empty, false);
+		_lbInfo2Value.SetTargetNumber(string.Empty, (ulong)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
 		this.UpdateLineBet(money);
 
         if (GlobalPlayData.Instance.MainPlayerData.IsGM && oldBetIndex != CurrentBetIndex)
         {
             protocolMap.CMD_REQ_WATERPOS_DATA_ARG arg2 = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG();
             arg2.BetMoney = money;
-            MainMono.ClientM.Send(2001, arg2, false);
+            MainMono.ClientM.Send((uint)GMCmdDefine.WATERPOS_DATA, arg2, false);
         }
 
         protocolMap.CMD_CHANGE_BET_ARG betArg = new protocolMap.CMD_CHANGE_BET_ARG();
         betArg.Bet = CurrentBetIndex;
-        MainMono.ClientM.Send(1005, betArg, false);
+        MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_BET, betArg, false);
 	}
 	
 	private void OnClickExit(LorleTor.EventArgObj arg)
@@ -324,20 +324,20 @@ public class TestWndHandler : WndHandler
         {
             protocolMap.CMD_CHANGE_MACHINE_ARG arg2 = new protocolMap.CMD_CHANGE_MACHINE_ARG();
             arg2.MachineIndex = -1;
-            MainMono.ClientM.Send(1003, arg2, false);
+            MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_MACHINE, arg2, false);
         }
 	}
 	
 	private void OnClickSystem(LorleTor.EventArgObj arg)
 	{
-		RequestGUIShow(9);
+		RequestGUIShow((int)CWnd.EType.FriendSetting);
 	}
 
 	private void OnMsgBoxExit()
 	{
 		protocolMap.CMD_CHANGE_MACHINE_ARG arg = new protocolMap.CMD_CHANGE_MACHINE_ARG();
 		arg.MachineIndex = -1;
-		MainMono.ClientM.Send(1003, arg, false);
+		MainMono.ClientM.Send((uint)GameCmdDefine.CHANGE_MACHINE, arg, false);
 	}
 	
 	private void OnClickStopAll(LorleTor.EventArgObj arg)
@@ -345,7 +345,7 @@ public class TestWndHandler : WndHandler
 		_doStopRoller0 = true;
 		_doStopRoller1 = true;
 		_doStopRoller2 = true;
-		WndManager.Instance.MarkUIDirty(1);
+		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
 	
 	private void OnClickSpin(LorleTor.EventArgObj arg)
@@ -374,7 +374,7 @@ public class TestWndHandler : WndHandler
         IsSpining = true;
         RewardEffType = ReplayRewardType;
         ResultPatternData.RawID = ReplayRawID;
-        ResultPatternData.BlockData = new byte[9];
+        ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
         _rule.DataIDToBlockData(ResultPatternData.RawID, ref ResultPatternData.BlockData);
         ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
         ResultWinMoney = ReplayWinMoney;
@@ -388,15 +388,15 @@ public class TestWndHandler : WndHandler
         {
             return;
         }
-		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, true);
-		if (GlobalPlayData.Instance.MainPlayerData.Money < (UInt64)(money * 8))
+		int money = Proj1Define.GetBetMoney(ref CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, true);
+		if (GlobalPlayData.Instance.MainPlayerData.Money < (UInt64)(money * PatternOddsRuleFruit.FRUIT_LINE_NUM))
 		{
 			MsgBoxWndHandler.MsgBox("無法轉動", "金幣不足", "確定");
 			TestWndHandler.GotResult = false;
 			TestWndHandler.FeverAutoSpin = false;
 			TestWndHandler.IsSpining = false;
 			TestWndHandler.ResetStat = true;
-			WndManager.Instance.MarkUIDirty(1);
+			WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 			return;
 		}
 
@@ -413,7 +413,7 @@ public class TestWndHandler : WndHandler
             TestWndHandler.IsSpining = true;
             protocolMap.CMD_SPIN1_ARG arg = new protocolMap.CMD_SPIN1_ARG();
             arg.Bet = CurrentBetIndex;
-            MainMono.ClientM.Send(1001, arg, false);
+            MainMono.ClientM.Send((uint)GameCmdDefine.SPIN1, arg, false);
             ResultFakeMoneyMask = false;
             WndManager.Instance.MarkUIDirty(WndType);
         }
@@ -423,7 +423,7 @@ public class TestWndHandler : WndHandler
             TestWndHandler.GotResult = true;
             TestWndHandler.IsSpining = true;
             TestWndHandler.ResultPatternData.RawID = ALVARIOUtils.RandUtil.RandUint64(0, 100000000);
-            TestWndHandler.ResultPatternData.BlockData = new byte[9];
+            TestWndHandler.ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
             TestWndHandler._rule.DataIDToBlockData(ResultPatternData.RawID, ref TestWndHandler.ResultPatternData.BlockData);
             TestWndHandler.ResultPatternData.Odds = TestWndHandler._rule.CalcOdds(ResultPatternData, TestWndHandler._extraInfo);
             TestWndHandler.ResultWinMoney = (UInt64)(TestWndHandler.ResultPatternData.Odds * money);
@@ -435,15 +435,15 @@ public class TestWndHandler : WndHandler
     private void ResetBoardRewardEffectState()
     {
         int i = 0;
-        for (i = 0; i < 8; ++i )
+        for (i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i )
         {
             _sprLines[i].gameObject.SetActive(false);
         }
-        for (i = 0; i < 9; ++i)
+        for (i = 0; i < ROLLER_NUM; ++i)
         {
             _sprBoxes[i].gameObject.SetActive(false);
         }
-        for (i = 0; i < 9; ++i)
+        for (i = 0; i < ROLLER_NUM; ++i)
         {
             var rollerInfo = _RollerLists[i].Roller.GetListItemCompInfoDataObj(1) as TestWndHandler.CRollingItemComp;
             if (rollerInfo != null)
@@ -485,12 +485,12 @@ public class TestWndHandler : WndHandler
 		{
 			TestWndHandler.GotResult = false;
 			MassRollItemPicIndex(true);
-			for (int i = 0; i < 9; ++i)
+			for (int i = 0; i < ROLLER_NUM; ++i)
 			{
 				_RollerLists[i].Roller.SetCurrentPosByItemIndex(_RollerLists[i].Roller.DynamicItemNum - 3, false);
 				_RollerLists[i].Roller.ShouldRoll = false;
 
-				_RollerLists[i].RollItemData[1].PicIndex = (int)ResultPatternData.BlockData[i];  //第2個的picindex才是結果
+				_RollerLists[i].RollItemData[1].PicIndex = ResultPatternData.BlockData[i];  //第2個的picindex才是結果
 			}
 
             TestWndHandler.ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
@@ -508,22 +508,22 @@ public class TestWndHandler : WndHandler
             GotGMGetOddsResult = false;
             ResetBoardRewardEffectState();
             MassRollItemPicIndex(true);
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
                 _RollerLists[i].Roller.SetCurrentPosToLast(true);
                 _RollerLists[i].Roller.ShouldRoll = false;
 
-                _RollerLists[i].RollItemData[1].PicIndex = (int)ResultPatternData.BlockData[i];  //第2個的picindex才是結果
+                _RollerLists[i].RollItemData[1].PicIndex = ResultPatternData.BlockData[i];  //第2個的picindex才是結果
                 _RollerLists[i].Roller.RefreshItem(false);
             }
             TestWndHandler.ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
             ShowRewardEffect();
         }
 
-		int Bet = Proj1Define.GetBetMoney(ref CurrentBetIndex, (int)GlobalPlayData.Instance.MainPlayerData.Level, true);
+		int Bet = Proj1Define.GetBetMoney(ref CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, true);
 		_lbPlayerName.text = GlobalPlayData.Instance.MainPlayerData.Name;
 		_lbPlayerLevel.text = GlobalPlayData.Instance.MainPlayerData.Level.ToString();
-		_progPlayerExp.value = (float)(GlobalPlayData.Instance.MainPlayerData.Exp.GetPercent(GlobalPlayData.Instance.MainPlayerData.ExpBottom, GlobalPlayData.Instance.MainPlayerData.ExpTop, true));
+		_progPlayerExp.value = GlobalPlayData.Instance.MainPlayerData.Exp.GetPercent(GlobalPlayData.Instance.MainPlayerData.ExpBottom, GlobalPlayData.Instance.MainPlayerData.ExpTop, true);
 		_lbPlayerProgExp.text = FloatExtension.ToPercentStr(GlobalPlayData.Instance.MainPlayerData.Exp.GetPercent(GlobalPlayData.Instance.MainPlayerData.ExpBottom, GlobalPlayData.Instance.MainPlayerData.ExpTop, true)) + "%";
 
 		_lbBetNum.text = SimpleMoneyStr(Bet);
@@ -532,10 +532,10 @@ public class TestWndHandler : WndHandler
 			if (!TestWndHandler.ResultFakeMoneyMask)
             {
                 _lbInfo1Value.SetTargetNumber(string.Empty, GlobalPlayData.Instance.MainPlayerData.Money, string.Empty, false);
-				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * 8), string.Empty, false);
+				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
                 if (TestWndHandler.ReplayWinMoney > 0)
                 {
-                    _lbInfo3Value.SetTargetNumber(string.Empty, (UInt64)0, string.Empty, false);
+                    _lbInfo3Value.SetTargetNumber(string.Empty, 0, string.Empty, false);
                 }
                 else
                 {
@@ -548,7 +548,7 @@ public class TestWndHandler : WndHandler
                 {
                     _lbInfo1Value.SetTargetNumber(string.Empty, GlobalPlayData.Instance.MainPlayerData.Money - TestWndHandler.ResultWinMoney, string.Empty, false);
                 }
-				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * 8), string.Empty, false);
+				_lbInfo2Value.SetTargetNumber(string.Empty, (UInt64)(Bet * PatternOddsRuleFruit.FRUIT_LINE_NUM), string.Empty, false);
 				_lbInfo3Value.SetTargetNumber(string.Empty, TestWndHandler.ResultFakeLastWinMoney, string.Empty, false);
 			}
 		
@@ -623,7 +623,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         else
         {
-            _texPic.mainTexture = _orgin;
+            _texPic.mainTexture = _origin;
         }
 		
 		AppLink.Instance.Update();
@@ -726,20 +726,20 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 			_RollerLists[index].Roller.SetCurrentPos(toIndex * _RollerLists[index].Roller.ListItemSize + localPos);
 		}
 	}
-	private void OnSlickStopRoll0(LorleTor.EventArgObj arg)
+	private void OnClickStopRoll0(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller0 = true;
-		WndManager.Instance.MarkUIDirty(1);
+		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
-	private void OnSlickStopRoll1(LorleTor.EventArgObj arg)
+	private void OnClickStopRoll1(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller1 = true;
-		WndManager.Instance.MarkUIDirty(1);
+		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
-	private void OnSlickStopRoll2(LorleTor.EventArgObj arg)
+	private void OnClickStopRoll2(LorleTor.EventArgObj arg)
 	{
 		_doStopRoller2 = true;
-		WndManager.Instance.MarkUIDirty(1);
+		WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 	}
 
 	private void UpdateRollingPic(int index, GameObject itemGO, object itemDataObj)
@@ -855,7 +855,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 			_RollerLists[i].Roller.RefreshItem(false);
 		}
 		this.MassRollItemPicIndex(false);
-		_orgin = _texPic.mainTexture;
+		_origin = _texPic.mainTexture;
 	}
 	
 	protected override void V_OnStaticUIUpdate()
@@ -922,7 +922,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 		_doStopRoller0 = false;
 		_doStopRoller1 = false;
 		_doStopRoller2 = false;
-		WndManager.Instance.RequestGUIShow(12);
+		WndManager.Instance.RequestGUIShow(WndType.AnnoWnd);
 
         if (visiable)
         {
@@ -997,7 +997,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
 
         int COL_NUM = PatternOddsRuleFruit.FRUIT_LINE_DEFINE.GetLength(1);
-        for (int i = 0; i < 8; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
         {
             if (_extraInfo.HitLineRule[i])
             {
@@ -1005,7 +1005,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 for (int j = 0; j < COL_NUM; ++j)
                 {
                     int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, j];
-                    if (PatternOddsRuleFruit.IsElemMatch((int)TestWndHandler.ResultPatternData.BlockData[index], _extraInfo.HitLineRuleElemType[i]))
+                    if (PatternOddsRuleFruit.IsElemMatch(TestWndHandler.ResultPatternData.BlockData[index], _extraInfo.HitLineRuleElemType[i]))
                     {
                         var rollerInfo = _RollerLists[index].Roller.GetListItemCompInfoDataObj(1) as TestWndHandler.CRollingItemComp;
                         if (rollerInfo != null)
@@ -1019,7 +1019,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 }
             }
         }
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             if (_extraInfo.HitAnyNumRule[i])
             {
@@ -1091,7 +1091,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         public int ElemType;
     }
 
-    private CHitIndexData[] _jokerProcessHitIndexs = new CHitIndexData[9];
+    private CHitIndexData[] _jokerProcessHitIndexs = new CHitIndexData[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
     private void SortJokerProcessHitIndexArray(CHitIndexData[] org)
     {
         for (int i = 0; i < org.Length; ++i)
@@ -1108,30 +1108,30 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
     }
 
-    private int[] _jokerMatchRuleHitIndexArray = new int[9];
+    private int[] _jokerMatchRuleHitIndexArray = new int[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
     private void CalcJokerMatchRuleHitIndexArray(CPatternData pattern, PatternOddsRuleFruit.CExtraCalcOddsInfoFruit extraInfo)
     {
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             this._jokerMatchRuleHitIndexArray[i] = 0;
         }
-        for (int i = 0; i < 8; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
         {
             if (extraInfo.HitLineRule[i])
             {
                 int index1 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 0];
                 int index2 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 1];
                 int index3 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 2];
-                if (PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index1], extraInfo.HitLineRuleElemType[i])
-                    && PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index2], extraInfo.HitLineRuleElemType[i])
-                    && PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index3], extraInfo.HitLineRuleElemType[i]))
+                if (PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index1], extraInfo.HitLineRuleElemType[i])
+                    && PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index2], extraInfo.HitLineRuleElemType[i])
+                    && PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index3], extraInfo.HitLineRuleElemType[i]))
                 {
                     _jokerMatchRuleHitIndexArray[index1]++;
                     _jokerMatchRuleHitIndexArray[index2]++;
                     _jokerMatchRuleHitIndexArray[index3]++;
                 }
-                else if (PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index1], extraInfo.HitLineRuleElemType[i])
-                    && PatternOddsRuleFruit.IsElemMatch((int)pattern.BlockData[index2], extraInfo.HitLineRuleElemType[i]))
+                else if (PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index1], extraInfo.HitLineRuleElemType[i])
+                    && PatternOddsRuleFruit.IsElemMatch(pattern.BlockData[index2], extraInfo.HitLineRuleElemType[i]))
                 {
                     _jokerMatchRuleHitIndexArray[index1]++;
                     _jokerMatchRuleHitIndexArray[index2]++;
@@ -1142,7 +1142,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                 }
             }
         }
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             if (extraInfo.HitAnyNumRule[i])
             {
@@ -1154,9 +1154,9 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
     private bool CheckJokerMatchRule(int index)
     {
         CPatternData jokerPattern = new CPatternData();
-        jokerPattern.BlockData = new byte[9];
+        jokerPattern.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
         PatternOddsRuleFruit.CExtraCalcOddsInfoFruit jokerExtraInfo = new PatternOddsRuleFruit.CExtraCalcOddsInfoFruit();
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             jokerPattern.BlockData[i] = ResultPatternData.BlockData[i];
         }
@@ -1198,15 +1198,15 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
     private double CalcJokerAppearRule(int index)
     {
         CPatternData jokerPattern = new CPatternData();
-        jokerPattern.BlockData = new byte[9];
+        jokerPattern.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
         PatternOddsRuleFruit.CExtraCalcOddsInfoFruit jokerExtraInfo = new PatternOddsRuleFruit.CExtraCalcOddsInfoFruit();
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             jokerPattern.BlockData[i] = ResultPatternData.BlockData[i];
         }
-        double tmp1 = 0;
-        double tmp2 = 9990;
-        double tmp3 = 0;
+        double maxOdds = 0;
+        double lowOdds = 9990;
+        double moreLinesBonus = 0;
         int THl1 = 0;
         int THl2 = 9;
         System.Text.StringBuilder oddsStr = new System.Text.StringBuilder();
@@ -1215,26 +1215,24 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
             jokerPattern.BlockData[index] = (byte)i;
             jokerPattern.Odds = _rule.CalcOdds(jokerPattern, jokerExtraInfo);
             oddsStr.Append(" " + jokerPattern.Odds);
-            if (jokerPattern.Odds > tmp1)
+            if (jokerPattern.Odds > maxOdds)
             {
-                tmp1 = jokerPattern.Odds;
+                maxOdds = jokerPattern.Odds;
             }
-            if (tmp2 >= jokerPattern.Odds / 2
-                && jokerPattern.Odds < tmp2)
+            if (lowOdds >= jokerPattern.Odds / 2
+                && jokerPattern.Odds < lowOdds)
             {
-                tmp2 = jokerPattern.Odds;
+                lowOdds = jokerPattern.Odds;
             }
             THl1 = jokerExtraInfo.TotalHitLineNum;
             THl2 = jokerExtraInfo.TotalHitLineNum;
         }
         if (THl2 > _extraInfo.TotalHitLineNum)
         {
-            tmp3 = 500;
+            moreLinesBonus = 500;
         }
 
-        double val = 0;
-        val = tmp1 - tmp2 + (THl1 - THl2) * 500 + tmp3;
-        return val;
+        return maxOdds - lowOdds + (THl1 - THl2) * 500 + moreLinesBonus;
     }
 
     private void CheckJoker()
@@ -1246,7 +1244,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
             List<int> possibleMatchHitIndexs = new List<int>();
             if (ResultPatternData.Odds >= 10)
             {
-                for (int i = 0; i < 9; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
                     if (_jokerProcessHitIndexs[i] == null)
                     {
@@ -1256,16 +1254,16 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                     _jokerProcessHitIndexs[i].Num = 0;
                     _jokerProcessHitIndexs[i].ElemType = -1;
                 }
-                for (int i = 0; i < 8; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
                 {
                     if (_extraInfo.HitLineRule[i])
                     {
                         int index1 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 0];
                         int index2 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 1];
                         int index3 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 2];
-                        if (PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index1], _extraInfo.HitLineRuleElemType[i])
-                            && PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index2], _extraInfo.HitLineRuleElemType[i])
-                            && PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index3], _extraInfo.HitLineRuleElemType[i]))
+                        if (PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index1], _extraInfo.HitLineRuleElemType[i])
+                            && PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index2], _extraInfo.HitLineRuleElemType[i])
+                            && PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index3], _extraInfo.HitLineRuleElemType[i]))
                         {
                             _jokerProcessHitIndexs[index1].Num++;
                             _jokerProcessHitIndexs[index1].ElemType = _extraInfo.HitLineRuleElemType[i];
@@ -1274,8 +1272,8 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                             _jokerProcessHitIndexs[index3].Num++;
                             _jokerProcessHitIndexs[index3].ElemType = _extraInfo.HitLineRuleElemType[i];
                         }
-                        else if (PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index1], _extraInfo.HitLineRuleElemType[i])
-                            && PatternOddsRuleFruit.IsElemMatch((int)ResultPatternData.BlockData[index2], _extraInfo.HitLineRuleElemType[i]))
+                        else if (PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index1], _extraInfo.HitLineRuleElemType[i])
+                            && PatternOddsRuleFruit.IsElemMatch(ResultPatternData.BlockData[index2], _extraInfo.HitLineRuleElemType[i]))
                         {
                             continue;
                         }
@@ -1285,14 +1283,14 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
                         }
                     }
                 }
-                for (int i = 0; i < 9; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
                     if (_extraInfo.HitAnyNumRule[i])
                     {
                         _jokerProcessHitIndexs[i].Num++;
                     }
                 }
-                for (int i = 0; i < 9; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
                     if (_jokerProcessHitIndexs[i].Num >= 1)
                     {
@@ -1311,14 +1309,14 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
             }
             if (matchHitIndex >= 0)
             {
-                _RollerLists[matchHitIndex].RollItemData[1].PicIndex = 10;  //第2個的picindex才是結果
+                _RollerLists[matchHitIndex].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_JACK;  //第2個的picindex才是結果
                 this.JokerMode = matchHitIndex;
-                for (int i = 0; i < 9; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
                 {
                     TestWndHandler.JokerSavedHitAnyNumRule[i] = _extraInfo.HitAnyNumRule[i];
                     _extraInfo.HitAnyNumRule[i] = false;
                 }
-                for (int i = 0; i < 8; ++i)
+                for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
                 {
                     TestWndHandler.JokerSavedHitLineRule[i] = _extraInfo.HitLineRule[i];
                     _extraInfo.HitLineRule[i] = false;
@@ -1340,13 +1338,13 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         else if (RewardEffType == 1)
 		{
-            int winHitLineRule = ALVARIOUtils.RandUtil.RandInt(0, 8);
-            _REGroupFeverUp0.PIC.spriteName = _picNames[10];
-            _REGroupFeverUp1.PIC.spriteName = _picNames[10];
+            int winHitLineRule = ALVARIOUtils.RandUtil.RandInt(0, PatternOddsRuleFruit.FRUIT_LINE_NUM);
+            _REGroupFeverUp0.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_SP_JACK];
+            _REGroupFeverUp1.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_SP_JACK];
             for (int i = 0; i < 2; ++i)
 			{
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
-				_RollerLists[index].RollItemData[1].PicIndex = 10;
+				_RollerLists[index].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_JACK;
 				_extraInfo.HitAnyNumRule[index] = true;
                 if (i == 0)
                 {
@@ -1367,39 +1365,39 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 		}
         else if (RewardEffType == 4)
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
-                if (_RollerLists[i].RollItemData[1].PicIndex != 0 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 1)
+                if (_RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_SEVEN1 &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_SEVEN2)
                 {
-                    _RollerLists[i].RollItemData[1].PicIndex = 11;  //第2個的picindex才是結果
+                    _RollerLists[i].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_NONE;  //第2個的picindex才是結果
                 }
             }
         }
         else if (RewardEffType == 2)
 		{
             int winHitLineRule = 0;
-            for (int i = 0; i < 8; ++i)
+            for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
             {
                 if (_extraInfo.HitLineRule[i])
                 {
                     int index1 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 0];
-                    if (ResultPatternData.BlockData[index1] == 5)
+                    if (ResultPatternData.BlockData[index1] == PatternOddsRuleFruit.ELEM_BELL)
                     {
                         winHitLineRule = i;
                         break;
                     }
                 }
             }
-            _REGroupFeverUp0.PIC.spriteName = _picNames[5];
-            _REGroupFeverUp1.PIC.spriteName = _picNames[5];
-            _REGroupFeverUp2.PIC.spriteName = _picNames[5];
+            _REGroupFeverUp0.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_BELL];
+            _REGroupFeverUp1.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_BELL];
+            _REGroupFeverUp2.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_BELL];
             for (int i = 0; i < 3; ++i)
             {
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
                 if (GlobalPlayData.StandAlongMode)
                 {
-                    _RollerLists[index].RollItemData[1].PicIndex = 8;  //第2個的picindex才是結果
+                    _RollerLists[index].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_ORANGE;  //第2個的picindex才是結果
                 }
                 _extraInfo.HitAnyNumRule[index] = true;
                 if (i == 0)
@@ -1430,41 +1428,41 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 		}
         else if (RewardEffType == 5)
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
-                if (_RollerLists[i].RollItemData[1].PicIndex != 4 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 3 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 2)
+                if (_RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_BAR1 &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_BAR2 &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_BAR3)
                 {
-                    _RollerLists[i].RollItemData[1].PicIndex = 11;  //第2個的picindex才是結果
+                    _RollerLists[i].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_NONE;  //第2個的picindex才是結果
                 }
             }
         }
         else if (RewardEffType == 3)
         {
             int winHitLineRule = 0;
-            for (int i = 0; i < 8; ++i)
+            for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
             {
                 if (_extraInfo.HitLineRule[i])
                 {
                     int index1 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 0];
                     int index2 = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[i, 1];
-                    if (ResultPatternData.BlockData[index1] == 9
-                        && ResultPatternData.BlockData[index2] == 9)
+                    if (ResultPatternData.BlockData[index1] == PatternOddsRuleFruit.ELEM_CHERRY
+                        && ResultPatternData.BlockData[index2] == PatternOddsRuleFruit.ELEM_CHERRY)
                     {
                         winHitLineRule = i;
                         break;
                     }
                 }
             }
-            _REGroupFeverUp0.PIC.spriteName = _picNames[9];
-            _REGroupFeverUp1.PIC.spriteName = _picNames[9];
+            _REGroupFeverUp0.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_CHERRY];
+            _REGroupFeverUp1.PIC.spriteName = _picNames[PatternOddsRuleFruit.ELEM_CHERRY];
             for (int i = 0; i < 2; ++i)
             {
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
                 if (GlobalPlayData.StandAlongMode)
                 {
-                    _RollerLists[index].RollItemData[1].PicIndex = 9;  //第2個的picindex才是結果
+                    _RollerLists[index].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_CHERRY;  //第2個的picindex才是結果
                 }
                 _extraInfo.HitAnyNumRule[index] = true;
                 if (i == 0)
@@ -1488,36 +1486,36 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         else if (RewardEffType == 6)
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
-                if (_RollerLists[i].RollItemData[1].PicIndex != 7 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 6 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 9 &&
-                    _RollerLists[i].RollItemData[1].PicIndex != 8)
+                if (_RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_GRAPE &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_WATERMELON &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_CHERRY &&
+                    _RollerLists[i].RollItemData[1].PicIndex != PatternOddsRuleFruit.ELEM_ORANGE)
                 {
-                    _RollerLists[i].RollItemData[1].PicIndex = 11;  //第2個的picindex才是結果
+                    _RollerLists[i].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_NONE;  //第2個的picindex才是結果
                 }
             }
         }
         else if (RewardEffType == 9)
         {
-            for (int i = 0; i < 9; ++i)
+            for (int i = 0; i < ROLLER_NUM; ++i)
             {
-                _RollerLists[i].RollItemData[1].PicIndex = 10;  //第2個的picindex才是結果
+                _RollerLists[i].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_JACK;  //第2個的picindex才是結果
                 _extraInfo.HitAnyNumRule[i] = true;
             }
-            for (int i = 0; i < 8; ++i)
+            for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
             {
                 _extraInfo.HitLineRule[i] = true;
             }
         }
         else if (RewardEffType == 8)
         {
-            int winHitLineRule = (int)(ResultPatternData.RawID % 8);
+            int winHitLineRule = (int)(ResultPatternData.RawID % PatternOddsRuleFruit.FRUIT_LINE_NUM);
             for (int i = 0; i < 3; ++i)
             {
                 int index = PatternOddsRuleFruit.FRUIT_LINE_DEFINE[winHitLineRule, i];
-                _RollerLists[index].RollItemData[1].PicIndex = 10;  //第2個的picindex才是結果
+                _RollerLists[index].RollItemData[1].PicIndex = PatternOddsRuleFruit.ELEM_SP_JACK;  //第2個的picindex才是結果
                 _extraInfo.HitAnyNumRule[index] = true;
             }
             _extraInfo.HitLineRule[winHitLineRule] = true;
@@ -1539,14 +1537,14 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         _RollerLists[JokerMode].Roller.SetCurrentPosByItemIndex(_RollerLists[JokerMode].Roller.DynamicItemNum - 15, false);
         _RollerLists[JokerMode].Roller.ShouldRoll = true;
-        _RollerLists[JokerMode].RollItemData[1].PicIndex = (int)ResultPatternData.BlockData[JokerMode];  //第2個的picindex才是結果
+        _RollerLists[JokerMode].RollItemData[1].PicIndex = ResultPatternData.BlockData[JokerMode];  //第2個的picindex才是結果
 
         TestWndHandler.ResultPatternData.Odds = _rule.CalcOdds(ResultPatternData, _extraInfo);
-        for (int i = 0; i < 9; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.BOARD_BLOCK_NUM; ++i)
         {
             _extraInfo.HitAnyNumRule[i] = TestWndHandler.JokerSavedHitAnyNumRule[i];
         }
-        for (int i = 0; i < 8; ++i)
+        for (int i = 0; i < PatternOddsRuleFruit.FRUIT_LINE_NUM; ++i)
         {
             _extraInfo.HitLineRule[i] = TestWndHandler.JokerSavedHitLineRule[i];
         }
@@ -1561,7 +1559,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG arg = new protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG();
             arg.AnnoID = TestWndHandler.ResultAnnoID;
-            MainMono.ClientM.Send(1016, arg, false);
+            MainMono.ClientM.Send((uint)GameCmdDefine.REQ_RESULT_ANNO_ID, arg, false);
             TestWndHandler.ResultAnnoID = 0;
         }
 
@@ -1664,11 +1662,11 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 0, OnPlayRollResultEffect_Fever1Up_EffectEnd);
             FeverLevelFake1 = 5;
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
         }
         else
         {
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
             MainMono.Instance.StartCoroutine(this.OnSpinEnd());
         }
     }
@@ -1726,11 +1724,11 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 1, OnPlayRollResultEffect_Fever2Up_EffectEnd);
             FeverLevelFake2 = 5;
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
         }
         else
         {
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
             MainMono.Instance.StartCoroutine(this.OnSpinEnd());
         }
     }
@@ -1781,11 +1779,11 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         {
             ResultEffectWndHandler.ShowEffect(ResultEffectWndHandler.EResultEffectType.FEVER, 0, 2, OnPlayRollResultEffect_Fever3Up_EffectEnd);
             FeverLevelFake3 = 5;
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
         }
         else
         {
-            WndManager.Instance.MarkUIDirty(1);
+            WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
             MainMono.Instance.StartCoroutine(this.OnSpinEnd());
         }
     }
@@ -1815,7 +1813,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         }
         if (waitLevelupCnt >= 35)
         {
-            WndManager.Instance.RequestGUIHide(19);
+            WndManager.Instance.RequestGUIHide(WndType.LevelUpWnd);
         }
 		_btnBetDec.Btn.isEnabled = true;
 		_btnBetAdd.Btn.isEnabled = true;
@@ -1877,18 +1875,18 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 
         protocolMap.CMD_GET_BONUS_ARG arg2 = new protocolMap.CMD_GET_BONUS_ARG();
         arg2.Type = protocolMap.BonusType.BonusType_REWARD;
-        MainMono.ClientM.Send(1009, arg2, false);
-        BonusEffectWndHandler.Show(6, (float)423, (float)197, 80, 40, (float)-242, (float)-295, 120, 40, (int)413, true);
+        MainMono.ClientM.Send((uint)GameCmdDefine.GET_BONUS, arg2, false);
+        BonusEffectWndHandler.Show(6, 423, 197, 80, 40, -242, -295, 120, 40, 413, true);
     }
     
     private void OnClickLeaderBoard(LorleTor.EventArgObj arg)
     {
-        RequestGUIShow(18);
+        RequestGUIShow((int)CWnd.EType.LeaderBoard);
     }
 
     private void OnClickIAP(LorleTor.EventArgObj arg)
     {
-        RequestGUIShow(22);
+        RequestGUIShow((int)WndType.IAP);
     }
 
     private void OnClickKeep(LorleTor.EventArgObj arg)
@@ -1899,7 +1897,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
     private void OnOpenSuperSale(LorleTor.EventArgObj arg)
     {
         SaleWndHandler.UpdateSuperSale();
-        RequestGUIShow(23);
+        RequestGUIShow((int)CWnd.EType.Sale);
     }
 
     private void UpdateSuperSaleRemainTime()
@@ -1930,7 +1928,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
     private void OnOpenEventSale(LorleTor.EventArgObj arg)
     {
         SaleWndHandler.UpdateEventSale();
-        RequestGUIShow(23);
+        RequestGUIShow((int)CWnd.EType.Sale);
     }
 
     private void UpdateEventSaleRemainTime()
