@@ -158,7 +158,7 @@ namespace LorleTor
         
         protected int ProcessNetEvent()
         {
-            WellaviaPacketBase currentPacket = _packetCollector.GetReceviedPacket();
+            WellaviaPacketBase currentPacket = _packetCollector.GetReceivedPacket();
             int eventSize = 0;
 
             while (currentPacket != null)
@@ -168,7 +168,7 @@ namespace LorleTor
 
                 RunNetEvent(recvData.Cmd, recvData);
 
-                currentPacket = _packetCollector.GetReceviedPacket();
+                currentPacket = _packetCollector.GetReceivedPacket();
                 eventSize++;
             }
 

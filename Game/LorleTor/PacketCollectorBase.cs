@@ -7,7 +7,7 @@ namespace LorleTor
   //该类支持多线程
   public class PacketCollectorBase
   {
-    protected object _recevviedQueueLock = new Object();
+    protected object _receivedQueueLock = new Object();
     protected Queue<WellaviaPacketBase> _receivedQueue = new Queue<WellaviaPacketBase>();
 
     protected object _sendQueueLock = new Object();
@@ -27,7 +27,7 @@ namespace LorleTor
         _sendQueue.Clear();
       }
 
-      lock (_recevviedQueueLock)
+      lock (_receivedQueueLock)
       {
         _receivedQueue.Clear();
       }
@@ -51,20 +51,20 @@ namespace LorleTor
       }
     }
 
-    public int ReceviedPacketNum
+    public int ReceivedPacketNum
     {
       get
       {
-        lock (_recevviedQueueLock)
+        lock (_receivedQueueLock)
         {
           return _receivedQueue.Count;
         }
       }
     }
-    public WellaviaPacketBase GetReceviedPacket()
+    public WellaviaPacketBase GetReceivedPacket()
     {
       WellaviaPacketBase pkt;
-      lock (_recevviedQueueLock)
+      lock (_receivedQueueLock)
       {
         if (_receivedQueue.Count > 0)
         {
@@ -78,7 +78,7 @@ namespace LorleTor
     public bool OnDataReceived(byte[] data, int size)
     {
       bool ret = false;
-      lock (_recevviedQueueLock)
+      lock (_receivedQueueLock)
       {
         ret = V_OnDataReceived(data, size);
       }

@@ -157,7 +157,7 @@ namespace LorleTor
         {
           bool connclose = false;
 
-          if (PktCollector.ReceviedPacketNum == 0) //没有收到数据进入断开过程, 则马上断开
+          if (PktCollector.ReceivedPacketNum == 0) //没有收到数据进入断开过程, 则马上断开
           {
             connclose = true;
           }

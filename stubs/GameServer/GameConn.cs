@@ -322,7 +322,7 @@ namespace GameServerStub
                 while ((n = _stream.Read(buf, 0, buf.Length)) > 0 && _collector.OnDataReceived(buf, n))
                 {
                     WellaviaPacketBase pkt;
-                    while ((pkt = _collector.GetReceviedPacket()) != null)
+                    while ((pkt = _collector.GetReceivedPacket()) != null)
                     {
                         byte[] data = pkt.PacketData;
                         var recv = new RecvData(ref data, data.Length);

@@ -49,7 +49,7 @@ public class ClientTests
             while (found == null && stream.DataAvailable)
             {
                 collector.OnDataReceived(buffer, stream.Read(buffer, 0, buffer.Length));
-                for (WellaviaPacketBase pkt = collector.GetReceviedPacket(); pkt != null && found == null; pkt = collector.GetReceviedPacket())
+                for (WellaviaPacketBase pkt = collector.GetReceivedPacket(); pkt != null && found == null; pkt = collector.GetReceivedPacket())
                 {
                     byte[] bytes = pkt.PacketData;
                     RecvData recv = new RecvData(ref bytes, bytes.Length);

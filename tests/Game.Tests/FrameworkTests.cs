@@ -273,9 +273,9 @@ public class FrameworkTests
             Array.Copy(raw, cut[0], part, 0, part.Length);
             Assert.True(recv.OnDataReceived(part, part.Length));
         }
-        Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, recv.GetReceviedPacket().PacketData);
-        Assert.Equal(new byte[] { 9, 8 }, recv.GetReceviedPacket().PacketData);
-        Assert.Null(recv.GetReceviedPacket());
+        Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, recv.GetReceivedPacket().PacketData);
+        Assert.Equal(new byte[] { 9, 8 }, recv.GetReceivedPacket().PacketData);
+        Assert.Null(recv.GetReceivedPacket());
         Assert.False(new PacketCollectorType1().OnDataReceived(Encoding.UTF8.GetBytes("#bad1234"), 8));
     }
 }
