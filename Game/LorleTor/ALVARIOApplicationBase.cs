@@ -247,7 +247,7 @@ namespace LorleTor
 
         protected ERunningStateCallBackRet RunningStateSetAllConnectQuit()
         {
-            SetAllConectionQuit();
+            SetAllConnectionQuit();
             return ERunningStateCallBackRet.Finish;
         }
 
@@ -492,7 +492,7 @@ namespace LorleTor
             return false;
         }
 
-        protected virtual void SetAllConectionQuit()
+        protected virtual void SetAllConnectionQuit()
         {
             var count = 0;
             foreach (var i in _connAgents)

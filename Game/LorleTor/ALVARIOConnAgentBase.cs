@@ -82,7 +82,7 @@ namespace LorleTor
 
         }
 
-        public EConnAgentBaseUpdatePhase UpdtaePhase { get { return _updatePhase; } }
+        public EConnAgentBaseUpdatePhase UpdatePhase { get { return _updatePhase; } }
 
         public enum EConnAgentBaseUpdatePhase
         {

@@ -282,10 +282,10 @@ public class RDXAPIDefine
         XmlDocument xmlDoc = new XmlDocument();
         xmlDoc.LoadXml(asset.text);
         foreach (XmlElement define in xmlDoc.DocumentElement.GetElementsByTagName("define"))
-            AddDefnie(define.GetAttribute("env"), define.GetAttribute("key"), define.GetAttribute("value"));
+            AddDefine(define.GetAttribute("env"), define.GetAttribute("key"), define.GetAttribute("value"));
     }
 
-    public static void AddDefnie(string env , string key, string valueStr)
+    public static void AddDefine(string env , string key, string valueStr)
     {
         RDXAPIDefineEntity newObj;
         CEnvGroup envGroup;

@@ -209,10 +209,10 @@ public class FrameworkTests
     public void ApiDefineFallsBackToTheCommonGroup()
     {
         string env = RDXAPIDefine.ENV;
-        RDXAPIDefine.AddDefnie("", "FW_TEST_KEY", "common");
+        RDXAPIDefine.AddDefine("", "FW_TEST_KEY", "common");
         RDXAPIDefine.ENV = "FW_TEST_ENV";
         Assert.Equal("common", RDXAPIDefine.Define("FW_TEST_KEY"));
-        RDXAPIDefine.AddDefnie("FW_TEST_ENV", "FW_TEST_KEY", "own");
+        RDXAPIDefine.AddDefine("FW_TEST_ENV", "FW_TEST_KEY", "own");
         Assert.Equal("own", RDXAPIDefine.Define("FW_TEST_KEY"));
         RDXAPIDefine.ENV = env;
     }

@@ -17,7 +17,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         public Session()
         {
             RDXAPIDefine.Define("RDX_API_PATH");
-            RDXAPIDefine.AddDefnie(RDXAPI.Env, "RDX_API_PATH", "http://127.0.0.1:" + Server.Api.Port + "/api/");
+            RDXAPIDefine.AddDefine(RDXAPI.Env, "RDX_API_PATH", "http://127.0.0.1:" + Server.Api.Port + "/api/");
             Host = new Host();
         }
 
