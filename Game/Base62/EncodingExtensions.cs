@@ -31,7 +31,7 @@ namespace Base62
                         bitStream.Seek(-1, SeekOrigin.Current);
                     }
                     else {
-                        builder.Append(Base62CodingSpace[(int)(buffer[0] >> 2)]);
+                        builder.Append(Base62CodingSpace[buffer[0] >> 2]);
                     }
                 }
                 else {

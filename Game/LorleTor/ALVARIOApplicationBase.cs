@@ -220,7 +220,7 @@ namespace LorleTor
 
             _gameDataManager = BaseInit_GameDataManager();
 
-            _serverRunningStat = EServerRunningStat.PreRunning;;
+            _serverRunningStat = EServerRunningStat.PreRunning;
 
             WellaviaDebug.Log("BaseServer Init with [Yellow]" + EngineUsingType.ToString() + "[-] Debugging:[[Green]" + GlobalInfo.IsDebugging + "[-]]");
 

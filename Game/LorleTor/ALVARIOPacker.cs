@@ -236,11 +236,10 @@ namespace LorleTor
         public static void SerializeByProtocolType(MemoryStream ms, ProtoBuf.IExtensible protobuff)
         {
             //get argument type
-            Type type = (protobuff).GetType();
+            Type type = protobuff.GetType();
             //check argument Module Name is equal ProtoBufModel assembly
 
-            int modelID = 0;
-            modelID = GetProtocolModelID(type);
+            int modelID = GetProtocolModelID(type);
 
             //依ID序列化
             if (modelID == 1)
@@ -260,8 +259,7 @@ namespace LorleTor
             Type type = typeof(T);
             //check argument Module Name is equal ProtoBufModel assembly
 
-            int modelID = 0;
-            modelID = GetProtocolModelID(type);
+            int modelID = GetProtocolModelID(type);
 
             //依ID展開
             if (modelID == 1)
@@ -304,8 +302,7 @@ namespace LorleTor
             }
             else
             {
-                T result = default(T);
-                return result;
+                return default(T);
             }
         }
 
@@ -333,8 +330,7 @@ namespace LorleTor
             }
             else
             {
-                T result = default(T);
-                return result;
+                return default(T);
             }
         }
     }

@@ -68,7 +68,7 @@ namespace LorleTor
         {
             get
             {
-                return ((long)(stopWatch.ElapsedMilliseconds));
+                return (stopWatch.ElapsedMilliseconds);
             }
         }
 

@@ -63,13 +63,11 @@ namespace LorleTor
     }
     public WellaviaPacketBase GetReceivedPacket()
     {
-      WellaviaPacketBase pkt;
       lock (_receivedQueueLock)
       {
         if (_receivedQueue.Count > 0)
         {
-          pkt = _receivedQueue.Dequeue();
-          return pkt;
+          return _receivedQueue.Dequeue();
         }
       }
       return null;

@@ -143,10 +143,8 @@ namespace LorleTor
 
         public static string PureString(string msg)
         {
-            int srcLength = msg.Length;
             int count = 0;
             int j = 0;
-            int length = msg.Length;
 
             bool match;
             var builder = new System.Text.StringBuilder();
@@ -280,10 +278,8 @@ namespace LorleTor
 
         public static void ColorWriteLine(string msg)
         {
-            int srcLength = msg.Length;
             int count = 0;
             int j = 0;
-            int length = msg.Length;
 
             bool match;
             ALVARIOConsoleColor updateColor = _defaultConsoleColor;
