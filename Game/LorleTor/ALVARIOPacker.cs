@@ -97,11 +97,11 @@ namespace LorleTor
             if (_ms == null) return;
 
             //encoding string with utf-8
-            byte[] _buffer = System.Text.Encoding.UTF8.GetBytes(str);
+            byte[] buffer = System.Text.Encoding.UTF8.GetBytes(str);
 
-            AddInt(_buffer.Length);
+            AddInt(buffer.Length);
 
-            _ms.Write(_buffer, 0, _buffer.Length);
+            _ms.Write(buffer, 0, buffer.Length);
         }
         public void AddProtoBuf(ProtoBuf.IExtensible protobuff, bool core = false)
         {

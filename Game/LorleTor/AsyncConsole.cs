@@ -85,8 +85,8 @@ namespace LorleTor
 		}
         string PopCmdFromQueue()
         {
-            string Cmd;
-            if (_cmdQueue.TryDequeue(out Cmd)) return Cmd;
+            string cmd;
+            if (_cmdQueue.TryDequeue(out cmd)) return cmd;
             return null;
         }
 		void ProcessInput()

@@ -37,14 +37,14 @@ namespace LorleTor
     public override byte[] ProcessSendPacketDataRaw()
     {
       int size = 0;
-      WellaviaPacketBase pktstate;
-      List<WellaviaPacketBase> ways = null;
+      WellaviaPacketBase pkt;
+      List<WellaviaPacketBase> sendPkts = null;
 
       lock (_sendQueueLock)
       {
         if (_sendQueue.Count > 0)
         {
-          ways = new List<WellaviaPacketBase>();
+          sendPkts = new List<WellaviaPacketBase>();
 
           int len;
           while (_sendQueue.Count > 0)
@@ -54,10 +54,10 @@ namespace LorleTor
             //一次发送的字节数不能超过上限
             if (len <= 128 * 1024 * 1024 - 2048)
             {
-              pktstate = _sendQueue.Dequeue();
+              pkt = _sendQueue.Dequeue();
 
               size = len;
-              ways.Add(pktstate);
+              sendPkts.Add(pkt);
             }
             else
             {
@@ -67,14 +67,14 @@ namespace LorleTor
         }
       }
 
-      if (size > 0 && ways != null)
+      if (size > 0 && sendPkts != null)
       {
         var byteData = new byte[size];
         int readsize = 0;
-        for (int i = 0; i < ways.Count; ++i)
+        for (int i = 0; i < sendPkts.Count; ++i)
         {
-          Array.Copy(ways[i].PacketData, 0, byteData, readsize, ways[i].PacketData.Length);
-          readsize += ways[i].PacketData.Length;
+          Array.Copy(sendPkts[i].PacketData, 0, byteData, readsize, sendPkts[i].PacketData.Length);
+          readsize += sendPkts[i].PacketData.Length;
         }
 
         if (readsize != size)
