@@ -42,8 +42,8 @@ namespace LorleTor
         public delegate bool EventOnComponentBind(Component uicomp,ForwardMessageOnNguiWndEvent guiEvent);
         public static EventOnComponentBind OnComponentBind;
 
-        public delegate bool EventOnAutomaping(FieldInfo finfo, AutoMapping AM, object classDataInstance, object eventHandleInstance, Transform parent);
-        public static EventOnAutomaping OnAutomapingCallBack;
+        public delegate bool EventOnAutoMapping(FieldInfo finfo, AutoMapping AM, object classDataInstance, object eventHandleInstance, Transform parent);
+        public static EventOnAutoMapping OnAutoMappingCallBack;
 
         /// <summary>
         /// 获取子节点下的组件
@@ -262,7 +262,7 @@ namespace LorleTor
                             }
                             else
                             {
-                                if (OnAutomapingCallBack != null && OnAutomapingCallBack(fieldInfos[i],AM,classDataInstance,eventHandleInstance,parent))
+                                if (OnAutoMappingCallBack != null && OnAutoMappingCallBack(fieldInfos[i],AM,classDataInstance,eventHandleInstance,parent))
                                 {
 
                                 }
