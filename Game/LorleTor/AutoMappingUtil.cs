@@ -301,14 +301,14 @@ namespace LorleTor
                                                        parent);
 
                                                   PopEventIndex();
-                                                  list.Add((object)uiButton);
+                                                  list.Add(uiButton);
                                                 }
                                                 else if(argTypes[0] == typeof(UnityEngine.GameObject))
                                                 {
                                                     GameObject gObject = GetGameObjectByAttributeName(fieldInfos[i].Name + Index.ToString(),
                                                        indexName,
                                                        parent);
-                                                    list.Add((object)gObject);
+                                                    list.Add(gObject);
                                                 }
                                                 else
                                                 {                                              
