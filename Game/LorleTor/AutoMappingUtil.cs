@@ -295,13 +295,13 @@ namespace LorleTor
                                                     }
 
 
-                                                    Component uiButton = GetComponentByAttributeName(argTypes[0], fieldInfos[i].Name + Index.ToString(),
+                                                    Component component = GetComponentByAttributeName(argTypes[0], fieldInfos[i].Name + Index.ToString(),
                                                         indexName,
                                                         guiEventFromMethodInfo,
                                                        parent);
 
                                                   PopEventIndex();
-                                                  list.Add(uiButton);
+                                                  list.Add(component);
                                                 }
                                                 else if(argTypes[0] == typeof(UnityEngine.GameObject))
                                                 {
