@@ -483,11 +483,11 @@ namespace LorleTor
             nodeName = prefixName + nodeName;
             if (fieldInfo.FieldType == typeof(string))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
 
-                if (node1 != null)
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToString(node1.Value).Replace("\\n", "\n");
+                    fieldValue = ParseStringToString(attribute.Value).Replace("\\n", "\n");
                 }
                 else
                 {
@@ -496,10 +496,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(int))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {                    
-                    fieldValue = ParseStringToInt(node1.Value);                    
+                    fieldValue = ParseStringToInt(attribute.Value);                    
                 }
                 else
                 {
@@ -508,10 +508,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(Int64))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToInt64(node1.Value);
+                    fieldValue = ParseStringToInt64(attribute.Value);
                 }
                 else
                 {
@@ -520,10 +520,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(UInt64))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToUInt64(node1.Value);
+                    fieldValue = ParseStringToUInt64(attribute.Value);
                 }
                 else
                 {
@@ -532,10 +532,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(float))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToFloat(node1.Value);
+                    fieldValue = ParseStringToFloat(attribute.Value);
                 }
                 else
                 {
@@ -544,10 +544,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(double))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToDouble(node1.Value);
+                    fieldValue = ParseStringToDouble(attribute.Value);
                 }
                 else
                 {
