@@ -9,7 +9,7 @@ public class MyGameDataHolder : GameDataHolder{
 	public override bool LoadXMLDataFromfile(string fileName, string nodeName)
 	{
 		System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
-        bool flag = true;	//第一筆資料是否為空
+        bool isFirstRecord = true;	//第一筆資料是否為空
         DoLoadXML(doc, fileName);
 
         System.Xml.XmlNodeList nodeList = doc.SelectNodes (("//" + nodeName));
@@ -20,9 +20,9 @@ public class MyGameDataHolder : GameDataHolder{
             //找出第一筆xml的id與id2來判別資料種類
             //id	   	->	以id當數字key值排序
             //id + id2	->	以id + id2組建map表
-            if (flag)
+            if (isFirstRecord)
             {
-                flag = false;
+                isFirstRecord = false;
 
                 System.Xml.XmlNode xmlAttribute = attributeCollection.GetNamedItem("id");
                 if (xmlAttribute != null)
