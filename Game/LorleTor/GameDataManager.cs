@@ -351,7 +351,7 @@ namespace LorleTor
 
 		public float GetExpPercent(ulong currExp)
 		{
-			CheckExp ((ulong)currExp);
+			CheckExp (currExp);
 
 			return _cachedExpPercent;
 		}
