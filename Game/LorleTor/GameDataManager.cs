@@ -279,19 +279,19 @@ namespace LorleTor
 
 		public ushort GetVipLevelByExp(int exp)
 		{
-			GameDataHolder vipLevelGameData = GetData (GameDataType.VipLevel);
-			if(vipLevelGameData != null)
+			GameDataHolder vipLevelHolder = GetData (GameDataType.VipLevel);
+			if(vipLevelHolder != null)
 			{
-				for(int i=1; i<=vipLevelGameData.MaxDataID; i++)
+				for(int i=1; i<=vipLevelHolder.MaxDataID; i++)
 				{
-					if(exp < ((VipLevelGameData)vipLevelGameData[i]).exp0)
+					if(exp < ((VipLevelGameData)vipLevelHolder[i]).exp0)
 					{
 						return (ushort)(i - 1);
 					}
 				}
 			}
 
-			return (ushort)(vipLevelGameData != null ? vipLevelGameData.MaxDataID : 0);
+			return (ushort)(vipLevelHolder != null ? vipLevelHolder.MaxDataID : 0);
 		}
 
 		public LevelGameData GetLevelData(int level)
@@ -417,19 +417,19 @@ namespace LorleTor
 
 		public ushort GetLevelByExp(ulong exp)
 		{
-			GameDataHolder levelGameData = GetData (GameDataType.Level);
-			if(levelGameData != null)
+			GameDataHolder levelHolder = GetData (GameDataType.Level);
+			if(levelHolder != null)
 			{
-				for(int i=1; i<=levelGameData.MaxDataID; i++)
+				for(int i=1; i<=levelHolder.MaxDataID; i++)
 				{
-					if(exp < ((LevelGameData)levelGameData[i]).exp0)
+					if(exp < ((LevelGameData)levelHolder[i]).exp0)
 					{
 						return (ushort)(i - 1);
 					}
 				}
 			}
 
-			return (ushort)(levelGameData != null ? levelGameData.MaxDataID : 0);
+			return (ushort)(levelHolder != null ? levelHolder.MaxDataID : 0);
 		}
 		#endregion
 
