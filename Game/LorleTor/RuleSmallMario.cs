@@ -48,30 +48,30 @@ namespace LorleTor
 					}
 
 					// 押注數StopRound內Index
-					_blockDatas[(int)0].BetNumIndex = 8;		// 方塊1：100
-					_blockDatas[(int)1].BetNumIndex = 7;		// 方塊2：Joker
-					_blockDatas[(int)2].BetNumIndex = 0;		// 方塊3：Cherry
-					_blockDatas[(int)3].BetNumIndex = 2;		// 方塊4：Orange
-					_blockDatas[(int)4].BetNumIndex = 4;		// 方塊5：WaterMelon
-					_blockDatas[(int)5].BetNumIndex = 0;		// 方塊6：Cherry
-					_blockDatas[(int)6].BetNumIndex = -1;		// 方塊7：Occupy
-					_blockDatas[(int)7].BetNumIndex = 7;		// 方塊8：Joker
-					_blockDatas[(int)8].BetNumIndex = 0;		// 方塊9：Cherry
-					_blockDatas[(int)9].BetNumIndex = 1;		// 方塊10：Apple
-					_blockDatas[(int)10].BetNumIndex = 3;		// 方塊11：Mango
-					_blockDatas[(int)11].BetNumIndex = 0;		// 方塊12：Cherry
-					_blockDatas[(int)12].BetNumIndex = 6;		// 方塊13：Bar
-					_blockDatas[(int)13].BetNumIndex = 7;		// 方塊14：Joker
-					_blockDatas[(int)14].BetNumIndex = 0;		// 方塊15：Cherry
-					_blockDatas[(int)15].BetNumIndex = 2;		// 方塊16：Orange
-					_blockDatas[(int)16].BetNumIndex = 5;		// 方塊17：Bar50
-					_blockDatas[(int)17].BetNumIndex = 0;		// 方塊18：Cherry
-					_blockDatas[(int)18].BetNumIndex = -1;		// 方塊19：Occupy
-					_blockDatas[(int)19].BetNumIndex = 7;		// 方塊20：Joker
-					_blockDatas[(int)20].BetNumIndex = 0;		// 方塊21：Cherry
-					_blockDatas[(int)21].BetNumIndex = 1;		// 方塊22：Apple
-					_blockDatas[(int)22].BetNumIndex = 3;		// 方塊23：Mango
-					_blockDatas[(int)23].BetNumIndex = 8;
+					_blockDatas[0].BetNumIndex = 8;		// 方塊1：100
+					_blockDatas[1].BetNumIndex = 7;		// 方塊2：Joker
+					_blockDatas[2].BetNumIndex = 0;		// 方塊3：Cherry
+					_blockDatas[3].BetNumIndex = 2;		// 方塊4：Orange
+					_blockDatas[4].BetNumIndex = 4;		// 方塊5：WaterMelon
+					_blockDatas[5].BetNumIndex = 0;		// 方塊6：Cherry
+					_blockDatas[6].BetNumIndex = -1;		// 方塊7：Occupy
+					_blockDatas[7].BetNumIndex = 7;		// 方塊8：Joker
+					_blockDatas[8].BetNumIndex = 0;		// 方塊9：Cherry
+					_blockDatas[9].BetNumIndex = 1;		// 方塊10：Apple
+					_blockDatas[10].BetNumIndex = 3;		// 方塊11：Mango
+					_blockDatas[11].BetNumIndex = 0;		// 方塊12：Cherry
+					_blockDatas[12].BetNumIndex = 6;		// 方塊13：Bar
+					_blockDatas[13].BetNumIndex = 7;		// 方塊14：Joker
+					_blockDatas[14].BetNumIndex = 0;		// 方塊15：Cherry
+					_blockDatas[15].BetNumIndex = 2;		// 方塊16：Orange
+					_blockDatas[16].BetNumIndex = 5;		// 方塊17：Bar50
+					_blockDatas[17].BetNumIndex = 0;		// 方塊18：Cherry
+					_blockDatas[18].BetNumIndex = -1;		// 方塊19：Occupy
+					_blockDatas[19].BetNumIndex = 7;		// 方塊20：Joker
+					_blockDatas[20].BetNumIndex = 0;		// 方塊21：Cherry
+					_blockDatas[21].BetNumIndex = 1;		// 方塊22：Apple
+					_blockDatas[22].BetNumIndex = 3;		// 方塊23：Mango
+					_blockDatas[23].BetNumIndex = 8;
 					// 方塊24：Once More
 				}
 
