@@ -59,8 +59,8 @@ namespace LorleTor
         public const int EXTRA_GROUP_ALL_FEVER3 = 19;
 
 		public const int BOARD_BLOCK_NUM = 9;
-		public const int BOAR_ELEM_NUM = 10;
-		public const int BOAR_ELEM_ID_CALC_NUM = 10;
+		public const int BOARD_ELEM_NUM = 10;
+		public const int BOARD_ELEM_ID_CALC_NUM = 10;
 		public const int ELEM_SEVEN1 = 0;
 		public const int ELEM_SEVEN2 = 1;
 		public const int ELEM_BAR3 = 2;
@@ -310,7 +310,7 @@ namespace LorleTor
 
 			if (_currentExtraCalcOddsInfo.ElemTotalNum == null)
 			{
-				_currentExtraCalcOddsInfo.ElemTotalNum = new byte[BOAR_ELEM_NUM];
+				_currentExtraCalcOddsInfo.ElemTotalNum = new byte[BOARD_ELEM_NUM];
 			}
 
 			extraInfo.ExtraGroupsNum = 0;
@@ -332,7 +332,7 @@ namespace LorleTor
 
 				}
 			}
-			for (int i = 0; i < BOAR_ELEM_NUM; i++)
+			for (int i = 0; i < BOARD_ELEM_NUM; i++)
 			{
 				_currentExtraCalcOddsInfo.ElemTotalNum[i] = 0;
 			}
