@@ -5,8 +5,8 @@ namespace LorleTor
 		public PatternOddsRuleFruit()
 			:base()
 		{
-			BoardBlockNum = 9;
-			BoardElemNum = 10;
+			BoardBlockNum = BOARD_BLOCK_NUM;
+			BoardElemNum = BOARD_ELEM_NUM;
 		}
 
 		private enum ERuleCheckType
@@ -23,9 +23,9 @@ namespace LorleTor
 			public CPreGenLineRuleData[] PreGenLineRuleData;
 			public int ANY_SEVEN_Num;
 			public int TotalHitLineNum = 0;
-			public bool[] HitLineRule = new bool[8];
-			public int[] HitLineRuleElemType = new int[8];
-			public bool[] HitAnyNumRule = new bool[9];
+			public bool[] HitLineRule = new bool[FRUIT_LINE_NUM];
+			public int[] HitLineRuleElemType = new int[FRUIT_LINE_NUM];
+			public bool[] HitAnyNumRule = new bool[BOARD_BLOCK_NUM];
 			public bool HitAllRule = false;
 			public bool MustOpenWithFruit = false;
 			public bool MustOpenWithBar = false;
@@ -78,7 +78,7 @@ namespace LorleTor
 		public const int ELEM_SP_ANY_SEVEN = 997;
 
 		public const int FRUIT_LINE_NUM = 8;
-		public static readonly int[,] FRUIT_LINE_DEFINE = new int[8, 3]
+		public static readonly int[,] FRUIT_LINE_DEFINE = new int[FRUIT_LINE_NUM, 3]
 		{
 			{ 6, 4, 2 },{ 6, 7, 8 },{ 3, 4, 5 },
 			{ 0, 1, 2 },{ 0, 4, 8 },{ 0, 3, 6 },
@@ -140,7 +140,7 @@ namespace LorleTor
 
 		private float CheckRule_All(int CheckElemID, float Odds, int extV1 = 0, int extV2 = 0)
 		{
-			if (GetElemTotalNum(CheckElemID) == 9)
+			if (GetElemTotalNum(CheckElemID) == BOARD_BLOCK_NUM)
 			{
 				return Odds * 8;
             }
@@ -746,7 +746,7 @@ namespace LorleTor
                     //7と重複していない場合は、別ブロックで当たったどこかのANYSEVEN情報をリレーしてしまうので、
                     //自身が当たったかどうかを確認
 				
-					for(int i=0;i<9;i++){
+					for(int i=0;i<BOARD_BLOCK_NUM;i++){
 						if (IsElemMatch(_currPatternData.BlockData[i], ELEM_SP_ANY_SEVEN)) {
 							_currentExtraCalcOddsInfo.HitAnyNumRule[i] = true;
 						} else {
