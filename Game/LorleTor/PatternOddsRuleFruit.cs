@@ -303,7 +303,7 @@ namespace LorleTor
 			float tempOdds = 0;
 			float totalOdds = 0;
 
-			CExtraCalcOddsInfoFruit g = extraInfo as CExtraCalcOddsInfoFruit;
+			CExtraCalcOddsInfoFruit fruitInfo = extraInfo as CExtraCalcOddsInfoFruit;
 			//ここでやりたいことはデータ確認のみ。RNGは回していない。
 
 			_currPatternData = patternData;		//patternData.BlockData[i]
@@ -322,13 +322,13 @@ namespace LorleTor
 				_currentExtraCalcOddsInfo.MustOpenWithSeven = false;
 				_currentExtraCalcOddsInfo.ANY_SEVEN_Num = 0;
 				_currentExtraCalcOddsInfo.TotalHitLineNum = 0;
-				for (int HitAnyNumRule_index = 0; HitAnyNumRule_index < g.HitAnyNumRule.Length; HitAnyNumRule_index++)
+				for (int HitAnyNumRule_index = 0; HitAnyNumRule_index < fruitInfo.HitAnyNumRule.Length; HitAnyNumRule_index++)
 				{
-					g.HitAnyNumRule[HitAnyNumRule_index] = false;
+					fruitInfo.HitAnyNumRule[HitAnyNumRule_index] = false;
 				}
-				for (int HitLineRule_index = 0; HitLineRule_index < g.HitLineRule.Length; HitLineRule_index++)
+				for (int HitLineRule_index = 0; HitLineRule_index < fruitInfo.HitLineRule.Length; HitLineRule_index++)
 				{
-					g.HitLineRule[HitLineRule_index] = false;
+					fruitInfo.HitLineRule[HitLineRule_index] = false;
 
 				}
 			}
@@ -362,8 +362,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_SEVEN1);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithSeven = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithSeven = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_SEVEN2, 500))
@@ -373,8 +373,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_SEVEN2);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithSeven = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithSeven = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_BAR3, 200))
@@ -384,7 +384,7 @@ namespace LorleTor
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
 					_currentExtraCalcOddsInfo.MustOpenWithBar = true;
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_BAR2, 100))
@@ -394,7 +394,7 @@ namespace LorleTor
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
 					_currentExtraCalcOddsInfo.MustOpenWithBar = true;
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_BAR1, 80))
@@ -404,7 +404,7 @@ namespace LorleTor
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
 					_currentExtraCalcOddsInfo.MustOpenWithBar = true;
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_BELL, 80))
@@ -413,7 +413,7 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_BELL);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_WATERMELON, 70))
@@ -422,8 +422,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_WATERMELON);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_GRAPE, 60))
@@ -432,8 +432,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_GRAPE);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_ORANGE, 50))
@@ -442,8 +442,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_ORANGE);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_CHERRY, 40))
@@ -452,8 +452,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_CHERRY);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_SP_ANY_SEVEN, 200))
@@ -463,8 +463,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_ANY_SEVEN);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithSeven = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithSeven = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_SP_ANY_FRUIT, 15))
@@ -473,8 +473,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_ANY_FRUIT);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_SP_ANY_BAR, 40))
@@ -484,7 +484,7 @@ namespace LorleTor
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
 					_currentExtraCalcOddsInfo.MustOpenWithBar = true;
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 
@@ -502,7 +502,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithSeven = true;
+							fruitInfo.MustOpenWithSeven = true;
 						}
 					}
 				}
@@ -516,7 +516,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithSeven = true;
+							fruitInfo.MustOpenWithSeven = true;
 						}
 					}
 				}
@@ -530,7 +530,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithSeven = true;
+							fruitInfo.MustOpenWithSeven = true;
 						}
 					}
 				}
@@ -610,7 +610,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -624,7 +624,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -638,7 +638,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -652,7 +652,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -666,7 +666,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -680,7 +680,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
