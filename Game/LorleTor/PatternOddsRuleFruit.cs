@@ -239,11 +239,11 @@ namespace LorleTor
 
 		private float CheckRule_Line(int CheckElemID, float Odds, int extV1 = 0, int extV2 = 0)
 		{
-			int num = extV1;
-			if (num == 0) {
-				num = 3;
+			int matchNum = extV1;
+			if (matchNum == 0) {
+				matchNum = 3;
 			}
-			if (_currentExtraCalcOddsInfo.PreGenLineRuleData[extV2].CheckElemTypeID == CheckElemID && _currentExtraCalcOddsInfo.PreGenLineRuleData[extV2].Num == num) {
+			if (_currentExtraCalcOddsInfo.PreGenLineRuleData[extV2].CheckElemTypeID == CheckElemID && _currentExtraCalcOddsInfo.PreGenLineRuleData[extV2].Num == matchNum) {
 				return Odds;
 			}
 			return 0;
