@@ -5,8 +5,8 @@ namespace LorleTor
 		public PatternOddsRuleFruit()
 			:base()
 		{
-			BoardBlockNum = 9;
-			BoardElemNum = 10;
+			BoardBlockNum = BOARD_BLOCK_NUM;
+			BoardElemNum = BOARD_ELEM_NUM;
 		}
 
 		private enum ERuleCheckType
@@ -23,9 +23,9 @@ namespace LorleTor
 			public CPreGenLineRuleData[] PreGenLineRuleData;
 			public int ANY_SEVEN_Num;
 			public int TotalHitLineNum = 0;
-			public bool[] HitLineRule = new bool[8];
-			public int[] HitLineRuleElemType = new int[8];
-			public bool[] HitAnyNumRule = new bool[9];
+			public bool[] HitLineRule = new bool[FRUIT_LINE_NUM];
+			public int[] HitLineRuleElemType = new int[FRUIT_LINE_NUM];
+			public bool[] HitAnyNumRule = new bool[BOARD_BLOCK_NUM];
 			public bool HitAllRule = false;
 			public bool MustOpenWithFruit = false;
 			public bool MustOpenWithBar = false;
@@ -59,8 +59,8 @@ namespace LorleTor
         public const int EXTRA_GROUP_ALL_FEVER3 = 19;
 
 		public const int BOARD_BLOCK_NUM = 9;
-		public const int BOAR_ELEM_NUM = 10;
-		public const int BOAR_ELEM_ID_CALC_NUM = 10;
+		public const int BOARD_ELEM_NUM = 10;
+		public const int BOARD_ELEM_ID_CALC_NUM = 10;
 		public const int ELEM_SEVEN1 = 0;
 		public const int ELEM_SEVEN2 = 1;
 		public const int ELEM_BAR3 = 2;
@@ -78,7 +78,7 @@ namespace LorleTor
 		public const int ELEM_SP_ANY_SEVEN = 997;
 
 		public const int FRUIT_LINE_NUM = 8;
-		public static readonly int[,] FRUIT_LINE_DEFINE = new int[8, 3]
+		public static readonly int[,] FRUIT_LINE_DEFINE = new int[FRUIT_LINE_NUM, 3]
 		{
 			{ 6, 4, 2 },{ 6, 7, 8 },{ 3, 4, 5 },
 			{ 0, 1, 2 },{ 0, 4, 8 },{ 0, 3, 6 },
@@ -140,7 +140,7 @@ namespace LorleTor
 
 		private float CheckRule_All(int CheckElemID, float Odds, int extV1 = 0, int extV2 = 0)
 		{
-			if (GetElemTotalNum(CheckElemID) == 9)
+			if (GetElemTotalNum(CheckElemID) == BOARD_BLOCK_NUM)
 			{
 				return Odds * 8;
             }
@@ -239,11 +239,11 @@ namespace LorleTor
 
 		private float CheckRule_Line(int CheckElemID, float Odds, int extV1 = 0, int extV2 = 0)
 		{
-			int num = extV1;
-			if (num == 0) {
-				num = 3;
+			int matchNum = extV1;
+			if (matchNum == 0) {
+				matchNum = 3;
 			}
-			if (_currentExtraCalcOddsInfo.PreGenLineRuleData[extV2].CheckElemTypeID == CheckElemID && _currentExtraCalcOddsInfo.PreGenLineRuleData[extV2].Num == num) {
+			if (_currentExtraCalcOddsInfo.PreGenLineRuleData[extV2].CheckElemTypeID == CheckElemID && _currentExtraCalcOddsInfo.PreGenLineRuleData[extV2].Num == matchNum) {
 				return Odds;
 			}
 			return 0;
@@ -303,14 +303,14 @@ namespace LorleTor
 			float tempOdds = 0;
 			float totalOdds = 0;
 
-			CExtraCalcOddsInfoFruit g = extraInfo as CExtraCalcOddsInfoFruit;
+			CExtraCalcOddsInfoFruit fruitInfo = extraInfo as CExtraCalcOddsInfoFruit;
 			//ここでやりたいことはデータ確認のみ。RNGは回していない。
 
 			_currPatternData = patternData;		//patternData.BlockData[i]
 
 			if (_currentExtraCalcOddsInfo.ElemTotalNum == null)
 			{
-				_currentExtraCalcOddsInfo.ElemTotalNum = new byte[BOAR_ELEM_NUM];
+				_currentExtraCalcOddsInfo.ElemTotalNum = new byte[BOARD_ELEM_NUM];
 			}
 
 			extraInfo.ExtraGroupsNum = 0;
@@ -322,17 +322,17 @@ namespace LorleTor
 				_currentExtraCalcOddsInfo.MustOpenWithSeven = false;
 				_currentExtraCalcOddsInfo.ANY_SEVEN_Num = 0;
 				_currentExtraCalcOddsInfo.TotalHitLineNum = 0;
-				for (int HitAnyNumRule_index = 0; HitAnyNumRule_index < g.HitAnyNumRule.Length; HitAnyNumRule_index++)
+				for (int HitAnyNumRule_index = 0; HitAnyNumRule_index < fruitInfo.HitAnyNumRule.Length; HitAnyNumRule_index++)
 				{
-					g.HitAnyNumRule[HitAnyNumRule_index] = false;
+					fruitInfo.HitAnyNumRule[HitAnyNumRule_index] = false;
 				}
-				for (int HitLineRule_index = 0; HitLineRule_index < g.HitLineRule.Length; HitLineRule_index++)
+				for (int HitLineRule_index = 0; HitLineRule_index < fruitInfo.HitLineRule.Length; HitLineRule_index++)
 				{
-					g.HitLineRule[HitLineRule_index] = false;
+					fruitInfo.HitLineRule[HitLineRule_index] = false;
 
 				}
 			}
-			for (int i = 0; i < BOAR_ELEM_NUM; i++)
+			for (int i = 0; i < BOARD_ELEM_NUM; i++)
 			{
 				_currentExtraCalcOddsInfo.ElemTotalNum[i] = 0;
 			}
@@ -362,8 +362,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_SEVEN1);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithSeven = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithSeven = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_SEVEN2, 500))
@@ -373,8 +373,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_SEVEN2);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithSeven = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithSeven = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_BAR3, 200))
@@ -384,7 +384,7 @@ namespace LorleTor
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
 					_currentExtraCalcOddsInfo.MustOpenWithBar = true;
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_BAR2, 100))
@@ -394,7 +394,7 @@ namespace LorleTor
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
 					_currentExtraCalcOddsInfo.MustOpenWithBar = true;
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_BAR1, 80))
@@ -404,7 +404,7 @@ namespace LorleTor
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
 					_currentExtraCalcOddsInfo.MustOpenWithBar = true;
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_BELL, 80))
@@ -413,7 +413,7 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_BELL);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_WATERMELON, 70))
@@ -422,8 +422,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_WATERMELON);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_GRAPE, 60))
@@ -432,8 +432,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_GRAPE);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_ORANGE, 50))
@@ -442,8 +442,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_ORANGE);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_CHERRY, 40))
@@ -452,8 +452,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_CHERRY);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_SP_ANY_SEVEN, 200))
@@ -463,8 +463,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_ANY_SEVEN);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithSeven = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithSeven = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_SP_ANY_FRUIT, 15))
@@ -473,8 +473,8 @@ namespace LorleTor
 				extraInfo.AddExtraGroup(EXTRA_GROUP_ALL_ANY_FRUIT);
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
-					g.MustOpenWithFruit = true;
-					g.HitAllRule = true;
+					fruitInfo.MustOpenWithFruit = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 			else if (CheckRule(out tempOdds, ERuleCheckType.RULE_ALL, ELEM_SP_ANY_BAR, 40))
@@ -484,7 +484,7 @@ namespace LorleTor
 				if (CExtraCalcOddsInfoFruit.CheckHitResult)
 				{
 					_currentExtraCalcOddsInfo.MustOpenWithBar = true;
-					g.HitAllRule = true;
+					fruitInfo.HitAllRule = true;
 				}
 			}
 
@@ -502,7 +502,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithSeven = true;
+							fruitInfo.MustOpenWithSeven = true;
 						}
 					}
 				}
@@ -516,7 +516,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithSeven = true;
+							fruitInfo.MustOpenWithSeven = true;
 						}
 					}
 				}
@@ -530,7 +530,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithSeven = true;
+							fruitInfo.MustOpenWithSeven = true;
 						}
 					}
 				}
@@ -610,7 +610,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -624,7 +624,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -638,7 +638,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -652,7 +652,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -666,7 +666,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -680,7 +680,7 @@ namespace LorleTor
 						_currentExtraCalcOddsInfo.TotalHitLineNum += 1;
 						if (CExtraCalcOddsInfoFruit.CheckHitResult)
 						{
-							g.MustOpenWithFruit = true;
+							fruitInfo.MustOpenWithFruit = true;
 						}
 					}
 				}
@@ -746,7 +746,7 @@ namespace LorleTor
                     //7と重複していない場合は、別ブロックで当たったどこかのANYSEVEN情報をリレーしてしまうので、
                     //自身が当たったかどうかを確認
 				
-					for(int i=0;i<9;i++){
+					for(int i=0;i<BOARD_BLOCK_NUM;i++){
 						if (IsElemMatch(_currPatternData.BlockData[i], ELEM_SP_ANY_SEVEN)) {
 							_currentExtraCalcOddsInfo.HitAnyNumRule[i] = true;
 						} else {

@@ -42,8 +42,8 @@ namespace LorleTor
         public delegate bool EventOnComponentBind(Component uicomp,ForwardMessageOnNguiWndEvent guiEvent);
         public static EventOnComponentBind OnComponentBind;
 
-        public delegate bool EventOnAutomaping(FieldInfo finfo, AutoMapping AM, object classDataInstance, object eventHandleInstance, Transform parent);
-        public static EventOnAutomaping OnAutomapingCallBack;
+        public delegate bool EventOnAutoMapping(FieldInfo finfo, AutoMapping AM, object classDataInstance, object eventHandleInstance, Transform parent);
+        public static EventOnAutoMapping OnAutoMappingCallBack;
 
         /// <summary>
         /// 获取子节点下的组件
@@ -262,7 +262,7 @@ namespace LorleTor
                             }
                             else
                             {
-                                if (OnAutomapingCallBack != null && OnAutomapingCallBack(fieldInfos[i],AM,classDataInstance,eventHandleInstance,parent))
+                                if (OnAutoMappingCallBack != null && OnAutoMappingCallBack(fieldInfos[i],AM,classDataInstance,eventHandleInstance,parent))
                                 {
 
                                 }
@@ -295,20 +295,20 @@ namespace LorleTor
                                                     }
 
 
-                                                    Component uiButton = GetComponentByAttributeName(argTypes[0], fieldInfos[i].Name + Index.ToString(),
+                                                    Component component = GetComponentByAttributeName(argTypes[0], fieldInfos[i].Name + Index.ToString(),
                                                         indexName,
                                                         guiEventFromMethodInfo,
                                                        parent);
 
                                                   PopEventIndex();
-                                                  list.Add((object)uiButton);
+                                                  list.Add(component);
                                                 }
                                                 else if(argTypes[0] == typeof(UnityEngine.GameObject))
                                                 {
                                                     GameObject gObject = GetGameObjectByAttributeName(fieldInfos[i].Name + Index.ToString(),
                                                        indexName,
                                                        parent);
-                                                    list.Add((object)gObject);
+                                                    list.Add(gObject);
                                                 }
                                                 else
                                                 {                                              
@@ -483,11 +483,11 @@ namespace LorleTor
             nodeName = prefixName + nodeName;
             if (fieldInfo.FieldType == typeof(string))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
 
-                if (node1 != null)
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToString(node1.Value).Replace("\\n", "\n");
+                    fieldValue = ParseStringToString(attribute.Value).Replace("\\n", "\n");
                 }
                 else
                 {
@@ -496,10 +496,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(int))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {                    
-                    fieldValue = ParseStringToInt(node1.Value);                    
+                    fieldValue = ParseStringToInt(attribute.Value);                    
                 }
                 else
                 {
@@ -508,10 +508,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(Int64))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToInt64(node1.Value);
+                    fieldValue = ParseStringToInt64(attribute.Value);
                 }
                 else
                 {
@@ -520,10 +520,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(UInt64))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToUInt64(node1.Value);
+                    fieldValue = ParseStringToUInt64(attribute.Value);
                 }
                 else
                 {
@@ -532,10 +532,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(float))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToFloat(node1.Value);
+                    fieldValue = ParseStringToFloat(attribute.Value);
                 }
                 else
                 {
@@ -544,10 +544,10 @@ namespace LorleTor
             }
             else if (fieldInfo.FieldType == typeof(double))
             {
-                System.Xml.XmlNode node1 = xmlAC.GetNamedItem(nodeName);
-                if (node1 != null)
+                System.Xml.XmlNode attribute = xmlAC.GetNamedItem(nodeName);
+                if (attribute != null)
                 {
-                    fieldValue = ParseStringToDouble(node1.Value);
+                    fieldValue = ParseStringToDouble(attribute.Value);
                 }
                 else
                 {
