@@ -36,7 +36,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }
@@ -82,7 +82,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           enumerator.Dispose();
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
     }
 
     private static protocolCoreDB.CMD_SERVER_INFO_ARG Read(protocolCoreDB.CMD_SERVER_INFO_ARG instance, ProtoReader protoReader)
@@ -150,7 +150,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
             }
-            protoReader.AppendExtensionData((IExtensible) instance);
+            protoReader.AppendExtensionData(instance);
             continue;
         }
       }
@@ -173,7 +173,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       else if (instance == Prt.CORE_WORLDBIN_SAVEDATA_RETURN)
         ProtoWriter.WriteInt32(3, protoWriter);
       else
-        ProtoWriter.ThrowEnumException(protoWriter, (object) instance);
+        ProtoWriter.ThrowEnumException(protoWriter, instance);
     }
 
     private static Prt Read(Prt instance, ProtoReader protoReader)
@@ -232,7 +232,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           enumerator.Dispose();
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
     }
 
     private static PRT_LOAD_WORLD_BIN_ARG Read(PRT_LOAD_WORLD_BIN_ARG instance, ProtoReader protoReader)
@@ -294,7 +294,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }
@@ -346,7 +346,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
        ProtoWriter.WriteFieldHeader(7, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt32(netVipSeq, protoWriter);
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
      }
 
      private static PRT_SAVE_CALL_BACK_ARG Read(PRT_SAVE_CALL_BACK_ARG instance, ProtoReader protoReader)
@@ -443,7 +443,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }
@@ -464,7 +464,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       else if (instance == Version.VERSION_CURRENT)
        ProtoWriter.WriteInt32(0, protoWriter);
       else
-       ProtoWriter.ThrowEnumException(protoWriter, (object) instance);
+       ProtoWriter.ThrowEnumException(protoWriter, instance);
      }
 
      private static Version Read(Version instance, ProtoReader protoReader)
@@ -511,7 +511,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(4, WireType.String, protoWriter);
         ProtoWriter.WriteBytes(data, protoWriter);
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
      }
 
      private static WorldBinData Read(WorldBinData instance, ProtoReader protoReader)
@@ -575,7 +575,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }
@@ -602,7 +602,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       else if (instance == Cmd.NPE_LOG)
        ProtoWriter.WriteInt32(5, protoWriter);
       else
-       ProtoWriter.ThrowEnumException(protoWriter, (object) instance);
+       ProtoWriter.ThrowEnumException(protoWriter, instance);
      }
 
      private static Cmd Read(Cmd instance, ProtoReader protoReader)
@@ -681,7 +681,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(8, WireType.String, protoWriter);
         ProtoWriter.WriteString(data2, protoWriter);
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
      }
 
      private static CMD_ACCLOG_ARG Read(CMD_ACCLOG_ARG instance, ProtoReader protoReader)
@@ -789,7 +789,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }

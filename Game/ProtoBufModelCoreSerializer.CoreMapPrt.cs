@@ -16,12 +16,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             {
             case 1:
                 // Version
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
                 instance.Version = source.ReadInt32();
                 break;
             case 2:
                 // Games
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
                 var list = instance.Games;
                 if(list == null) list = new List<global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo>();
                 var field = source.FieldNumber;
@@ -34,12 +34,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 } while(source.TryReadFieldHeader(field));
                 break;
             default:
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
                 source.AppendExtensionData(instance);
                 break;
             }
         }
-        if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
+        if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
         return instance;
     }
     private static void Write(global::protocolCoreMap.PRT_GAME_INFO_ARG.Flags value, ProtoWriter dest)
@@ -63,53 +63,52 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         return value;
     }
 
-    private static void Write(global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo x, ProtoWriter dest)
+    private static void Write(global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo instance, ProtoWriter dest)
     {
-        if(x.GetType() != typeof(global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo), x.GetType());
-        var actual = (global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo)x;
-        var tmp = actual.Id;
+        if(instance.GetType() != typeof(global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo), instance.GetType());
+        var tmp = instance.Id;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        tmp = actual.Title;
+        tmp = instance.Title;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        tmp = actual.IconUrl;
+        tmp = instance.IconUrl;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        tmp = actual.GooglePlayUrl;
+        tmp = instance.GooglePlayUrl;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        tmp = actual.AppStoreUrl;
+        tmp = instance.AppStoreUrl;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        tmp = actual.AndroidSchema;
+        tmp = instance.AndroidSchema;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        tmp = actual.IosSchema;
+        tmp = instance.IosSchema;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        var list = actual.BundlePrefix;
+        var list = instance.BundlePrefix;
         if(list != null)
         {
             foreach(var subValue in list)
@@ -118,13 +117,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 ProtoWriter.WriteString(subValue, dest);
             }
         }
-        var iVal = actual.Flags;
+        var iVal = instance.Flags;
         if(iVal != default(int))
         {
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(iVal, dest);
         }
-        ProtoWriter.AppendExtensionData(actual, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo Read(global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo instance, global::ProtoBuf.ProtoReader source)
     {
@@ -135,49 +134,49 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             {
             case 1:
                 // Id
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 var tmp = source.ReadString();
                 if(tmp != null) instance.Id = tmp;
                 break;
             case 2:
                 // Title
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 tmp = source.ReadString();
                 if(tmp != null) instance.Title = tmp;
                 break;
             case 3:
                 // IconUrl
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 tmp = source.ReadString();
                 if(tmp != null) instance.IconUrl = tmp;
                 break;
             case 4:
                 // GooglePlayUrl
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 tmp = source.ReadString();
                 if(tmp != null) instance.GooglePlayUrl = tmp;
                 break;
             case 5:
                 // AppStoreUrl
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 tmp = source.ReadString();
                 if(tmp != null) instance.AppStoreUrl = tmp;
                 break;
             case 6:
                 // AndroidSchema
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 tmp = source.ReadString();
                 if(tmp != null) instance.AndroidSchema = tmp;
                 break;
             case 7:
                 // IosSchema
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 tmp = source.ReadString();
                 if(tmp != null) instance.IosSchema = tmp;
                 break;
             case 8:
                 // BundlePrefix
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 var list = instance.BundlePrefix;
                 if(list == null) list = new List<string>();
                 var field = source.FieldNumber;
@@ -188,69 +187,68 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 break;
             case 9:
                 // Flags
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 var intVal = source.ReadInt32();
                 instance.Flags = intVal;
                 break;
             default:
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 source.AppendExtensionData(instance);
                 break;
             }
         }
-        if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
+        if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
         return instance;
     }
-    private static void Write(global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG x, ProtoWriter dest)
+    private static void Write(global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG instance, ProtoWriter dest)
     {
-        if(x.GetType() != typeof(global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG), x.GetType());
-        var actual = (global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG)x;
-        int subValue = actual.Ack;
+        if(instance.GetType() != typeof(global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG), instance.GetType());
+        int subValue = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subValue, dest);
-        uint iVal = actual.Type;
+        uint iVal = instance.Type;
         if(iVal != default(uint))
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(iVal, dest);
         }
-        string tmp = actual.Code;
+        string tmp = instance.Code;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        iVal = actual.CodeStat;
+        iVal = instance.CodeStat;
         if(iVal != default(uint))
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(iVal, dest);
         }
-        iVal = actual.CodeMax;
+        iVal = instance.CodeMax;
         if(iVal != default(uint))
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(iVal, dest);
         }
-        bool bVal = actual.RewardStat;
+        bool bVal = instance.RewardStat;
         if(bVal != default(bool))
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(bVal, dest);
         }
-        iVal = actual.OwnerReward;
+        iVal = instance.OwnerReward;
         if(iVal != default(uint))
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(iVal, dest);
         }
-        iVal = actual.ShareReward;
+        iVal = instance.ShareReward;
         if(iVal != default(uint))
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(iVal, dest);
         }
-        ProtoWriter.AppendExtensionData(actual, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG Read(global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG instance, global::ProtoBuf.ProtoReader source)
     {
@@ -261,72 +259,71 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             {
             case 1:
                 // Ack
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 var intVal = source.ReadInt32();
                 instance.Ack = intVal;
                 break;
             case 2:
                 // Type
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 var uintVal = source.ReadUInt32();
                 instance.Type = uintVal;
                 break;
             case 3:
                 // Code
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 var tmp = source.ReadString();
                 if(tmp != null) instance.Code = tmp;
                 break;
             case 4:
                 // CodeStat
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 uintVal = source.ReadUInt32();
                 instance.CodeStat = uintVal;
                 break;
             case 5:
                 // CodeMax
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 uintVal = source.ReadUInt32();
                 instance.CodeMax = uintVal;
                 break;
             case 6:
                 // RewardStat
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 var boolVal = source.ReadBoolean();
                 instance.RewardStat = boolVal;
                 break;
             case 7:
                 // OwnerReward
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 uintVal = source.ReadUInt32();
                 instance.OwnerReward = uintVal;
                 break;
             case 8:
                 // ShareReward
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 uintVal = source.ReadUInt32();
                 instance.ShareReward = uintVal;
                 break;
             default:
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
                 source.AppendExtensionData(instance);
                 break;
             }
         }
-        if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
+        if(instance == null) { instance = new global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
         return instance;
     }
-    private static void Write(global::protocolCoreMap.PRT_GM_ANNO_ARG x, ProtoWriter dest)
+    private static void Write(global::protocolCoreMap.PRT_GM_ANNO_ARG instance, ProtoWriter dest)
     {
-        if(x.GetType() != typeof(global::protocolCoreMap.PRT_GM_ANNO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_GM_ANNO_ARG), x.GetType());
-        var actual = (global::protocolCoreMap.PRT_GM_ANNO_ARG)x;
-        var tmp = actual.Msg;
+        if(instance.GetType() != typeof(global::protocolCoreMap.PRT_GM_ANNO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_GM_ANNO_ARG), instance.GetType());
+        var tmp = instance.Msg;
         if(tmp != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        ProtoWriter.AppendExtensionData(actual, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static global::protocolCoreMap.PRT_GM_ANNO_ARG Read(global::protocolCoreMap.PRT_GM_ANNO_ARG instance, global::ProtoBuf.ProtoReader source)
     {
@@ -337,27 +334,26 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             {
             case 1:
                 // Msg
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GM_ANNO_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GM_ANNO_ARG(); ProtoReader.NoteObject(instance, source); }
                 var tmp = source.ReadString();
                 if(tmp != null) instance.Msg = tmp;
                 break;
             default:
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GM_ANNO_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_GM_ANNO_ARG(); ProtoReader.NoteObject(instance, source); }
                 source.AppendExtensionData(instance);
                 break;
             }
         }
-        if((object)instance == null) { instance = new global::protocolCoreMap.PRT_GM_ANNO_ARG(); ProtoReader.NoteObject(instance, source); }
+        if(instance == null) { instance = new global::protocolCoreMap.PRT_GM_ANNO_ARG(); ProtoReader.NoteObject(instance, source); }
         return instance;
     }
-    private static void Write(global::protocolCoreMap.PRT_IAP_ARG x, ProtoWriter dest)
+    private static void Write(global::protocolCoreMap.PRT_IAP_ARG instance, ProtoWriter dest)
     {
-        if(x.GetType() != typeof(global::protocolCoreMap.PRT_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_IAP_ARG), x.GetType());
-        var actual = (global::protocolCoreMap.PRT_IAP_ARG)x;
-        int subValue = actual.Ack;
+        if(instance.GetType() != typeof(global::protocolCoreMap.PRT_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_IAP_ARG), instance.GetType());
+        int subValue = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subValue, dest);
-        global::protocolCoreMap.IAPAction enumVal = actual.Action;
+        global::protocolCoreMap.IAPAction enumVal = instance.Action;
         if(enumVal != global::protocolCoreMap.IAPAction.PURCHASE)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
@@ -369,25 +365,25 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 default: ProtoWriter.ThrowEnumException(dest, enumVal); break;
             }
         }
-        string tmp = actual.ProductId;
+        string tmp = instance.ProductId;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        long lVal = actual.Points;
+        long lVal = instance.Points;
         if(lVal != default(long))
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt64(lVal, dest);
         }
-        tmp = actual.OrderId;
+        tmp = instance.OrderId;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        ProtoWriter.AppendExtensionData(actual, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static global::protocolCoreMap.PRT_IAP_ARG Read(global::protocolCoreMap.PRT_IAP_ARG instance, global::ProtoBuf.ProtoReader source)
     {
@@ -398,13 +394,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             {
             case 1:
                 // Ack
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
                 var intVal = source.ReadInt32();
                 instance.Ack = intVal;
                 break;
             case 2:
                 // Action
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
                 var enumVal = default(global::protocolCoreMap.IAPAction);
                 var raw = source.ReadInt32();
                 switch(raw)
@@ -418,39 +414,38 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 break;
             case 3:
                 // ProductId
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
                 var tmp = source.ReadString();
                 if(tmp != null) instance.ProductId = tmp;
                 break;
             case 4:
                 // Points
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
                 var longVal = source.ReadInt64();
                 instance.Points = longVal;
                 break;
             case 5:
                 // OrderId
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
                 tmp = source.ReadString();
                 if(tmp != null) instance.OrderId = tmp;
                 break;
             default:
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
                 source.AppendExtensionData(instance);
                 break;
             }
         }
-        if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
+        if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
         return instance;
     }
-    private static void Write(global::protocolCoreMap.PRT_IAP_CONFIRM_ARG x, ProtoWriter dest)
+    private static void Write(global::protocolCoreMap.PRT_IAP_CONFIRM_ARG instance, ProtoWriter dest)
     {
-        if(x.GetType() != typeof(global::protocolCoreMap.PRT_IAP_CONFIRM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_IAP_CONFIRM_ARG), x.GetType());
-        var actual = (global::protocolCoreMap.PRT_IAP_CONFIRM_ARG)x;
-        int subValue = actual.Ack;
+        if(instance.GetType() != typeof(global::protocolCoreMap.PRT_IAP_CONFIRM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolCoreMap.PRT_IAP_CONFIRM_ARG), instance.GetType());
+        int subValue = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subValue, dest);
-        var enumVal = actual.Action;
+        var enumVal = instance.Action;
         if(enumVal != global::protocolCoreMap.IAPAction.PURCHASE)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
@@ -462,13 +457,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 default: ProtoWriter.ThrowEnumException(dest, enumVal); break;
             }
         }
-        var tmp = actual.OrderId;
+        var tmp = instance.OrderId;
         if(tmp != null && tmp != "")
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
             ProtoWriter.WriteString(tmp, dest);
         }
-        ProtoWriter.AppendExtensionData(actual, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static global::protocolCoreMap.PRT_IAP_CONFIRM_ARG Read(global::protocolCoreMap.PRT_IAP_CONFIRM_ARG instance, global::ProtoBuf.ProtoReader source)
     {
@@ -479,13 +474,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             {
             case 1:
                 // Ack
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
                 var intVal = source.ReadInt32();
                 instance.Ack = intVal;
                 break;
             case 2:
                 // Action
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
                 var enumVal = default(global::protocolCoreMap.IAPAction);
                 var raw = source.ReadInt32();
                 switch(raw)
@@ -499,17 +494,17 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 break;
             case 3:
                 // OrderId
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
                 var tmp = source.ReadString();
                 if(tmp != null) instance.OrderId = tmp;
                 break;
             default:
-                if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
+                if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
                 source.AppendExtensionData(instance);
                 break;
             }
         }
-        if((object)instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
+        if(instance == null) { instance = new global::protocolCoreMap.PRT_IAP_CONFIRM_ARG(); ProtoReader.NoteObject(instance, source); }
         return instance;
     }
 }

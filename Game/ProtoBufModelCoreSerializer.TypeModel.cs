@@ -184,7 +184,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG), instance.GetType());
         protocolCoreDB.WorldBinData val1 = instance.Data;
         if (val1 != null)
         {
@@ -193,12 +193,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             Write(val1, dest);
             ProtoWriter.EndSubItem(token1, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static void Write(protocolCoreLog.CMD_ACTLOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreLog.CMD_ACTLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_ACTLOG_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreLog.CMD_ACTLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_ACTLOG_ARG), instance.GetType());
         long val1 = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(val1, dest);
@@ -215,19 +215,19 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val5, dest);
         long val6 = instance.Num1;
-        if (val6 != (long)(0))
+        if (val6 != 0L)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt64(val6, dest);
         }
         long val7 = instance.Num2;
-        if (val7 != (long)(0))
+        if (val7 != 0L)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt64(val7, dest);
         }
         ulong val8 = instance.Num3;
-        if (val8 != (ulong)(0))
+        if (val8 != 0UL)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteUInt64(val8, dest);
@@ -244,7 +244,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
             ProtoWriter.WriteString(val10, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_ACTLOG_ARG Read(protocolCoreLog.CMD_ACTLOG_ARG instance, ProtoReader source)
@@ -334,7 +334,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -344,7 +344,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreLog.CMD_SERVER_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreLog.CMD_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SERVER_INFO_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreLog.CMD_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SERVER_INFO_ARG), instance.GetType());
         string val1 = instance.ServerName;
         if (val1 != null)
         {
@@ -354,7 +354,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         uint val2 = instance.ServerSubId;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_SERVER_INFO_ARG Read(protocolCoreLog.CMD_SERVER_INFO_ARG instance, ProtoReader source)
@@ -381,7 +381,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreLog.CMD_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -391,7 +391,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreLog.CMD_STATLOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreLog.CMD_STATLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_STATLOG_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreLog.CMD_STATLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_STATLOG_ARG), instance.GetType());
         long val1 = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(val1, dest);
@@ -413,7 +413,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
             ProtoWriter.WriteString(val6, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_STATLOG_ARG Read(protocolCoreLog.CMD_STATLOG_ARG instance, ProtoReader source)
@@ -472,7 +472,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -482,7 +482,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreLog.CMD_SYSLOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreLog.CMD_SYSLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SYSLOG_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreLog.CMD_SYSLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SYSLOG_ARG), instance.GetType());
         long val1 = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(val1, dest);
@@ -504,7 +504,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
             ProtoWriter.WriteString(val5, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_SYSLOG_ARG Read(protocolCoreLog.CMD_SYSLOG_ARG instance, ProtoReader source)
@@ -554,7 +554,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreLog.CMD_SYSLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -564,14 +564,14 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_CLIENT_LOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG), instance.GetType());
         string val1 = instance.message;
         if (val1 != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(val1, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_CLIENT_LOG_ARG Read(protocolCoreMap.CMD_CLIENT_LOG_ARG instance, ProtoReader source)
@@ -590,7 +590,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_CLIENT_LOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -600,14 +600,14 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_GET_GAME_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG), instance.GetType());
         int val1 = instance.Version;
-        if (val1 != (int)(0))
+        if (val1 != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val1, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_GET_GAME_INFO_ARG Read(protocolCoreMap.CMD_GET_GAME_INFO_ARG instance, ProtoReader source)
@@ -627,7 +627,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_GET_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -637,11 +637,11 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_GET_INVITE_CODE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG), instance.GetType());
         uint val1 = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_GET_INVITE_CODE_ARG Read(protocolCoreMap.CMD_GET_INVITE_CODE_ARG instance, ProtoReader source)
@@ -661,7 +661,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -671,7 +671,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_IAP_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_IAP_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_IAP_ARG), instance.GetType());
         protocolCoreMap.IAPAction val1 = instance.Action;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (val1)
@@ -727,7 +727,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                     break;
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_IAP_ARG Read(protocolCoreMap.CMD_IAP_ARG instance, ProtoReader source)
@@ -795,7 +795,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -805,7 +805,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_LOGIN_ARGS instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_LOGIN_ARGS)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_LOGIN_ARGS), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_LOGIN_ARGS)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_LOGIN_ARGS), instance.GetType());
         string val1 = instance.ClientVer;
         if (val1 != null)
         {
@@ -854,7 +854,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         bool val9 = instance.InitLogin;
         ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val9, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_LOGIN_ARGS Read(protocolCoreMap.CMD_LOGIN_ARGS instance, ProtoReader source)
@@ -931,7 +931,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_LOGIN_ARGS(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -941,14 +941,14 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_USE_INVITE_CODE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG), instance.GetType());
         string val1 = instance.Code;
         if (val1 != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(val1, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_USE_INVITE_CODE_ARG Read(protocolCoreMap.CMD_USE_INVITE_CODE_ARG instance, ProtoReader source)
@@ -967,7 +967,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_USE_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1009,7 +1009,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.PRT_CHANGE_SERVER_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG), instance.GetType());
         string val1 = instance.ip;
         if (val1 != null)
         {
@@ -1019,7 +1019,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         int val2 = instance.port;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_CHANGE_SERVER_ARG Read(protocolCoreMap.PRT_CHANGE_SERVER_ARG instance, ProtoReader source)
@@ -1046,7 +1046,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.PRT_CHANGE_SERVER_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1056,11 +1056,11 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.PRT_DISCONNECT_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.PRT_DISCONNECT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_DISCONNECT_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.PRT_DISCONNECT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_DISCONNECT_ARG), instance.GetType());
         int val1 = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_DISCONNECT_ARG Read(protocolCoreMap.PRT_DISCONNECT_ARG instance, ProtoReader source)
@@ -1080,7 +1080,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.PRT_DISCONNECT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1090,11 +1090,11 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.PRT_ENTER_GAME_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.PRT_ENTER_GAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_ENTER_GAME_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.PRT_ENTER_GAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_ENTER_GAME_ARG), instance.GetType());
         int val1 = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_ENTER_GAME_ARG Read(protocolCoreMap.PRT_ENTER_GAME_ARG instance, ProtoReader source)
@@ -1114,7 +1114,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.PRT_ENTER_GAME_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1124,9 +1124,9 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.PRT_GAME_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.PRT_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_GAME_INFO_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMap.PRT_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_GAME_INFO_ARG), instance.GetType());
         int val1 = instance.Version;
-        if (val1 != (int)(0))
+        if (val1 != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val1, dest);
@@ -1142,16 +1142,16 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 ProtoWriter.EndSubItem(token2, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static void Write(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG), instance.GetType());
         int val1 = instance.ServerSubID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG Read(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG instance, ProtoReader source)
@@ -1171,7 +1171,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1181,7 +1181,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.CMD_STATUS_SYNC_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG), instance.GetType());
         int val1 = instance.Status;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -1191,7 +1191,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoWriter.WriteString(val2, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.CMD_STATUS_SYNC_ARG Read(protocolCoreMonitor.CMD_STATUS_SYNC_ARG instance, ProtoReader source)
@@ -1218,7 +1218,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_STATUS_SYNC_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1228,7 +1228,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.CMD_UPDATE_LOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG), instance.GetType());
         bool val1 = instance.Init;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val1, dest);
@@ -1249,7 +1249,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.CMD_UPDATE_LOG_ARG Read(protocolCoreMonitor.CMD_UPDATE_LOG_ARG instance, ProtoReader source)
@@ -1293,7 +1293,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_UPDATE_LOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1303,7 +1303,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.GMCmdData instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.GMCmdData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.GMCmdData), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMonitor.GMCmdData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.GMCmdData), instance.GetType());
         string val1 = instance.Cmd;
         if (val1 != null && val1 != @"")
         {
@@ -1316,7 +1316,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoWriter.WriteString(val2, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.GMCmdData Read(protocolCoreMonitor.GMCmdData instance, ProtoReader source)
@@ -1342,7 +1342,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.GMCmdData(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1352,9 +1352,9 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.LogItem instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.LogItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.LogItem), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMonitor.LogItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.LogItem), instance.GetType());
         int val1 = instance.LogType;
-        if (val1 != (int)(0))
+        if (val1 != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val1, dest);
@@ -1366,12 +1366,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteString(val2, dest);
         }
         uint val3 = instance.MsgSerial;
-        if (val3 != (uint)(0))
+        if (val3 != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(val3, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.LogItem Read(protocolCoreMonitor.LogItem instance, ProtoReader source)
@@ -1406,7 +1406,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.LogItem(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1416,7 +1416,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.PRT_COMMAND_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.PRT_COMMAND_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_COMMAND_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMonitor.PRT_COMMAND_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_COMMAND_ARG), instance.GetType());
         string val1 = instance.Command;
         if (val1 != null)
         {
@@ -1432,7 +1432,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 ProtoWriter.WriteString(item, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.PRT_COMMAND_ARG Read(protocolCoreMonitor.PRT_COMMAND_ARG instance, ProtoReader source)
@@ -1468,7 +1468,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.PRT_COMMAND_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1478,14 +1478,14 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG), instance.GetType());
         string val1 = instance.Command;
         if (val1 != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(val1, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG Read(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG instance, ProtoReader source)
@@ -1504,7 +1504,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1514,7 +1514,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreRDXAPI.CMD_IAP_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -1527,7 +1527,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
             ProtoWriter.WriteString(val3, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreRDXAPI.CMD_IAP_INFO_ARG Read(protocolCoreRDXAPI.CMD_IAP_INFO_ARG instance, ProtoReader source)
@@ -1562,7 +1562,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreRDXAPI.CMD_IAP_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1572,14 +1572,14 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreRDXAPI.PRT_GM_ANNO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG), instance.GetType());
         string val1 = instance.msg;
         if (val1 != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(val1, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreRDXAPI.PRT_GM_ANNO_ARG Read(protocolCoreRDXAPI.PRT_GM_ANNO_ARG instance, ProtoReader source)
@@ -1598,7 +1598,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreRDXAPI.PRT_GM_ANNO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
