@@ -22,10 +22,9 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
          SubItemToken subItemToken = ProtoReader.StartSubItem(protoReader);
          WorldBinData readData = ProtoBufModelCoreSerializer.Read(instance.Data, protoReader);
          ProtoReader.EndSubItem(subItemToken, protoReader);
-         WorldBinData worldBinData = readData;
-         if (worldBinData != null)
+         if (readData != null)
          {
-          instance.Data = worldBinData;
+          instance.Data = readData;
           continue;
          }
          continue;
@@ -279,11 +278,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
          int fieldNumber = protoReader.FieldNumber;
          do
          {
-          System.Collections.Generic.List<WorldBinData> worldBinDataList = data;
           SubItemToken subItemToken = ProtoReader.StartSubItem(protoReader);
           WorldBinData worldBinData = ProtoBufModelCoreSerializer.Read((WorldBinData) null, protoReader);
           ProtoReader.EndSubItem(subItemToken, protoReader);
-          worldBinDataList.Add(worldBinData);
+          data.Add(worldBinData);
          }
          while (protoReader.TryReadFieldHeader(fieldNumber));
          continue;

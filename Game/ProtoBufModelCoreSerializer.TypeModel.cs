@@ -257,65 +257,49 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.LogTime = val;
+                    instance.LogTime = source.ReadInt64();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Flag = val;
+                    instance.Flag = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadUInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.PlayerId = val;
+                    instance.PlayerId = source.ReadUInt32();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccountId = val;
+                    instance.AccountId = source.ReadUInt32();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Num1 = val;
+                    instance.Num1 = source.ReadInt64();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Num2 = val;
+                    instance.Num2 = source.ReadInt64();
                     break;
                 }
                 case 8:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.Num3 = val;
+                    instance.Num3 = source.ReadUInt64();
                     break;
                 }
                 case 9:
@@ -374,9 +358,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.ServerSubId = val;
+                    instance.ServerSubId = source.ReadUInt32();
                     break;
                 }
                 default:
@@ -426,41 +408,31 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.LogTime = val;
+                    instance.LogTime = source.ReadInt64();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type1 = val;
+                    instance.Type1 = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type2 = val;
+                    instance.Type2 = source.ReadUInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Num1 = val;
+                    instance.Num1 = source.ReadInt64();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Num2 = val;
+                    instance.Num2 = source.ReadInt64();
                     break;
                 }
                 case 6:
@@ -517,17 +489,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_SYSLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.LogTime = val;
+                    instance.LogTime = source.ReadInt64();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_SYSLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadUInt32();
                     break;
                 }
                 case 3:
@@ -540,9 +508,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 4:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_SYSLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.ServerSubId = val;
+                    instance.ServerSubId = source.ReadUInt32();
                     break;
                 }
                 case 5:
@@ -620,9 +586,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_GET_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Version = val;
+                    instance.Version = source.ReadInt32();
                     break;
                 }
                 default:
@@ -654,9 +618,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadUInt32();
                     break;
                 }
                 default:
@@ -902,9 +864,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 6:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_LOGIN_ARGS(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Device = val;
+                    instance.Device = source.ReadUInt32();
                     break;
                 }
                 case 7:
@@ -924,9 +884,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 9:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_LOGIN_ARGS(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.InitLogin = val;
+                    instance.InitLogin = source.ReadBoolean();
                     break;
                 }
                 default:
@@ -1039,9 +997,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreMap.PRT_CHANGE_SERVER_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.port = val;
+                    instance.port = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1073,9 +1029,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMap.PRT_DISCONNECT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1107,9 +1061,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMap.PRT_ENTER_GAME_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1164,9 +1116,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ServerSubID = val;
+                    instance.ServerSubID = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1204,9 +1154,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_STATUS_SYNC_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Status = val;
+                    instance.Status = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -1262,9 +1210,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_UPDATE_LOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.Init = val;
+                    instance.Init = source.ReadBoolean();
                     break;
                 }
                 case 2:
@@ -1384,9 +1330,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.LogItem(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.LogType = val;
+                    instance.LogType = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -1399,9 +1343,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 3:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.LogItem(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.MsgSerial = val;
+                    instance.MsgSerial = source.ReadUInt32();
                     break;
                 }
                 default:
@@ -1540,17 +1482,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreRDXAPI.CMD_IAP_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreRDXAPI.CMD_IAP_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 case 3:
