@@ -219,10 +219,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         {
           while (enumerator.MoveNext())
           {
-            WorldBinData key = enumerator.Current;
+            WorldBinData item = enumerator.Current;
             ProtoWriter.WriteFieldHeader(3, WireType.String, protoWriter);
-            SubItemToken subItemToken = ProtoWriter.StartSubItem(key, protoWriter);
-            ProtoBufModelCoreSerializer.Write(key, protoWriter);
+            SubItemToken subItemToken = ProtoWriter.StartSubItem(item, protoWriter);
+            ProtoBufModelCoreSerializer.Write(item, protoWriter);
             ProtoWriter.EndSubItem(subItemToken, protoWriter);
           }
         }
@@ -352,8 +352,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       int field;
       while ((field = protoReader.ReadFieldHeader()) > 0)
       {
-       uint u;
-       int i;
+       uint uintValue;
+       int intValue;
        switch (field)
        {
         case 1:
@@ -364,8 +364,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         u = protoReader.ReadUInt32();
-         instance.AgentID = u;
+         uintValue = protoReader.ReadUInt32();
+         instance.AgentID = uintValue;
          continue;
         case 2:
          if (instance == null)
@@ -375,8 +375,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         u = protoReader.ReadUInt32();
-         instance.AccID = u;
+         uintValue = protoReader.ReadUInt32();
+         instance.AccID = uintValue;
          continue;
         case 3:
          if (instance == null)
@@ -386,8 +386,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.CallBackType = i;
+         intValue = protoReader.ReadInt32();
+         instance.CallBackType = intValue;
          continue;
         case 4:
          if (instance == null)
@@ -397,8 +397,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.CallBackValue1 = i;
+         intValue = protoReader.ReadInt32();
+         instance.CallBackValue1 = intValue;
          continue;
         case 5:
          if (instance == null)
@@ -408,8 +408,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.CallBackValue2 = i;
+         intValue = protoReader.ReadInt32();
+         instance.CallBackValue2 = intValue;
          continue;
         case 6:
          if (instance == null)
@@ -419,8 +419,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.RandAccessCode = i;
+         intValue = protoReader.ReadInt32();
+         instance.RandAccessCode = intValue;
          continue;
         case 7:
          if (instance == null)
@@ -430,8 +430,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.NetVipSeq = i;
+         intValue = protoReader.ReadInt32();
+         instance.NetVipSeq = intValue;
          continue;
         default:
          if (instance == null)
@@ -759,10 +759,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         string str1 = protoReader.ReadString();
-         if (str1 != null)
+         string data1 = protoReader.ReadString();
+         if (data1 != null)
          {
-             instance.Data1 = str1;
+             instance.Data1 = data1;
              continue;
          }
          continue;
@@ -773,10 +773,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         string str2 = protoReader.ReadString();
-         if (str2 != null)
+         string data2 = protoReader.ReadString();
+         if (data2 != null)
          {
-             instance.Data2 = str2;
+             instance.Data2 = data2;
              continue;
          }
          continue;

@@ -38,52 +38,52 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_LOGIN_ARGS))
    }
    #endregion
    #region Read methods
-   private static protocolCoreMap.PRT_LOGIN_ARGS Read(protocolCoreMap.PRT_LOGIN_ARGS PRT_LOGIN_ARGSInstance, global::ProtoBuf.ProtoReader source)
+   private static protocolCoreMap.PRT_LOGIN_ARGS Read(protocolCoreMap.PRT_LOGIN_ARGS instance, global::ProtoBuf.ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
-         switch (num) {
+         switch (field) {
             case 1: 
-               if(PRT_LOGIN_ARGSInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_LOGIN_ARGSInstance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
                
                {
                      int val = source.ReadInt32();
-                  PRT_LOGIN_ARGSInstance.ack = val;
+                  instance.ack = val;
                }
                break;
             case 2: 
-               if(PRT_LOGIN_ARGSInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_LOGIN_ARGSInstance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
                
-               var platforms = PRT_LOGIN_ARGSInstance.platforms;
+               var platforms = instance.platforms;
                if (platforms == null) platforms = new System.Collections.Generic.List<protocolCoreMap.PRT_LOGIN_ARGS.Platform>();
-               var field = source.FieldNumber;
+               var fieldNumber = source.FieldNumber;
                do
                {
                   global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                   protocolCoreMap.PRT_LOGIN_ARGS.Platform item = ProtoBufModelCoreSerializer.Read((protocolCoreMap.PRT_LOGIN_ARGS.Platform)null, source);
                   global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                   platforms.Add(item);
-               } while (source.TryReadFieldHeader(field));
+               } while (source.TryReadFieldHeader(fieldNumber));
                break;
             case 3: 
-               if(PRT_LOGIN_ARGSInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_LOGIN_ARGSInstance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
                
                {
                      int val = source.ReadInt32();
-                  PRT_LOGIN_ARGSInstance.Type = val;
+                  instance.Type = val;
                }
                break;
             default: 
-               if(PRT_LOGIN_ARGSInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_LOGIN_ARGSInstance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
                
-               source.AppendExtensionData(PRT_LOGIN_ARGSInstance);
+               source.AppendExtensionData(instance);
                break;
          }
       }
-      if(PRT_LOGIN_ARGSInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_LOGIN_ARGSInstance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
+      if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS(), source);
       
-      return PRT_LOGIN_ARGSInstance;
+      return instance;
    }
    #endregion
    #region Write methods
@@ -105,38 +105,38 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_LOGIN_ARGS.Platform))
    }
    #endregion
    #region Read methods
-   private static protocolCoreMap.PRT_LOGIN_ARGS.Platform Read(protocolCoreMap.PRT_LOGIN_ARGS.Platform PlatformInstance, global::ProtoBuf.ProtoReader source)
+   private static protocolCoreMap.PRT_LOGIN_ARGS.Platform Read(protocolCoreMap.PRT_LOGIN_ARGS.Platform instance, global::ProtoBuf.ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
-         switch (num) {
+         switch (field) {
             case 1: 
-               if(PlatformInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PlatformInstance = new protocolCoreMap.PRT_LOGIN_ARGS.Platform(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS.Platform(), source);
                
                {
                      int val = source.ReadInt32();
-                  PlatformInstance.type = val;
+                  instance.type = val;
                }
                break;
             case 2: 
-               if(PlatformInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PlatformInstance = new protocolCoreMap.PRT_LOGIN_ARGS.Platform(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS.Platform(), source);
                
                {
                      string val = source.ReadString();
-                  if (val != null) PlatformInstance.identifier = val;
+                  if (val != null) instance.identifier = val;
                }
                break;
             default: 
-               if(PlatformInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PlatformInstance = new protocolCoreMap.PRT_LOGIN_ARGS.Platform(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS.Platform(), source);
                
-               source.AppendExtensionData(PlatformInstance);
+               source.AppendExtensionData(instance);
                break;
          }
       }
-      if(PlatformInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PlatformInstance = new protocolCoreMap.PRT_LOGIN_ARGS.Platform(), source);
+      if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_LOGIN_ARGS.Platform(), source);
       
-      return PlatformInstance;
+      return instance;
    }
    #endregion
    #region Write methods
@@ -167,46 +167,46 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_MSG_BOX_ARG))
    }
    #endregion
    #region Read methods
-   private static protocolCoreMap.PRT_MSG_BOX_ARG Read(protocolCoreMap.PRT_MSG_BOX_ARG PRT_MSG_BOX_ARGInstance, global::ProtoBuf.ProtoReader source)
+   private static protocolCoreMap.PRT_MSG_BOX_ARG Read(protocolCoreMap.PRT_MSG_BOX_ARG instance, global::ProtoBuf.ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
-         switch (num) {
+         switch (field) {
             case 1: 
-               if(PRT_MSG_BOX_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_MSG_BOX_ARGInstance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
                
                {
                      int val = source.ReadInt32();
-                  PRT_MSG_BOX_ARGInstance.Ack = val;
+                  instance.Ack = val;
                }
                break;
             case 2: 
-               if(PRT_MSG_BOX_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_MSG_BOX_ARGInstance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
                
                {
                      string val = source.ReadString();
-                  if (val != null) PRT_MSG_BOX_ARGInstance.Msg = val;
+                  if (val != null) instance.Msg = val;
                }
                break;
             case 3: 
-               if(PRT_MSG_BOX_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_MSG_BOX_ARGInstance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
                
-               var args = PRT_MSG_BOX_ARGInstance.Args;
+               var args = instance.Args;
                if (args == null) args = new System.Collections.Generic.List<string>();
-               var field = source.FieldNumber;
-               do { args.Add(source.ReadString()); } while (source.TryReadFieldHeader(field));
+               var fieldNumber = source.FieldNumber;
+               do { args.Add(source.ReadString()); } while (source.TryReadFieldHeader(fieldNumber));
                break;
             default: 
-               if(PRT_MSG_BOX_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_MSG_BOX_ARGInstance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
                
-               source.AppendExtensionData(PRT_MSG_BOX_ARGInstance);
+               source.AppendExtensionData(instance);
                break;
          }
       }
-      if(PRT_MSG_BOX_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_MSG_BOX_ARGInstance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
+      if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_MSG_BOX_ARG(), source);
       
-      return PRT_MSG_BOX_ARGInstance;
+      return instance;
    }
    #endregion
    #region Write methods
@@ -228,38 +228,38 @@ if(instance.GetType() != typeof(protocolCoreMap.PRT_USE_INVITE_CODE_ARG))
    }
    #endregion
    #region Read methods
-   private static protocolCoreMap.PRT_USE_INVITE_CODE_ARG Read(protocolCoreMap.PRT_USE_INVITE_CODE_ARG PRT_USE_INVITE_CODE_ARGInstance, global::ProtoBuf.ProtoReader source)
+   private static protocolCoreMap.PRT_USE_INVITE_CODE_ARG Read(protocolCoreMap.PRT_USE_INVITE_CODE_ARG instance, global::ProtoBuf.ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
-         switch (num) {
+         switch (field) {
             case 1: 
-               if(PRT_USE_INVITE_CODE_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_USE_INVITE_CODE_ARGInstance = new protocolCoreMap.PRT_USE_INVITE_CODE_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_USE_INVITE_CODE_ARG(), source);
                
                {
                      int val = source.ReadInt32();
-                  PRT_USE_INVITE_CODE_ARGInstance.Ack = val;
+                  instance.Ack = val;
                }
                break;
             case 2: 
-               if(PRT_USE_INVITE_CODE_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_USE_INVITE_CODE_ARGInstance = new protocolCoreMap.PRT_USE_INVITE_CODE_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_USE_INVITE_CODE_ARG(), source);
                
                {
                      uint val = source.ReadUInt32();
-                  PRT_USE_INVITE_CODE_ARGInstance.Type = val;
+                  instance.Type = val;
                }
                break;
             default: 
-               if(PRT_USE_INVITE_CODE_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_USE_INVITE_CODE_ARGInstance = new protocolCoreMap.PRT_USE_INVITE_CODE_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_USE_INVITE_CODE_ARG(), source);
                
-               source.AppendExtensionData(PRT_USE_INVITE_CODE_ARGInstance);
+               source.AppendExtensionData(instance);
                break;
          }
       }
-      if(PRT_USE_INVITE_CODE_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(PRT_USE_INVITE_CODE_ARGInstance = new protocolCoreMap.PRT_USE_INVITE_CODE_ARG(), source);
+      if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMap.PRT_USE_INVITE_CODE_ARG(), source);
       
-      return PRT_USE_INVITE_CODE_ARGInstance;
+      return instance;
    }
    #endregion
    #region Write methods
@@ -414,16 +414,16 @@ if(instance.GetType() != typeof(protocolCoreMonitor.CMD_CHECK_PORTS_ARG))
    }
    #endregion
    #region Read methods
-   private static protocolCoreMonitor.CMD_CHECK_PORTS_ARG Read(protocolCoreMonitor.CMD_CHECK_PORTS_ARG CMD_CHECK_PORTS_ARGInstance, global::ProtoBuf.ProtoReader source)
+   private static protocolCoreMonitor.CMD_CHECK_PORTS_ARG Read(protocolCoreMonitor.CMD_CHECK_PORTS_ARG instance, global::ProtoBuf.ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
-         switch (num) {
+         switch (field) {
             case 1: 
-               if(CMD_CHECK_PORTS_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_CHECK_PORTS_ARGInstance = new protocolCoreMonitor.CMD_CHECK_PORTS_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_CHECK_PORTS_ARG(), source);
                
-               var checkPorts = CMD_CHECK_PORTS_ARGInstance.CheckPorts;
+               var checkPorts = instance.CheckPorts;
                if (checkPorts == null) checkPorts = new System.Collections.Generic.List<int>();
                if(source.WireType == global::ProtoBuf.WireType.String)
                {
@@ -432,18 +432,18 @@ if(instance.GetType() != typeof(protocolCoreMonitor.CMD_CHECK_PORTS_ARG))
                      checkPorts.Add(source.ReadInt32());
                   global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                }
-               else { var field = source.FieldNumber; do { checkPorts.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(field)); }
+               else { var fieldNumber = source.FieldNumber; do { checkPorts.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(fieldNumber)); }
                break;
             default: 
-               if(CMD_CHECK_PORTS_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_CHECK_PORTS_ARGInstance = new protocolCoreMonitor.CMD_CHECK_PORTS_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_CHECK_PORTS_ARG(), source);
                
-               source.AppendExtensionData(CMD_CHECK_PORTS_ARGInstance);
+               source.AppendExtensionData(instance);
                break;
          }
       }
-      if(CMD_CHECK_PORTS_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_CHECK_PORTS_ARGInstance = new protocolCoreMonitor.CMD_CHECK_PORTS_ARG(), source);
+      if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_CHECK_PORTS_ARG(), source);
       
-      return CMD_CHECK_PORTS_ARGInstance;
+      return instance;
    }
    #endregion
    #region Write methods
@@ -469,38 +469,38 @@ if(instance.GetType() != typeof(protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG))
    }
    #endregion
    #region Read methods
-   private static protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG Read(protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG CMD_EXEC_GM_CMD_ARGInstance, global::ProtoBuf.ProtoReader source)
+   private static protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG Read(protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG instance, global::ProtoBuf.ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
-         switch (num) {
+         switch (field) {
             case 1: 
-               if(CMD_EXEC_GM_CMD_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_EXEC_GM_CMD_ARGInstance = new protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG(), source);
                
                {
                      string val = source.ReadString();
-                  if (val != null) CMD_EXEC_GM_CMD_ARGInstance.Command = val;
+                  if (val != null) instance.Command = val;
                }
                break;
             case 2: 
-               if(CMD_EXEC_GM_CMD_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_EXEC_GM_CMD_ARGInstance = new protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG(), source);
                
-               var appNames = CMD_EXEC_GM_CMD_ARGInstance.AppNames;
+               var appNames = instance.AppNames;
                if (appNames == null) appNames = new System.Collections.Generic.List<string>();
-               var field = source.FieldNumber;
-               do { appNames.Add(source.ReadString()); } while (source.TryReadFieldHeader(field));
+               var fieldNumber = source.FieldNumber;
+               do { appNames.Add(source.ReadString()); } while (source.TryReadFieldHeader(fieldNumber));
                break;
             default: 
-               if(CMD_EXEC_GM_CMD_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_EXEC_GM_CMD_ARGInstance = new protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG(), source);
                
-               source.AppendExtensionData(CMD_EXEC_GM_CMD_ARGInstance);
+               source.AppendExtensionData(instance);
                break;
          }
       }
-      if(CMD_EXEC_GM_CMD_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_EXEC_GM_CMD_ARGInstance = new protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG(), source);
+      if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_EXEC_GM_CMD_ARG(), source);
       
-      return CMD_EXEC_GM_CMD_ARGInstance;
+      return instance;
    }
    #endregion
    #region Write methods
@@ -528,44 +528,44 @@ if(instance.GetType() != typeof(protocolCoreMonitor.CMD_GM_CMD_DATA_ARG))
    }
    #endregion
    #region Read methods
-   private static protocolCoreMonitor.CMD_GM_CMD_DATA_ARG Read(protocolCoreMonitor.CMD_GM_CMD_DATA_ARG CMD_GM_CMD_DATA_ARGInstance, global::ProtoBuf.ProtoReader source)
+   private static protocolCoreMonitor.CMD_GM_CMD_DATA_ARG Read(protocolCoreMonitor.CMD_GM_CMD_DATA_ARG instance, global::ProtoBuf.ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
-         switch (num) {
+         switch (field) {
             case 1: 
-               if(CMD_GM_CMD_DATA_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_GM_CMD_DATA_ARGInstance = new protocolCoreMonitor.CMD_GM_CMD_DATA_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_GM_CMD_DATA_ARG(), source);
                
                {
                      string val = source.ReadString();
-                  if (val != null) CMD_GM_CMD_DATA_ARGInstance.Name = val;
+                  if (val != null) instance.Name = val;
                }
                break;
             case 2: 
-               if(CMD_GM_CMD_DATA_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_GM_CMD_DATA_ARGInstance = new protocolCoreMonitor.CMD_GM_CMD_DATA_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_GM_CMD_DATA_ARG(), source);
                
-               var cmdDataList = CMD_GM_CMD_DATA_ARGInstance.CmdDataList;
+               var cmdDataList = instance.CmdDataList;
                if (cmdDataList == null) cmdDataList = new System.Collections.Generic.List<protocolCoreMonitor.GMCmdData>();
-               var field = source.FieldNumber;
+               var fieldNumber = source.FieldNumber;
                do
                {
                   global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                   protocolCoreMonitor.GMCmdData item = ProtoBufModelCoreSerializer.Read((protocolCoreMonitor.GMCmdData)null, source);
                   global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                   cmdDataList.Add(item);
-               } while (source.TryReadFieldHeader(field));
+               } while (source.TryReadFieldHeader(fieldNumber));
                break;
             default: 
-               if(CMD_GM_CMD_DATA_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_GM_CMD_DATA_ARGInstance = new protocolCoreMonitor.CMD_GM_CMD_DATA_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_GM_CMD_DATA_ARG(), source);
                
-               source.AppendExtensionData(CMD_GM_CMD_DATA_ARGInstance);
+               source.AppendExtensionData(instance);
                break;
          }
       }
-      if(CMD_GM_CMD_DATA_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_GM_CMD_DATA_ARGInstance = new protocolCoreMonitor.CMD_GM_CMD_DATA_ARG(), source);
+      if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_GM_CMD_DATA_ARG(), source);
       
-      return CMD_GM_CMD_DATA_ARGInstance;
+      return instance;
    }
    #endregion
    #region Write methods
@@ -590,38 +590,38 @@ if(instance.GetType() != typeof(protocolCoreMonitor.CMD_LOGIN_ARG))
    }
    #endregion
    #region Read methods
-   private static protocolCoreMonitor.CMD_LOGIN_ARG Read(protocolCoreMonitor.CMD_LOGIN_ARG CMD_LOGIN_ARGInstance, global::ProtoBuf.ProtoReader source)
+   private static protocolCoreMonitor.CMD_LOGIN_ARG Read(protocolCoreMonitor.CMD_LOGIN_ARG instance, global::ProtoBuf.ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
-         switch (num) {
+         switch (field) {
             case 1: 
-               if(CMD_LOGIN_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_LOGIN_ARGInstance = new protocolCoreMonitor.CMD_LOGIN_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_LOGIN_ARG(), source);
                
                {
                      string val = source.ReadString();
-                  if (val != null) CMD_LOGIN_ARGInstance.Name = val;
+                  if (val != null) instance.Name = val;
                }
                break;
             case 2: 
-               if(CMD_LOGIN_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_LOGIN_ARGInstance = new protocolCoreMonitor.CMD_LOGIN_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_LOGIN_ARG(), source);
                
                {
                      int val = source.ReadInt32();
-                  CMD_LOGIN_ARGInstance.PID = val;
+                  instance.PID = val;
                }
                break;
             default: 
-               if(CMD_LOGIN_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_LOGIN_ARGInstance = new protocolCoreMonitor.CMD_LOGIN_ARG(), source);
+               if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_LOGIN_ARG(), source);
                
-               source.AppendExtensionData(CMD_LOGIN_ARGInstance);
+               source.AppendExtensionData(instance);
                break;
          }
       }
-      if(CMD_LOGIN_ARGInstance == null) global::ProtoBuf.ProtoReader.NoteObject(CMD_LOGIN_ARGInstance = new protocolCoreMonitor.CMD_LOGIN_ARG(), source);
+      if(instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new protocolCoreMonitor.CMD_LOGIN_ARG(), source);
       
-      return CMD_LOGIN_ARGInstance;
+      return instance;
    }
    #endregion
 }

@@ -9,10 +9,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 {
     private static global::protocolCoreMap.PRT_GAME_INFO_ARG Read(global::protocolCoreMap.PRT_GAME_INFO_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch(num)
+            switch(field)
             {
             case 1:
                 // Version
@@ -24,14 +24,14 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
                 var list = instance.Games;
                 if(list == null) list = new List<global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo>();
-                var field = source.FieldNumber;
+                var fieldNumber = source.FieldNumber;
                 do
                 {
                     var token = ProtoReader.StartSubItem(source);
                     var item = Read((global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo)null, source);
                     ProtoReader.EndSubItem(token, source);
                     list.Add(item);
-                } while(source.TryReadFieldHeader(field));
+                } while(source.TryReadFieldHeader(fieldNumber));
                 break;
             default:
                 if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -51,7 +51,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
             default: ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
-    private static global::protocolCoreMap.PRT_GAME_INFO_ARG.Flags Read(global::protocolCoreMap.PRT_GAME_INFO_ARG.Flags nil, global::ProtoBuf.ProtoReader source)
+    private static global::protocolCoreMap.PRT_GAME_INFO_ARG.Flags Read(global::protocolCoreMap.PRT_GAME_INFO_ARG.Flags instance, global::ProtoBuf.ProtoReader source)
     {
         global::protocolCoreMap.PRT_GAME_INFO_ARG.Flags value = default(global::protocolCoreMap.PRT_GAME_INFO_ARG.Flags);
         int raw = source.ReadInt32();
@@ -127,10 +127,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     }
     private static global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo Read(global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch(num)
+            switch(field)
             {
             case 1:
                 // Id
@@ -179,11 +179,11 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 if(instance == null) { instance = new global::protocolCoreMap.PRT_GAME_INFO_ARG.GameInfo(); ProtoReader.NoteObject(instance, source); }
                 var list = instance.BundlePrefix;
                 if(list == null) list = new List<string>();
-                var field = source.FieldNumber;
+                var fieldNumber = source.FieldNumber;
                 do
                 {
                     list.Add(source.ReadString());
-                } while(source.TryReadFieldHeader(field));
+                } while(source.TryReadFieldHeader(fieldNumber));
                 break;
             case 9:
                 // Flags
@@ -252,10 +252,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     }
     private static global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG Read(global::protocolCoreMap.PRT_GET_INVITE_CODE_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch(num)
+            switch(field)
             {
             case 1:
                 // Ack
@@ -327,10 +327,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     }
     private static global::protocolCoreMap.PRT_GM_ANNO_ARG Read(global::protocolCoreMap.PRT_GM_ANNO_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch(num)
+            switch(field)
             {
             case 1:
                 // Msg
@@ -387,10 +387,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     }
     private static global::protocolCoreMap.PRT_IAP_ARG Read(global::protocolCoreMap.PRT_IAP_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch(num)
+            switch(field)
             {
             case 1:
                 // Ack
@@ -467,10 +467,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     }
     private static global::protocolCoreMap.PRT_IAP_CONFIRM_ARG Read(global::protocolCoreMap.PRT_IAP_CONFIRM_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch(num)
+            switch(field)
             {
             case 1:
                 // Ack

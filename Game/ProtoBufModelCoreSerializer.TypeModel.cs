@@ -185,13 +185,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG), instance.GetType());
-        protocolCoreDB.WorldBinData val1 = instance.Data;
-        if (val1 != null)
+        protocolCoreDB.WorldBinData data = instance.Data;
+        if (data != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            SubItemToken token1 = ProtoWriter.StartSubItem(val1, dest);
-            Write(val1, dest);
-            ProtoWriter.EndSubItem(token1, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(data, dest);
+            Write(data, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -199,60 +199,60 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreLog.CMD_ACTLOG_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreLog.CMD_ACTLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_ACTLOG_ARG), instance.GetType());
-        long val1 = instance.LogTime;
+        long logTime = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val1, dest);
-        uint val2 = instance.Flag;
+        ProtoWriter.WriteInt64(logTime, dest);
+        uint flag = instance.Flag;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        uint val3 = instance.Type;
+        ProtoWriter.WriteUInt32(flag, dest);
+        uint type = instance.Type;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val3, dest);
-        uint val4 = instance.PlayerId;
+        ProtoWriter.WriteUInt32(type, dest);
+        uint playerId = instance.PlayerId;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val4, dest);
-        uint val5 = instance.AccountId;
+        ProtoWriter.WriteUInt32(playerId, dest);
+        uint accountId = instance.AccountId;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val5, dest);
-        long val6 = instance.Num1;
-        if (val6 != 0L)
+        ProtoWriter.WriteUInt32(accountId, dest);
+        long num1 = instance.Num1;
+        if (num1 != 0L)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            ProtoWriter.WriteInt64(val6, dest);
+            ProtoWriter.WriteInt64(num1, dest);
         }
-        long val7 = instance.Num2;
-        if (val7 != 0L)
+        long num2 = instance.Num2;
+        if (num2 != 0L)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt64(val7, dest);
+            ProtoWriter.WriteInt64(num2, dest);
         }
-        ulong val8 = instance.Num3;
-        if (val8 != 0UL)
+        ulong num3 = instance.Num3;
+        if (num3 != 0UL)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-            ProtoWriter.WriteUInt64(val8, dest);
+            ProtoWriter.WriteUInt64(num3, dest);
         }
-        string val9 = instance.Data1;
-        if (val9 != null && val9 != @"")
+        string data1 = instance.Data1;
+        if (data1 != null && data1 != @"")
         {
             ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
-            ProtoWriter.WriteString(val9, dest);
+            ProtoWriter.WriteString(data1, dest);
         }
-        string val10 = instance.Data2;
-        if (val10 != null && val10 != @"")
+        string data2 = instance.Data2;
+        if (data2 != null && data2 != @"")
         {
             ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
-            ProtoWriter.WriteString(val10, dest);
+            ProtoWriter.WriteString(data2, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_ACTLOG_ARG Read(protocolCoreLog.CMD_ACTLOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -329,24 +329,24 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreLog.CMD_SERVER_INFO_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreLog.CMD_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SERVER_INFO_ARG), instance.GetType());
-        string val1 = instance.ServerName;
-        if (val1 != null)
+        string serverName = instance.ServerName;
+        if (serverName != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(serverName, dest);
         }
-        uint val2 = instance.ServerSubId;
+        uint serverSubId = instance.ServerSubId;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
+        ProtoWriter.WriteUInt32(serverSubId, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_SERVER_INFO_ARG Read(protocolCoreLog.CMD_SERVER_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -374,36 +374,36 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreLog.CMD_STATLOG_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreLog.CMD_STATLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_STATLOG_ARG), instance.GetType());
-        long val1 = instance.LogTime;
+        long logTime = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val1, dest);
-        uint val2 = instance.Type1;
+        ProtoWriter.WriteInt64(logTime, dest);
+        uint type1 = instance.Type1;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        uint val3 = instance.Type2;
+        ProtoWriter.WriteUInt32(type1, dest);
+        uint type2 = instance.Type2;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val3, dest);
-        long val4 = instance.Num1;
+        ProtoWriter.WriteUInt32(type2, dest);
+        long num1 = instance.Num1;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val4, dest);
-        long val5 = instance.Num2;
+        ProtoWriter.WriteInt64(num1, dest);
+        long num2 = instance.Num2;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val5, dest);
-        string val6 = instance.Event;
-        if (val6 != null && val6 != @"")
+        ProtoWriter.WriteInt64(num2, dest);
+        string val = instance.Event;
+        if (val != null && val != @"")
         {
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-            ProtoWriter.WriteString(val6, dest);
+            ProtoWriter.WriteString(val, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_STATLOG_ARG Read(protocolCoreLog.CMD_STATLOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -455,36 +455,36 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreLog.CMD_SYSLOG_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreLog.CMD_SYSLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SYSLOG_ARG), instance.GetType());
-        long val1 = instance.LogTime;
+        long logTime = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val1, dest);
-        uint val2 = instance.Type;
+        ProtoWriter.WriteInt64(logTime, dest);
+        uint type = instance.Type;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        string val3 = instance.ServerName;
-        if (val3 != null)
+        ProtoWriter.WriteUInt32(type, dest);
+        string serverName = instance.ServerName;
+        if (serverName != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(serverName, dest);
         }
-        uint val4 = instance.ServerSubId;
+        uint serverSubId = instance.ServerSubId;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val4, dest);
-        string val5 = instance.Event;
-        if (val5 != null && val5 != @"")
+        ProtoWriter.WriteUInt32(serverSubId, dest);
+        string val = instance.Event;
+        if (val != null && val != @"")
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(val, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_SYSLOG_ARG Read(protocolCoreLog.CMD_SYSLOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -531,21 +531,21 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.CMD_CLIENT_LOG_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG), instance.GetType());
-        string val1 = instance.message;
-        if (val1 != null)
+        string message = instance.message;
+        if (message != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(message, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_CLIENT_LOG_ARG Read(protocolCoreMap.CMD_CLIENT_LOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -567,21 +567,21 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.CMD_GET_GAME_INFO_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG), instance.GetType());
-        int val1 = instance.Version;
-        if (val1 != 0)
+        int version = instance.Version;
+        if (version != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val1, dest);
+            ProtoWriter.WriteInt32(version, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_GET_GAME_INFO_ARG Read(protocolCoreMap.CMD_GET_GAME_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -602,18 +602,18 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.CMD_GET_INVITE_CODE_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG), instance.GetType());
-        uint val1 = instance.Type;
+        uint type = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
+        ProtoWriter.WriteUInt32(type, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_GET_INVITE_CODE_ARG Read(protocolCoreMap.CMD_GET_INVITE_CODE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -634,9 +634,9 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.CMD_IAP_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.CMD_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_IAP_ARG), instance.GetType());
-        protocolCoreMap.IAPAction val1 = instance.Action;
+        protocolCoreMap.IAPAction action = instance.Action;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        switch (val1)
+        switch (action)
         {
             case protocolCoreMap.IAPAction.INIT:
                 ProtoWriter.WriteInt32(1, dest);
@@ -648,44 +648,44 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(dest, val1);
+                ProtoWriter.ThrowEnumException(dest, action);
                 break;
         }
-        string val2 = instance.OrderId;
-        if (val2 != null && val2 != @"")
+        string orderId = instance.OrderId;
+        if (orderId != null && orderId != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(orderId, dest);
         }
-        string val3 = instance.ProductId;
-        if (val3 != null && val3 != @"")
+        string productId = instance.ProductId;
+        if (productId != null && productId != @"")
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(productId, dest);
         }
-        string val4 = instance.Data;
-        if (val4 != null && val4 != @"")
+        string data = instance.Data;
+        if (data != null && data != @"")
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(data, dest);
         }
-        string val5 = instance.Signature;
-        if (val5 != null && val5 != @"")
+        string signature = instance.Signature;
+        if (signature != null && signature != @"")
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(signature, dest);
         }
-        xProtocol.IAPType val6 = instance.Type;
-        if (val6 != xProtocol.IAPType.ANDROID)
+        xProtocol.IAPType type = instance.Type;
+        if (type != xProtocol.IAPType.ANDROID)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            switch (val6)
+            switch (type)
             {
                 case xProtocol.IAPType.ANDROID:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
                 default:
-                    ProtoWriter.ThrowEnumException(dest, val6);
+                    ProtoWriter.ThrowEnumException(dest, type);
                     break;
             }
         }
@@ -694,10 +694,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static protocolCoreMap.CMD_IAP_ARG Read(protocolCoreMap.CMD_IAP_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -768,63 +768,63 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.CMD_LOGIN_ARGS instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.CMD_LOGIN_ARGS)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_LOGIN_ARGS), instance.GetType());
-        string val1 = instance.ClientVer;
-        if (val1 != null)
+        string clientVer = instance.ClientVer;
+        if (clientVer != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(clientVer, dest);
         }
-        string val2 = instance.ServerVer;
-        if (val2 != null)
+        string serverVer = instance.ServerVer;
+        if (serverVer != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(serverVer, dest);
         }
-        string val3 = instance.AccessToken;
-        if (val3 != null)
+        string accessToken = instance.AccessToken;
+        if (accessToken != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(accessToken, dest);
         }
-        string val4 = instance.BundleIdentifier;
-        if (val4 != null)
+        string bundleIdentifier = instance.BundleIdentifier;
+        if (bundleIdentifier != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(bundleIdentifier, dest);
         }
-        string val5 = instance.ExtLoginID;
-        if (val5 != null)
+        string extLoginID = instance.ExtLoginID;
+        if (extLoginID != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(extLoginID, dest);
         }
-        uint val6 = instance.Device;
+        uint device = instance.Device;
         ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val6, dest);
-        string val7 = instance.DeviceId;
-        if (val7 != null)
+        ProtoWriter.WriteUInt32(device, dest);
+        string deviceId = instance.DeviceId;
+        if (deviceId != null)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
-            ProtoWriter.WriteString(val7, dest);
+            ProtoWriter.WriteString(deviceId, dest);
         }
-        string val8 = instance.UserName;
-        if (val8 != null)
+        string userName = instance.UserName;
+        if (userName != null)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
-            ProtoWriter.WriteString(val8, dest);
+            ProtoWriter.WriteString(userName, dest);
         }
-        bool val9 = instance.InitLogin;
+        bool initLogin = instance.InitLogin;
         ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(val9, dest);
+        ProtoWriter.WriteBoolean(initLogin, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_LOGIN_ARGS Read(protocolCoreMap.CMD_LOGIN_ARGS instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -900,21 +900,21 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.CMD_USE_INVITE_CODE_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG), instance.GetType());
-        string val1 = instance.Code;
-        if (val1 != null)
+        string code = instance.Code;
+        if (code != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(code, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_USE_INVITE_CODE_ARG Read(protocolCoreMap.CMD_USE_INVITE_CODE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -968,24 +968,24 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.PRT_CHANGE_SERVER_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG), instance.GetType());
-        string val1 = instance.ip;
-        if (val1 != null)
+        string ip = instance.ip;
+        if (ip != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(ip, dest);
         }
-        int val2 = instance.port;
+        int port = instance.port;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
+        ProtoWriter.WriteInt32(port, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_CHANGE_SERVER_ARG Read(protocolCoreMap.PRT_CHANGE_SERVER_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1013,18 +1013,18 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.PRT_DISCONNECT_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.PRT_DISCONNECT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_DISCONNECT_ARG), instance.GetType());
-        int val1 = instance.Ack;
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(ack, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_DISCONNECT_ARG Read(protocolCoreMap.PRT_DISCONNECT_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1045,18 +1045,18 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.PRT_ENTER_GAME_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.PRT_ENTER_GAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_ENTER_GAME_ARG), instance.GetType());
-        int val1 = instance.Ack;
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(ack, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_ENTER_GAME_ARG Read(protocolCoreMap.PRT_ENTER_GAME_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1077,21 +1077,21 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMap.PRT_GAME_INFO_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMap.PRT_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_GAME_INFO_ARG), instance.GetType());
-        int val1 = instance.Version;
-        if (val1 != 0)
+        int version = instance.Version;
+        if (version != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val1, dest);
+            ProtoWriter.WriteInt32(version, dest);
         }
-        var val2 = instance.Games;
-        if (val2 != null)
+        var games = instance.Games;
+        if (games != null)
         {
-            foreach (var item in val2)
+            foreach (var item in games)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -1100,18 +1100,18 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG), instance.GetType());
-        int val1 = instance.ServerSubID;
+        int serverSubID = instance.ServerSubID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(serverSubID, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG Read(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1132,24 +1132,24 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMonitor.CMD_STATUS_SYNC_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG), instance.GetType());
-        int val1 = instance.Status;
+        int status = instance.Status;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.Name;
-        if (val2 != null && val2 != @"")
+        ProtoWriter.WriteInt32(status, dest);
+        string name = instance.Name;
+        if (name != null && name != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(name, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.CMD_STATUS_SYNC_ARG Read(protocolCoreMonitor.CMD_STATUS_SYNC_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1177,24 +1177,24 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMonitor.CMD_UPDATE_LOG_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG), instance.GetType());
-        bool val1 = instance.Init;
+        bool init = instance.Init;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(val1, dest);
-        string val2 = instance.Name;
-        if (val2 != null && val2 != @"")
+        ProtoWriter.WriteBoolean(init, dest);
+        string name = instance.Name;
+        if (name != null && name != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        var val3 = instance.LogItems;
-        if (val3 != null)
+        var logItems = instance.LogItems;
+        if (logItems != null)
         {
-            foreach (var item in val3)
+            foreach (var item in logItems)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-                SubItemToken token3 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token3, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -1202,10 +1202,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static protocolCoreMonitor.CMD_UPDATE_LOG_ARG Read(protocolCoreMonitor.CMD_UPDATE_LOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1228,13 +1228,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolCoreMonitor.LogItem>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolCoreMonitor.LogItem)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -1250,27 +1250,27 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMonitor.GMCmdData instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMonitor.GMCmdData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.GMCmdData), instance.GetType());
-        string val1 = instance.Cmd;
-        if (val1 != null && val1 != @"")
+        string cmd = instance.Cmd;
+        if (cmd != null && cmd != @"")
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(cmd, dest);
         }
-        string val2 = instance.Info;
-        if (val2 != null && val2 != @"")
+        string info = instance.Info;
+        if (info != null && info != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(info, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.GMCmdData Read(protocolCoreMonitor.GMCmdData instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1299,33 +1299,33 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMonitor.LogItem instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMonitor.LogItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.LogItem), instance.GetType());
-        int val1 = instance.LogType;
-        if (val1 != 0)
+        int logType = instance.LogType;
+        if (logType != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val1, dest);
+            ProtoWriter.WriteInt32(logType, dest);
         }
-        string val2 = instance.LogMsg;
-        if (val2 != null && val2 != @"")
+        string logMsg = instance.LogMsg;
+        if (logMsg != null && logMsg != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(logMsg, dest);
         }
-        uint val3 = instance.MsgSerial;
-        if (val3 != 0)
+        uint msgSerial = instance.MsgSerial;
+        if (msgSerial != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteUInt32(val3, dest);
+            ProtoWriter.WriteUInt32(msgSerial, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.LogItem Read(protocolCoreMonitor.LogItem instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1359,16 +1359,16 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMonitor.PRT_COMMAND_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMonitor.PRT_COMMAND_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_COMMAND_ARG), instance.GetType());
-        string val1 = instance.Command;
-        if (val1 != null)
+        string command = instance.Command;
+        if (command != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(command, dest);
         }
-        var val2 = instance.AppNames;
-        if (val2 != null)
+        var appNames = instance.AppNames;
+        if (appNames != null)
         {
-            foreach (var item in val2)
+            foreach (var item in appNames)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 ProtoWriter.WriteString(item, dest);
@@ -1379,10 +1379,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static protocolCoreMonitor.PRT_COMMAND_ARG Read(protocolCoreMonitor.PRT_COMMAND_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1399,13 +1399,13 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<string>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         string item;
                         item = source.ReadString();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -1421,21 +1421,21 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG), instance.GetType());
-        string val1 = instance.Command;
-        if (val1 != null)
+        string command = instance.Command;
+        if (command != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(command, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG Read(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1457,27 +1457,27 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreRDXAPI.CMD_IAP_INFO_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.Ack;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        string val3 = instance.Result;
-        if (val3 != null && val3 != @"")
+        ProtoWriter.WriteInt32(ack, dest);
+        string result = instance.Result;
+        if (result != null && result != @"")
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(result, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreRDXAPI.CMD_IAP_INFO_ARG Read(protocolCoreRDXAPI.CMD_IAP_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1511,21 +1511,21 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
     private static void Write(protocolCoreRDXAPI.PRT_GM_ANNO_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG), instance.GetType());
-        string val1 = instance.msg;
-        if (val1 != null)
+        string msg = instance.msg;
+        if (msg != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(msg, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreRDXAPI.PRT_GM_ANNO_ARG Read(protocolCoreRDXAPI.PRT_GM_ANNO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
