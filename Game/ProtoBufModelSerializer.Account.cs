@@ -7,7 +7,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         {
             switch (num)
             {
-                case (int)(1):
+                case 1:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
@@ -15,7 +15,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.AgentID = source.ReadUInt32();
                     break;
-                case (int)(2):
+                case 2:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
@@ -29,7 +29,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(3):
+                case 3:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
@@ -43,7 +43,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(4):
+                case 4:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
@@ -57,7 +57,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(5):
+                case 5:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
@@ -71,7 +71,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(6):
+                case 6:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
@@ -91,7 +91,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         instance = new global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -104,7 +104,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     }
     private static void Write(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG), instance.GetType());
         uint val1 = instance.ServerSubID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
@@ -114,7 +114,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         uint val3 = instance.TotalRobotNum;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG Read(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG instance, global::ProtoBuf.ProtoReader source)
@@ -124,7 +124,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         {
             switch (num)
             {
-                case (int)(1):
+                case 1:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
@@ -132,7 +132,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.ServerSubID = source.ReadUInt32();
                     break;
-                case (int)(2):
+                case 2:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
@@ -140,7 +140,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.TotalPlayerNum = source.ReadUInt32();
                     break;
-                case (int)(3):
+                case 3:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
@@ -154,7 +154,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         instance = new global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -204,7 +204,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
 
     private static void Write(global::protocolAccount.PRT_MANAGED_ROOMS_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG), instance.GetType());
         var tmp0 = instance.ServerInfo;
         if (tmp0 != null)
         {
@@ -218,7 +218,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                 global::ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
             }}
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.PRT_MANAGED_ROOMS_ARG Read(global::protocolAccount.PRT_MANAGED_ROOMS_ARG instance, global::ProtoBuf.ProtoReader source)
@@ -228,7 +228,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         {
             switch (num)
             {
-                case (int)(1):
+                case 1:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG();
@@ -257,7 +257,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -270,7 +270,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     }
     private static void Write(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData), ((object)instance).GetType());
+        if (instance.GetType() != typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData), instance.GetType());
         int val1 = instance.SubID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
@@ -300,7 +300,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
             global::ProtoBuf.ProtoWriter.WriteString(val4, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData Read(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData instance, global::ProtoBuf.ProtoReader source)
@@ -310,7 +310,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         {
             switch (num)
             {
-                case (int)(1):
+                case 1:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
@@ -318,7 +318,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.SubID = source.ReadInt32();
                     break;
-                case (int)(2):
+                case 2:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
@@ -332,7 +332,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(3):
+                case 3:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
@@ -340,7 +340,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.Port = source.ReadInt32();
                     break;
-                case (int)(4):
+                case 4:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
@@ -354,7 +354,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     if(source.WireType != global::ProtoBuf.WireType.String) { int field = source.FieldNumber; do {tmp0.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(field)); }
                     else { global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) tmp0.Add(source.ReadInt32()); global::ProtoBuf.ProtoReader.EndSubItem(token0, source);}
                     break;
-                case (int)(5):
+                case 5:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
@@ -374,7 +374,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -387,7 +387,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     }
     private static void Write(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), instance.GetType());
         uint val1 = instance.APIAgentID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
@@ -427,7 +427,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         float val9 = instance.AddMoneyPer;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, dest);
         global::ProtoBuf.ProtoWriter.WriteSingle(val9, dest);
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG Read(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoReader source)
@@ -437,7 +437,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         {
             switch (num)
             {
-                case (int)(1):
+                case 1:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -445,7 +445,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.APIAgentID = source.ReadUInt32();
                     break;
-                case (int)(2):
+                case 2:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -453,7 +453,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.ACCAgentID = source.ReadUInt32();
                     break;
-                case (int)(3):
+                case 3:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -467,7 +467,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(4):
+                case 4:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -481,7 +481,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(5):
+                case 5:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -495,7 +495,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(6):
+                case 6:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -509,7 +509,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         }
                     }
                     break;
-                case (int)(7):
+                case 7:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -517,7 +517,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.Price = source.ReadDouble();
                     break;
-                case (int)(8):
+                case 8:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -525,7 +525,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.AddMoneyBase = source.ReadInt64();
                     break;
-                case (int)(9):
+                case 9:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -539,7 +539,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         instance = new global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -552,7 +552,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     }
     private static void Write(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
@@ -565,7 +565,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
             global::ProtoBuf.ProtoWriter.WriteString(val3, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG Read(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoReader source)
@@ -575,7 +575,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
         {
             switch (num)
             {
-                case (int)(1):
+                case 1:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -583,7 +583,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.AgentID = source.ReadUInt32();
                     break;
-                case (int)(2):
+                case 2:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -591,7 +591,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                     }
                     instance.Ack = source.ReadInt32();
                     break;
-                case (int)(3):
+                case 3:
                     if(instance == null)
                     {
                         instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
@@ -611,7 +611,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         instance = new global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    source.AppendExtensionData((global::ProtoBuf.IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -624,7 +624,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     }
     private static void Write(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
@@ -637,7 +637,7 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
             global::ProtoBuf.ProtoWriter.WriteString(val3, dest);
         }
-        global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
+        global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
 }

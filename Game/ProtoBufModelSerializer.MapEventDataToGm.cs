@@ -81,9 +81,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine))
+        if (value.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine), value.GetType());
         }
 
         string title = value.Title;
@@ -190,9 +190,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue))
+        if (value.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue), value.GetType());
         }
 
         string key = value.key;
@@ -280,9 +280,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_FEVER_LEVEL_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_FEVER_LEVEL_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_FEVER_LEVEL_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_FEVER_LEVEL_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_FEVER_LEVEL_ARG), value.GetType());
         }
 
         int fever = value.Fever1;
@@ -371,9 +371,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_GET_BONUS_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_GET_BONUS_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_GET_BONUS_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_BONUS_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_BONUS_ARG), value.GetType());
         }
 
         protocolMap.BonusType type = value.Type;
@@ -522,9 +522,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_GET_LEADERBOARD_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_GET_LEADERBOARD_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_GET_LEADERBOARD_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_LEADERBOARD_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_LEADERBOARD_ARG), value.GetType());
         }
 
         protocolMap.LeaderBoardType type = value.Type;
@@ -690,9 +690,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG), value.GetType());
         }
 
         ulong rawID = value.RawID;
@@ -748,9 +748,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG), value.GetType());
         }
 
         float rate = value.rate;

@@ -18,7 +18,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     }
     {
       uint tmp = instance.Rank;
-      if(tmp != (uint)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
       }
@@ -209,98 +209,98 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     }
     {
       uint tmp = instance.Level;
-      if(tmp != (uint)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
       }
     }
     {
       ulong tmp = instance.Exp;
-      if(tmp != (ulong)0) {
+      if(tmp != 0UL) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(tmp, dest);
       }
     }
     {
       ulong tmp = instance.ExpBottom;
-      if(tmp != (ulong)0) {
+      if(tmp != 0UL) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(tmp, dest);
       }
     }
     {
       ulong tmp = instance.ExpTop;
-      if(tmp != (ulong)0) {
+      if(tmp != 0UL) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(tmp, dest);
       }
     }
     {
       int tmp = instance.VipLevel;
-      if(tmp != (int)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
       }
     }
     {
       int tmp = instance.VipPoint;
-      if(tmp != (int)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
       }
     }
     {
       int tmp = instance.VipPointBottom;
-      if(tmp != (int)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
       }
     }
     {
       int tmp = instance.VipPointTop;
-      if(tmp != (int)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
       }
     }
     {
       int tmp = instance.RoomID;
-      if(tmp != (int)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
       }
     }
     {
       int tmp = instance.MachineIndex;
-      if(tmp != (int)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
       }
     }
     {
       int tmp = instance.KeepRoomID;
-      if(tmp != (int)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
       }
     }
     {
       int tmp = instance.KeepMachineIndex;
-      if(tmp != (int)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
       }
     }
     {
       double tmp = instance.KeepDateTime;
-      if(tmp != (double)0) {
+      if(tmp != 0.0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Fixed64, dest);
         ProtoBuf.ProtoWriter.WriteDouble(tmp, dest);
       }
     }
     {
       uint tmp = instance.Flag;
-      if(tmp != (uint)0) {
+      if(tmp != 0) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(tmp, dest);
       }

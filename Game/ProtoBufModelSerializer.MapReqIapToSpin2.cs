@@ -2,7 +2,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
 {
     private static void Write(protocolMap.PRT_REQ_IAP_ARG.IAPItem a, ProtoBuf.ProtoWriter b)
     {
-        if ((object)a.GetType() != (object)typeof(protocolMap.PRT_REQ_IAP_ARG.IAPItem))
+        if (a.GetType() != typeof(protocolMap.PRT_REQ_IAP_ARG.IAPItem))
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_REQ_IAP_ARG.IAPItem), a.GetType());
         }
@@ -48,7 +48,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             if (c == 1)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem h = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
                     ProtoBuf.ProtoReader.NoteObject(h, b);
@@ -62,7 +62,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 2)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem i = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
                     ProtoBuf.ProtoReader.NoteObject(i, b);
@@ -73,7 +73,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 3)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem j = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
                     ProtoBuf.ProtoReader.NoteObject(j, b);
@@ -84,7 +84,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 4)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem k = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
                     ProtoBuf.ProtoReader.NoteObject(k, b);
@@ -95,7 +95,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 5)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem l = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
                     ProtoBuf.ProtoReader.NoteObject(l, b);
@@ -106,7 +106,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem m = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
                     ProtoBuf.ProtoReader.NoteObject(m, b);
@@ -115,7 +115,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 b.AppendExtensionData(a);
             }
         }
-        if ((object)a == null)
+        if (a == null)
         {
             protocolMap.PRT_REQ_IAP_ARG.IAPItem o = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
             ProtoBuf.ProtoReader.NoteObject(o, b);
@@ -125,7 +125,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
     }
     private static void Write(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG a, ProtoBuf.ProtoWriter b)
     {
-        if ((object)a.GetType() != (object)typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG))
+        if (a.GetType() != typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG))
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG), a.GetType());
         }
@@ -153,7 +153,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             if (c == 1)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG g = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
                     ProtoBuf.ProtoReader.NoteObject(g, b);
@@ -176,7 +176,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG j = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
                     ProtoBuf.ProtoReader.NoteObject(j, b);
@@ -185,7 +185,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 b.AppendExtensionData(a);
             }
         }
-        if ((object)a == null)
+        if (a == null)
         {
             protocolMap.PRT_ROBOT_CMD_UPDATE_ARG l = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
             ProtoBuf.ProtoReader.NoteObject(l, b);
@@ -195,7 +195,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
     }
     private static void Write(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData a, ProtoBuf.ProtoWriter b)
     {
-        if ((object)a.GetType() != (object)typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData))
+        if (a.GetType() != typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData))
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData), a.GetType());
         }
@@ -217,7 +217,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             if (c == 1)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData e = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
                     ProtoBuf.ProtoReader.NoteObject(e, b);
@@ -228,7 +228,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 2)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData f = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
                     ProtoBuf.ProtoReader.NoteObject(f, b);
@@ -239,7 +239,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 3)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData g = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
                     ProtoBuf.ProtoReader.NoteObject(g, b);
@@ -250,7 +250,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData h = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
                     ProtoBuf.ProtoReader.NoteObject(h, b);
@@ -259,7 +259,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 b.AppendExtensionData(a);
             }
         }
-        if ((object)a == null)
+        if (a == null)
         {
             protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData j = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
             ProtoBuf.ProtoReader.NoteObject(j, b);
@@ -269,7 +269,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
     }
     private static void Write(protocolMap.PRT_SM_BBS_ARG a, ProtoBuf.ProtoWriter b)
     {
-        if ((object)a.GetType() != (object)typeof(protocolMap.PRT_SM_BBS_ARG))
+        if (a.GetType() != typeof(protocolMap.PRT_SM_BBS_ARG))
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SM_BBS_ARG), a.GetType());
         }
@@ -288,7 +288,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             if (c == 1)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SM_BBS_ARG f = new protocolMap.PRT_SM_BBS_ARG();
                     ProtoBuf.ProtoReader.NoteObject(f, b);
@@ -299,7 +299,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 2)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SM_BBS_ARG g = new protocolMap.PRT_SM_BBS_ARG();
                     ProtoBuf.ProtoReader.NoteObject(g, b);
@@ -310,7 +310,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SM_BBS_ARG h = new protocolMap.PRT_SM_BBS_ARG();
                     ProtoBuf.ProtoReader.NoteObject(h, b);
@@ -319,7 +319,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 b.AppendExtensionData(a);
             }
         }
-        if ((object)a == null)
+        if (a == null)
         {
             protocolMap.PRT_SM_BBS_ARG j = new protocolMap.PRT_SM_BBS_ARG();
             ProtoBuf.ProtoReader.NoteObject(j, b);
@@ -329,7 +329,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
     }
     private static void Write(protocolMap.PRT_SPIN1_ARG a, ProtoBuf.ProtoWriter b)
     {
-        if ((object)a.GetType() != (object)typeof(protocolMap.PRT_SPIN1_ARG))
+        if (a.GetType() != typeof(protocolMap.PRT_SPIN1_ARG))
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN1_ARG), a.GetType());
         }
@@ -375,7 +375,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             if (c == 1)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ARG g = new protocolMap.PRT_SPIN1_ARG();
                     ProtoBuf.ProtoReader.NoteObject(g, b);
@@ -386,7 +386,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 2)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ARG h = new protocolMap.PRT_SPIN1_ARG();
                     ProtoBuf.ProtoReader.NoteObject(h, b);
@@ -397,7 +397,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 3)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ARG i = new protocolMap.PRT_SPIN1_ARG();
                     ProtoBuf.ProtoReader.NoteObject(i, b);
@@ -408,7 +408,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 4)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ARG j = new protocolMap.PRT_SPIN1_ARG();
                     ProtoBuf.ProtoReader.NoteObject(j, b);
@@ -419,7 +419,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 5)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ARG k = new protocolMap.PRT_SPIN1_ARG();
                     ProtoBuf.ProtoReader.NoteObject(k, b);
@@ -430,7 +430,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 6)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ARG l = new protocolMap.PRT_SPIN1_ARG();
                     ProtoBuf.ProtoReader.NoteObject(l, b);
@@ -441,7 +441,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ARG m = new protocolMap.PRT_SPIN1_ARG();
                     ProtoBuf.ProtoReader.NoteObject(m, b);
@@ -450,7 +450,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 b.AppendExtensionData(a);
             }
         }
-        if ((object)a == null)
+        if (a == null)
         {
             protocolMap.PRT_SPIN1_ARG o = new protocolMap.PRT_SPIN1_ARG();
             ProtoBuf.ProtoReader.NoteObject(o, b);
@@ -460,7 +460,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
     }
     private static void Write(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG a, ProtoBuf.ProtoWriter b)
     {
-        if ((object)a.GetType() != (object)typeof(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG))
+        if (a.GetType() != typeof(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG))
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG), a.GetType());
         }
@@ -476,7 +476,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             if (c == 1)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ERROR_RESULT_ARG e = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
                     ProtoBuf.ProtoReader.NoteObject(e, b);
@@ -487,7 +487,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN1_ERROR_RESULT_ARG f = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
                     ProtoBuf.ProtoReader.NoteObject(f, b);
@@ -496,7 +496,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 b.AppendExtensionData(a);
             }
         }
-        if ((object)a == null)
+        if (a == null)
         {
             protocolMap.PRT_SPIN1_ERROR_RESULT_ARG h = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
             ProtoBuf.ProtoReader.NoteObject(h, b);
@@ -506,7 +506,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
     }
     private static void Write(protocolMap.PRT_SPIN2_ARG a, ProtoBuf.ProtoWriter b)
     {
-        if ((object)a.GetType() != (object)typeof(protocolMap.PRT_SPIN2_ARG))
+        if (a.GetType() != typeof(protocolMap.PRT_SPIN2_ARG))
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN2_ARG), a.GetType());
         }
@@ -570,7 +570,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             if (c == 1)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN2_ARG i = new protocolMap.PRT_SPIN2_ARG();
                     ProtoBuf.ProtoReader.NoteObject(i, b);
@@ -593,7 +593,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 2)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN2_ARG l = new protocolMap.PRT_SPIN2_ARG();
                     ProtoBuf.ProtoReader.NoteObject(l, b);
@@ -604,7 +604,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 3)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN2_ARG m = new protocolMap.PRT_SPIN2_ARG();
                     ProtoBuf.ProtoReader.NoteObject(m, b);
@@ -615,7 +615,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 4)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN2_ARG n = new protocolMap.PRT_SPIN2_ARG();
                     ProtoBuf.ProtoReader.NoteObject(n, b);
@@ -626,7 +626,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 5)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN2_ARG o = new protocolMap.PRT_SPIN2_ARG();
                     ProtoBuf.ProtoReader.NoteObject(o, b);
@@ -637,7 +637,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 6)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN2_ARG p = new protocolMap.PRT_SPIN2_ARG();
                     ProtoBuf.ProtoReader.NoteObject(p, b);
@@ -648,7 +648,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else if (c == 7)
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN2_ARG q = new protocolMap.PRT_SPIN2_ARG();
                     ProtoBuf.ProtoReader.NoteObject(q, b);
@@ -659,7 +659,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             }
             else
             {
-                if ((object)a == null)
+                if (a == null)
                 {
                     protocolMap.PRT_SPIN2_ARG r = new protocolMap.PRT_SPIN2_ARG();
                     ProtoBuf.ProtoReader.NoteObject(r, b);
@@ -668,7 +668,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 b.AppendExtensionData(a);
             }
         }
-        if ((object)a == null)
+        if (a == null)
         {
             protocolMap.PRT_SPIN2_ARG t = new protocolMap.PRT_SPIN2_ARG();
             ProtoBuf.ProtoReader.NoteObject(t, b);
@@ -678,7 +678,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
     }
     private static void Write(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData a, ProtoBuf.ProtoWriter b)
     {
-        if ((object)a.GetType() != (object)typeof(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData))
+        if (a.GetType() != typeof(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData))
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData), a.GetType());
         }

@@ -327,21 +327,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocol.OpenHistoryData instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocol.OpenHistoryData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocol.OpenHistoryData), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocol.OpenHistoryData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocol.OpenHistoryData), instance.GetType());
         int val1 = instance.DataID;
-        if (val1 != (int)(0))
+        if (val1 != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val1, dest);
         }
         int val2 = instance.Type;
-        if (val2 != (int)(0))
+        if (val2 != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val2, dest);
         }
         int val3 = instance.ExtType;
-        if (val3 != (int)(0))
+        if (val3 != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val3, dest);
@@ -353,30 +353,30 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(val4, dest);
         }
         int val5 = instance.MachineID;
-        if (val5 != (int)(0))
+        if (val5 != 0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val5, dest);
         }
         double val6 = instance.OpenMoney;
-        if (val6 != (double)(0))
+        if (val6 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val6, dest);
         }
         long val7 = instance.OpenTime;
-        if (val7 != (long)(0))
+        if (val7 != 0L)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt64(val7, dest);
         }
         ulong val8 = instance.RawID;
-        if (val8 != (ulong)(0))
+        if (val8 != 0UL)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteUInt64(val8, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocol.OpenHistoryData Read(protocol.OpenHistoryData instance, ProtoReader source)
@@ -451,7 +451,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -501,7 +501,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolAccount.CMD_MAP_SERVER_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolAccount.CMD_MAP_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_MAP_SERVER_INFO_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolAccount.CMD_MAP_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_MAP_SERVER_INFO_ARG), instance.GetType());
         int val1 = instance.SubID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -529,7 +529,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
             ProtoWriter.WriteString(val5, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolAccount.CMD_MAP_SERVER_INFO_ARG Read(protocolAccount.CMD_MAP_SERVER_INFO_ARG instance, ProtoReader source)
@@ -600,7 +600,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -610,7 +610,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), instance.GetType());
         uint val1 = instance.APIAgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -641,7 +641,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
             ProtoWriter.WriteString(val6, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG Read(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoReader source)
@@ -697,7 +697,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -707,7 +707,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -735,7 +735,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
             ProtoWriter.WriteString(val5, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG Read(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoReader source)
@@ -783,7 +783,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -793,7 +793,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -827,12 +827,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
             ProtoWriter.WriteString(val6, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static void Write(protocolDB.PlayerShare instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolDB.PlayerShare)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PlayerShare), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolDB.PlayerShare)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PlayerShare), instance.GetType());
         uint val1 = instance.Id;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -866,7 +866,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         ulong val10 = instance.FreePoints;
         ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
         ProtoWriter.WriteUInt64(val10, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolDB.PlayerShare Read(protocolDB.PlayerShare instance, ProtoReader source)
@@ -957,7 +957,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -987,7 +987,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolDB.PRT_LOAD_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolDB.PRT_LOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PRT_LOAD_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolDB.PRT_LOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PRT_LOAD_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -995,7 +995,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
         uint val3 = instance.AccountId;
-        if (val3 != (uint)(0))
+        if (val3 != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(val3, dest);
@@ -1011,7 +1011,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         int val5 = instance.RandAccessCode;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val5, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolDB.PRT_LOAD_ARG Read(protocolDB.PRT_LOAD_ARG instance, ProtoReader source)
@@ -1064,7 +1064,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1074,7 +1074,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolDB.PRT_LOAD_SHARE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolDB.PRT_LOAD_SHARE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PRT_LOAD_SHARE_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolDB.PRT_LOAD_SHARE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PRT_LOAD_SHARE_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -1082,7 +1082,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
         uint val3 = instance.AccountId;
-        if (val3 != (uint)(0))
+        if (val3 != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(val3, dest);
@@ -1101,7 +1101,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             Write(val5, dest);
             ProtoWriter.EndSubItem(token5, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolDB.PRT_LOAD_SHARE_ARG Read(protocolDB.PRT_LOAD_SHARE_ARG instance, ProtoReader source)
@@ -1153,7 +1153,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1203,7 +1203,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_GET_JP_SUCCESS_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_GET_JP_SUCCESS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_GET_JP_SUCCESS_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_GET_JP_SUCCESS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_GET_JP_SUCCESS_ARG), instance.GetType());
         uint val1 = instance.AccID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -1214,36 +1214,36 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(val2, dest);
         }
         int val3 = instance.BetIndex;
-        if (val3 != (int)(0))
+        if (val3 != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val3, dest);
         }
         int val4 = instance.MachineIndex;
-        if (val4 != (int)(0))
+        if (val4 != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val4, dest);
         }
         double val5 = instance.BetRewardMoney;
-        if (val5 != (double)(0))
+        if (val5 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val5, dest);
         }
         int val6 = instance.RewardEffType;
-        if (val6 != (int)(0))
+        if (val6 != 0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val6, dest);
         }
         int val7 = instance.RoomID;
-        if (val7 != (int)(0))
+        if (val7 != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val7, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_GET_JP_SUCCESS_ARG Read(protocolGlobal.CMD_GET_JP_SUCCESS_ARG instance, ProtoReader source)
@@ -1310,7 +1310,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1320,7 +1320,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -1333,7 +1333,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         int val4 = instance.LastID;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val4, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_GET_OPEN_HISTORY_ARG Read(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG instance, ProtoReader source)
@@ -1377,7 +1377,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1387,7 +1387,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG), instance.GetType());
         int val1 = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -1397,7 +1397,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         int val3 = instance.VipLevel;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val3, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoReader source)
@@ -1433,7 +1433,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1443,7 +1443,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG), instance.GetType());
         int val1 = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -1453,7 +1453,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         int val3 = instance.VipLevel;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val3, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
@@ -1489,7 +1489,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1499,7 +1499,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG), instance.GetType());
         int val1 = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -1507,12 +1507,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val2, dest);
         int val3 = instance.ReloadLevel;
-        if (val3 != (int)(0))
+        if (val3 != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val3, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoReader source)
@@ -1548,7 +1548,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1558,36 +1558,36 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_SPIN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_SPIN_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_SPIN_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
         uint val2 = instance.AccID;
-        if (val2 != (uint)(0))
+        if (val2 != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(val2, dest);
         }
         int val3 = instance.BetIndex;
-        if (val3 != (int)(0))
+        if (val3 != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val3, dest);
         }
         double val4 = instance.BigJpValue;
-        if (val4 != (double)(0))
+        if (val4 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val4, dest);
         }
         double val5 = instance.SmallJpValue;
-        if (val5 != (double)(0))
+        if (val5 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val5, dest);
         }
         int val6 = instance.BetAddWP;
-        if (val6 != (int)(0))
+        if (val6 != 0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val6, dest);
@@ -1599,12 +1599,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteBoolean(val7, dest);
         }
         int val9 = instance.VipLevel;
-        if (val9 != (int)(0))
+        if (val9 != 0)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val9, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_SPIN_ARG Read(protocolGlobal.CMD_SPIN_ARG instance, ProtoReader source)
@@ -1680,7 +1680,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1690,42 +1690,42 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_SPIN2_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_SPIN2_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_SPIN2_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
         uint val2 = instance.AccID;
-        if (val2 != (uint)(0))
+        if (val2 != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(val2, dest);
         }
         int val3 = instance.BetIndex;
-        if (val3 != (int)(0))
+        if (val3 != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val3, dest);
         }
         int val4 = instance.BetTotalNum;
-        if (val4 != (int)(0))
+        if (val4 != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val4, dest);
         }
         double val5 = instance.BigJpValue;
-        if (val5 != (double)(0))
+        if (val5 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val5, dest);
         }
         double val6 = instance.SmallJpValue;
-        if (val6 != (double)(0))
+        if (val6 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val6, dest);
         }
         int val7 = instance.BetAddWP;
-        if (val7 != (int)(0))
+        if (val7 != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val7, dest);
@@ -1740,12 +1740,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             }
         }
         int val9 = instance.VipLevel;
-        if (val9 != (int)(0))
+        if (val9 != 0)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val9, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_SPIN2_ARG Read(protocolGlobal.CMD_SPIN2_ARG instance, ProtoReader source)
@@ -1850,7 +1850,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1860,7 +1860,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG), instance.GetType());
         uint val1 = instance.ServerSubID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -1870,7 +1870,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         uint val3 = instance.TotalRobotNum;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val3, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG Read(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG instance, ProtoReader source)
@@ -1906,7 +1906,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1916,12 +1916,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG), instance.GetType());
         uint val1 = instance.AccID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
         int val2 = instance.DateInt;
-        if (val2 != (int)(0))
+        if (val2 != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val2, dest);
@@ -1933,25 +1933,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteBoolean(val3, dest);
         }
         int val4 = instance.GameType;
-        if (val4 != (int)(0))
+        if (val4 != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val4, dest);
         }
         int val5 = instance.BetMoney;
-        if (val5 != (int)(0))
+        if (val5 != 0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val5, dest);
         }
         int val6 = instance.CostMoney;
-        if (val6 != (int)(0))
+        if (val6 != 0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val6, dest);
         }
         double val7 = instance.WinMoney;
-        if (val7 != (double)(0))
+        if (val7 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val7, dest);
@@ -1962,7 +1962,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(val8, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG Read(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG instance, ProtoReader source)
@@ -2038,7 +2038,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2068,7 +2068,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_OPEN_HISTORY_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_OPEN_HISTORY_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_OPEN_HISTORY_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -2092,7 +2092,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.EndSubItem(token5, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_OPEN_HISTORY_ARG Read(protocolGlobal.PRT_OPEN_HISTORY_ARG instance, ProtoReader source)
@@ -2153,7 +2153,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2163,24 +2163,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_SPIN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
         int val2 = instance.BetIndex;
-        if (val2 != (int)(0))
+        if (val2 != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val2, dest);
         }
         double val3 = instance.BetRewardMoney;
-        if (val3 != (double)(0))
+        if (val3 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val3, dest);
         }
         int val4 = instance.BetRewardOdds;
-        if (val4 != (int)(0))
+        if (val4 != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val4, dest);
@@ -2192,19 +2192,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteBoolean(val5, dest);
         }
         ulong val6 = instance.BetRewardPatternRawID;
-        if (val6 != (ulong)(0))
+        if (val6 != 0UL)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteUInt64(val6, dest);
         }
         int val7 = instance.RewardEffType;
-        if (val7 != (int)(0))
+        if (val7 != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val7, dest);
         }
         int val8 = instance.RewardEffExtValue;
-        if (val8 != (int)(0))
+        if (val8 != 0)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val8, dest);
@@ -2221,30 +2221,30 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             }
         }
         double val10 = instance.BigJpAddValue;
-        if (val10 != (double)(0))
+        if (val10 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(10, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val10, dest);
         }
         double val11 = instance.SmallJpAddValue;
-        if (val11 != (double)(0))
+        if (val11 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(11, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val11, dest);
         }
         int val12 = instance.BetAddWP;
-        if (val12 != (int)(0))
+        if (val12 != 0)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val12, dest);
         }
         double val13 = instance.HopeValuePayBackTotalMoney;
-        if (val13 != (double)(0))
+        if (val13 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(13, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val13, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_SPIN_ARG Read(protocolGlobal.PRT_SPIN_ARG instance, ProtoReader source)
@@ -2369,7 +2369,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2379,7 +2379,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_SPIN_ARG.CRedirectWP instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_SPIN_ARG.CRedirectWP)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN_ARG.CRedirectWP), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_SPIN_ARG.CRedirectWP)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN_ARG.CRedirectWP), instance.GetType());
         int val1 = instance.Group;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -2389,7 +2389,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         int val3 = instance.Odds;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val3, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_SPIN_ARG.CRedirectWP Read(protocolGlobal.PRT_SPIN_ARG.CRedirectWP instance, ProtoReader source)
@@ -2425,7 +2425,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2435,30 +2435,30 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_SPIN2_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN2_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN2_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
         int val2 = instance.BetIndex;
-        if (val2 != (int)(0))
+        if (val2 != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val2, dest);
         }
         double val3 = instance.BetRewardMoney;
-        if (val3 != (double)(0))
+        if (val3 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val3, dest);
         }
         int val4 = instance.BetRewardOdds;
-        if (val4 != (int)(0))
+        if (val4 != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val4, dest);
         }
         int val7 = instance.RewardEffType;
-        if (val7 != (int)(0))
+        if (val7 != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val7, dest);
@@ -2475,25 +2475,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             }
         }
         double val10 = instance.BigJpAddValue;
-        if (val10 != (double)(0))
+        if (val10 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(10, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val10, dest);
         }
         double val11 = instance.SmallJpAddValue;
-        if (val11 != (double)(0))
+        if (val11 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(11, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val11, dest);
         }
         int val12 = instance.BetAddWP;
-        if (val12 != (int)(0))
+        if (val12 != 0)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val12, dest);
         }
         int val13 = instance.BetTotalNum;
-        if (val13 != (int)(0))
+        if (val13 != 0)
         {
             ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val13, dest);
@@ -2508,12 +2508,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             }
         }
         double val15 = instance.BetAddExtraWPPer;
-        if (val15 != (double)(0))
+        if (val15 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(15, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val15, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_SPIN2_ARG Read(protocolGlobal.PRT_SPIN2_ARG instance, ProtoReader source)
@@ -2651,7 +2651,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2661,7 +2661,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP), instance.GetType());
         int val1 = instance.Group;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -2671,7 +2671,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         int val3 = instance.Odds;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val3, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_SPIN2_ARG.CRedirectWP Read(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP instance, ProtoReader source)
@@ -2707,7 +2707,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2717,14 +2717,14 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_UPDATE_JACK_POT_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_UPDATE_JACK_POT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_UPDATE_JACK_POT_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_UPDATE_JACK_POT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_UPDATE_JACK_POT_ARG), instance.GetType());
         ulong val1 = instance.BigJP;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt64(val1, dest);
         ulong val2 = instance.SmallJP;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt64(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_UPDATE_JACK_POT_ARG Read(protocolGlobal.PRT_UPDATE_JACK_POT_ARG instance, ProtoReader source)
@@ -2752,7 +2752,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2762,14 +2762,14 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_UPDATE_JP_MAX_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_UPDATE_JP_MAX_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_UPDATE_JP_MAX_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_UPDATE_JP_MAX_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_UPDATE_JP_MAX_ARG), instance.GetType());
         double val1 = instance.BigJP;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed64, dest);
         ProtoWriter.WriteDouble(val1, dest);
         double val2 = instance.SmallJP;
         ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
         ProtoWriter.WriteDouble(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_UPDATE_JP_MAX_ARG Read(protocolGlobal.PRT_UPDATE_JP_MAX_ARG instance, ProtoReader source)
@@ -2797,7 +2797,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JP_MAX_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2807,7 +2807,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_WATERPOS_DATA_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG), instance.GetType());
         int val1 = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -2825,7 +2825,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_WATERPOS_DATA_ARG Read(protocolGlobal.PRT_WATERPOS_DATA_ARG instance, ProtoReader source)
@@ -2870,7 +2870,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2880,7 +2880,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData), instance.GetType());
         string val1 = instance.Name;
         if (val1 != null)
         {
@@ -2888,18 +2888,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(val1, dest);
         }
         double val2 = instance.CurPos;
-        if (val2 != (double)(0))
+        if (val2 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val2, dest);
         }
         double val3 = instance.OpenPos;
-        if (val3 != (double)(0))
+        if (val3 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val3, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData Read(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoReader source)
@@ -2934,7 +2934,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -2944,7 +2944,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG), instance.GetType());
         int val1 = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -2962,7 +2962,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.EndSubItem(token3, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_WATERPOS_DATA_SM_ARG Read(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
@@ -3007,7 +3007,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3017,7 +3017,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData), instance.GetType());
         string val1 = instance.Name;
         if (val1 != null)
         {
@@ -3025,18 +3025,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(val1, dest);
         }
         double val2 = instance.CurPos;
-        if (val2 != (double)(0))
+        if (val2 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val2, dest);
         }
         double val3 = instance.OpenPos;
-        if (val3 != (double)(0))
+        if (val3 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val3, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData Read(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoReader source)
@@ -3071,7 +3071,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3169,11 +3169,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_CHANGE_BET_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_BET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_BET_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_CHANGE_BET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_BET_ARG), instance.GetType());
         int val1 = instance.Bet;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHANGE_BET_ARG Read(protocolMap.CMD_CHANGE_BET_ARG instance, ProtoReader source)
@@ -3193,7 +3193,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3203,8 +3203,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHANGE_FREE_MACHINE_ARG Read(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG instance, ProtoReader source)
@@ -3216,7 +3216,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_FREE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3226,11 +3226,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_CHANGE_MACHINE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_MACHINE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_MACHINE_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_CHANGE_MACHINE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_MACHINE_ARG), instance.GetType());
         int val1 = instance.MachineIndex;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHANGE_MACHINE_ARG Read(protocolMap.CMD_CHANGE_MACHINE_ARG instance, ProtoReader source)
@@ -3250,7 +3250,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3260,14 +3260,14 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_CHANGE_NAME_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_NAME_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_NAME_ARG), instance.GetType());
         string val1 = instance.Name;
         if (val1 != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(val1, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHANGE_NAME_ARG Read(protocolMap.CMD_CHANGE_NAME_ARG instance, ProtoReader source)
@@ -3286,7 +3286,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3296,8 +3296,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_CHANGE_ROOM_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHANGE_ROOM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_ROOM_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_CHANGE_ROOM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_ROOM_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHANGE_ROOM_ARG Read(protocolMap.CMD_CHANGE_ROOM_ARG instance, ProtoReader source)
@@ -3309,7 +3309,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_ROOM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3319,8 +3319,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_CHECK_ALIVE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_CHECK_ALIVE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHECK_ALIVE_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_CHECK_ALIVE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHECK_ALIVE_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHECK_ALIVE_ARG Read(protocolMap.CMD_CHECK_ALIVE_ARG instance, ProtoReader source)
@@ -3332,7 +3332,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHECK_ALIVE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3342,7 +3342,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GET_BONUS_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_BONUS_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_GET_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_BONUS_ARG), instance.GetType());
         protocolMap.BonusType val1 = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (val1)
@@ -3372,7 +3372,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.ThrowEnumException(dest, val1);
                 break;
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GET_BONUS_ARG Read(protocolMap.CMD_GET_BONUS_ARG instance, ProtoReader source)
@@ -3403,7 +3403,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GET_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3413,11 +3413,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GET_DAILY_BONUS_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_DAILY_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_DAILY_BONUS_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_GET_DAILY_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_DAILY_BONUS_ARG), instance.GetType());
         int val1 = instance.Index;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GET_DAILY_BONUS_ARG Read(protocolMap.CMD_GET_DAILY_BONUS_ARG instance, ProtoReader source)
@@ -3437,7 +3437,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GET_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3447,8 +3447,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GET_LEADERBOARD_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_LEADERBOARD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_LEADERBOARD_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_GET_LEADERBOARD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_LEADERBOARD_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GET_LEADERBOARD_ARG Read(protocolMap.CMD_GET_LEADERBOARD_ARG instance, ProtoReader source)
@@ -3460,7 +3460,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GET_LEADERBOARD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3470,8 +3470,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG Read(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG instance, ProtoReader source)
@@ -3483,7 +3483,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3493,14 +3493,14 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GET_OPEN_HISTORY_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GET_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_OPEN_HISTORY_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_GET_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_OPEN_HISTORY_ARG), instance.GetType());
         int val1 = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
         int val2 = instance.LastID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GET_OPEN_HISTORY_ARG Read(protocolMap.CMD_GET_OPEN_HISTORY_ARG instance, ProtoReader source)
@@ -3528,7 +3528,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3538,11 +3538,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GM_FAST_SPIN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GM_FAST_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_FAST_SPIN_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_GM_FAST_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_FAST_SPIN_ARG), instance.GetType());
         int val1 = instance.num;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GM_FAST_SPIN_ARG Read(protocolMap.CMD_GM_FAST_SPIN_ARG instance, ProtoReader source)
@@ -3562,7 +3562,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3572,8 +3572,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG Read(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG instance, ProtoReader source)
@@ -3585,7 +3585,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3595,7 +3595,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG), instance.GetType());
         float val1 = instance.rate;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
         ProtoWriter.WriteSingle(val1, dest);
@@ -3617,7 +3617,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         float val7 = instance.ratePersonal;
         ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, dest);
         ProtoWriter.WriteSingle(val7, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG Read(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG instance, ProtoReader source)
@@ -3685,7 +3685,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3695,7 +3695,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_GM_SM_FAST_SPIN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_GM_SM_FAST_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_SM_FAST_SPIN_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_GM_SM_FAST_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_SM_FAST_SPIN_ARG), instance.GetType());
         int val1 = instance.num;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -3708,7 +3708,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.WriteInt32(item, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GM_SM_FAST_SPIN_ARG Read(protocolMap.CMD_GM_SM_FAST_SPIN_ARG instance, ProtoReader source)
@@ -3757,7 +3757,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GM_SM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3767,14 +3767,14 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_LOGIN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_LOGIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_LOGIN_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_LOGIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_LOGIN_ARG), instance.GetType());
         string val1 = instance.RobotAuthCode;
         if (val1 != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(val1, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_LOGIN_ARG Read(protocolMap.CMD_LOGIN_ARG instance, ProtoReader source)
@@ -3793,7 +3793,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_LOGIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3803,7 +3803,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG), instance.GetType());
         int val1 = instance.MsgType;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -3825,7 +3825,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.WriteString(item, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG Read(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG instance, ProtoReader source)
@@ -3877,7 +3877,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3887,7 +3887,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -3900,7 +3900,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         uint val4 = instance.AccID;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val4, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG Read(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG instance, ProtoReader source)
@@ -3944,7 +3944,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -3954,7 +3954,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG), instance.GetType());
         uint val1 = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
@@ -3974,12 +3974,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(val5, dest);
         }
         long val6 = instance.KeepDateTime;
-        if (val6 != (long)(0))
+        if (val6 != 0L)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.SignedVariant, dest);
             ProtoWriter.WriteInt64(val6, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG Read(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG instance, ProtoReader source)
@@ -4039,7 +4039,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4049,7 +4049,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG), instance.GetType());
         int val2 = instance.KeepRoomID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
@@ -4059,7 +4059,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         uint val4 = instance.AccID;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val4, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG Read(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG instance, ProtoReader source)
@@ -4095,7 +4095,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4105,7 +4105,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_PING_RET_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_PING_RET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_PING_RET_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_PING_RET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_PING_RET_ARG), instance.GetType());
         float val1 = instance.FPS;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
         ProtoWriter.WriteSingle(val1, dest);
@@ -4115,7 +4115,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         float val3 = instance.FPS_Max;
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
         ProtoWriter.WriteSingle(val3, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_PING_RET_ARG Read(protocolMap.CMD_PING_RET_ARG instance, ProtoReader source)
@@ -4151,7 +4151,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4161,7 +4161,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG), instance.GetType());
         string val1 = instance.EventName;
         if (val1 != null)
         {
@@ -4204,7 +4204,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
             ProtoWriter.WriteString(val7, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG Read(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG instance, ProtoReader source)
@@ -4265,7 +4265,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4275,7 +4275,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_IAP_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_IAP_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_IAP_ARG), instance.GetType());
         protocolMap.IAPType val1 = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (val1)
@@ -4290,7 +4290,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.ThrowEnumException(dest, val1);
                 break;
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_IAP_ARG Read(protocolMap.CMD_REQ_IAP_ARG instance, ProtoReader source)
@@ -4316,7 +4316,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4326,11 +4326,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_KEEP_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_KEEP_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_KEEP_ARG), instance.GetType());
         int val1 = instance.Hours;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_KEEP_ARG Read(protocolMap.CMD_REQ_KEEP_ARG instance, ProtoReader source)
@@ -4350,7 +4350,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4360,8 +4360,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_MACHINE_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_MACHINE_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_MACHINE_INFO_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_MACHINE_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_MACHINE_INFO_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_MACHINE_INFO_ARG Read(protocolMap.CMD_REQ_MACHINE_INFO_ARG instance, ProtoReader source)
@@ -4373,7 +4373,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_MACHINE_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4383,11 +4383,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG), instance.GetType());
         uint val1 = instance.AnnoID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG Read(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG instance, ProtoReader source)
@@ -4407,7 +4407,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4417,8 +4417,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_ROBOT_CHARGE_ARG Read(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG instance, ProtoReader source)
@@ -4430,7 +4430,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_ROBOT_CHARGE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4440,8 +4440,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_ROBOT_KEEP_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_ROBOT_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_ROBOT_KEEP_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_ROBOT_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_ROBOT_KEEP_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_ROBOT_KEEP_ARG Read(protocolMap.CMD_REQ_ROBOT_KEEP_ARG instance, ProtoReader source)
@@ -4453,7 +4453,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_ROBOT_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4463,11 +4463,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_DATA_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_DATA_ARG), instance.GetType());
         int val1 = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_WATERPOS_DATA_ARG Read(protocolMap.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoReader source)
@@ -4487,7 +4487,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4497,8 +4497,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG Read(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoReader source)
@@ -4510,7 +4510,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4520,8 +4520,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG Read(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG instance, ProtoReader source)
@@ -4533,7 +4533,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4543,8 +4543,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_ROBOT_CMD_LOGIN_ARG Read(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG instance, ProtoReader source)
@@ -4556,7 +4556,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_ROBOT_CMD_LOGIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4566,8 +4566,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_SM_BBS_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SM_BBS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_BBS_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_SM_BBS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_BBS_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_SM_BBS_ARG Read(protocolMap.CMD_SM_BBS_ARG instance, ProtoReader source)
@@ -4579,7 +4579,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SM_BBS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4589,8 +4589,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_SM_CHANGE_BET_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SM_CHANGE_BET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_CHANGE_BET_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_SM_CHANGE_BET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_CHANGE_BET_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_SM_CHANGE_BET_ARG Read(protocolMap.CMD_SM_CHANGE_BET_ARG instance, ProtoReader source)
@@ -4602,7 +4602,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SM_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4612,8 +4612,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG Read(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG instance, ProtoReader source)
@@ -4625,7 +4625,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4635,11 +4635,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_SPIN1_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SPIN1_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SPIN1_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.CMD_SPIN1_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SPIN1_ARG), instance.GetType());
         int val1 = instance.Bet;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_SPIN1_ARG Read(protocolMap.CMD_SPIN1_ARG instance, ProtoReader source)
@@ -4659,7 +4659,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SPIN1_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4669,8 +4669,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.CMD_SPIN2_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.CMD_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SPIN2_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.CMD_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SPIN2_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_SPIN2_ARG Read(protocolMap.CMD_SPIN2_ARG instance, ProtoReader source)
@@ -4682,7 +4682,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4720,7 +4720,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.LeaderBoardItem instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.LeaderBoardItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.LeaderBoardItem), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.LeaderBoardItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.LeaderBoardItem), instance.GetType());
         int val1 = instance.Level;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -4736,7 +4736,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         long val4 = instance.Bonus;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt64(val4, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.LeaderBoardItem Read(protocolMap.LeaderBoardItem instance, ProtoReader source)
@@ -4779,7 +4779,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4853,7 +4853,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_ANNO_MSG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_ANNO_MSG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ANNO_MSG_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_ANNO_MSG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ANNO_MSG_ARG), instance.GetType());
         int val1 = instance.MsgType;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -4875,7 +4875,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.WriteString(item, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_ANNO_MSG_ARG Read(protocolMap.PRT_ANNO_MSG_ARG instance, ProtoReader source)
@@ -4927,7 +4927,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4937,7 +4937,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_CHANGE_NAME_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_CHANGE_NAME_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_CHANGE_NAME_ARG), instance.GetType());
         int val1 = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -4947,7 +4947,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoWriter.WriteString(val2, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_CHANGE_NAME_ARG Read(protocolMap.PRT_CHANGE_NAME_ARG instance, ProtoReader source)
@@ -4974,7 +4974,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -4984,8 +4984,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_CHECK_ALIVE_RET_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_CHECK_ALIVE_RET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_CHECK_ALIVE_RET_ARG), ((object)instance).GetType());
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        if (instance.GetType() != typeof(protocolMap.PRT_CHECK_ALIVE_RET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_CHECK_ALIVE_RET_ARG), instance.GetType());
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_CHECK_ALIVE_RET_ARG Read(protocolMap.PRT_CHECK_ALIVE_RET_ARG instance, ProtoReader source)
@@ -4997,7 +4997,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             {
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_CHECK_ALIVE_RET_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5007,7 +5007,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_EVENT_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG), instance.GetType());
         var val1 = instance.EventDatas;
         if (val1 != null)
         {
@@ -5019,7 +5019,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.EndSubItem(token1, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_EVENT_DATA_ARG Read(protocolMap.PRT_EVENT_DATA_ARG instance, ProtoReader source)
@@ -5048,7 +5048,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5058,7 +5058,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine), instance.GetType());
         bool val1 = instance.Open;
         if (val1 != false)
         {
@@ -5066,7 +5066,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteBoolean(val1, dest);
         }
         int val2 = instance.ID;
-        if (val2 != (int)(0))
+        if (val2 != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val2, dest);
@@ -5079,7 +5079,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             Write(val3, dest);
             ProtoWriter.EndSubItem(token3, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine instance, ProtoReader source)
@@ -5116,7 +5116,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5126,7 +5126,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine), instance.GetType());
         string val1 = instance.PicBG;
         if (val1 != null && val1 != @"")
         {
@@ -5144,7 +5144,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.EndSubItem(token2, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData Read(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData instance, ProtoReader source)
@@ -5180,7 +5180,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5190,7 +5190,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG), instance.GetType());
         int val1 = instance.ContinueDays;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -5227,7 +5227,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         bool val10 = instance.ForceShow;
         ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val10, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_DAILY_BONUS_ARG Read(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG instance, ProtoReader source)
@@ -5340,7 +5340,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5350,7 +5350,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_UPDATE_IAP_SALE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_IAP_SALE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_IAP_SALE_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_IAP_SALE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_IAP_SALE_ARG), instance.GetType());
         int val1 = instance.SuperSaleRemainTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -5417,7 +5417,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         bool val14 = instance.EventSaleNow;
         ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val14, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_IAP_SALE_ARG Read(protocolMap.PRT_UPDATE_IAP_SALE_ARG instance, ProtoReader source)
@@ -5566,7 +5566,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5576,14 +5576,14 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_UPDATE_JACK_POT_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_JACK_POT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_JACK_POT_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_JACK_POT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_JACK_POT_ARG), instance.GetType());
         ulong val1 = instance.BigJP;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt64(val1, dest);
         ulong val2 = instance.SmallJP;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt64(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_JACK_POT_ARG Read(protocolMap.PRT_UPDATE_JACK_POT_ARG instance, ProtoReader source)
@@ -5611,7 +5611,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5621,17 +5621,17 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_UPDATE_LOC_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_LOC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_LOC_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_LOC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_LOC_ARG), instance.GetType());
         int val1 = instance.RoomID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
         int val2 = instance.MachineIndex;
-        if (val2 != (int)(0))
+        if (val2 != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val2, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_LOC_ARG Read(protocolMap.PRT_UPDATE_LOC_ARG instance, ProtoReader source)
@@ -5659,7 +5659,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_LOC_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5669,14 +5669,14 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_UPDATE_TIME_REWARD_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG), instance.GetType());
         int val1 = instance.RemainTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
         uint val2 = instance.Interval;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_TIME_REWARD_ARG Read(protocolMap.PRT_UPDATE_TIME_REWARD_ARG instance, ProtoReader source)
@@ -5704,7 +5704,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_TIME_REWARD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5714,11 +5714,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_VIP_LEVEL_UP_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG), instance.GetType());
         int val1 = instance.Level;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_VIP_LEVEL_UP_ARG Read(protocolMap.PRT_VIP_LEVEL_UP_ARG instance, ProtoReader source)
@@ -5738,7 +5738,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_VIP_LEVEL_UP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5748,7 +5748,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_WATERPOS_DATA_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_ARG), instance.GetType());
         int val1 = instance.Bet;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -5763,7 +5763,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.EndSubItem(token2, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_WATERPOS_DATA_ARG Read(protocolMap.PRT_WATERPOS_DATA_ARG instance, ProtoReader source)
@@ -5800,7 +5800,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5810,7 +5810,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData), instance.GetType());
         string val1 = instance.Name;
         if (val1 != null)
         {
@@ -5818,18 +5818,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(val1, dest);
         }
         double val2 = instance.CurPos;
-        if (val2 != (double)(0))
+        if (val2 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val2, dest);
         }
         double val3 = instance.OpenPos;
-        if (val3 != (double)(0))
+        if (val3 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val3, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData Read(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoReader source)
@@ -5864,7 +5864,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5874,7 +5874,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG), instance.GetType());
         int val1 = instance.Bet;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
@@ -5889,7 +5889,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.EndSubItem(token2, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_WATERPOS_DATA_SM_ARG Read(protocolMap.PRT_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
@@ -5926,7 +5926,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -5936,7 +5936,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData), ((object)instance).GetType());
+        if (instance.GetType() != typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData), instance.GetType());
         string val1 = instance.Name;
         if (val1 != null)
         {
@@ -5944,18 +5944,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             ProtoWriter.WriteString(val1, dest);
         }
         double val2 = instance.CurPos;
-        if (val2 != (double)(0))
+        if (val2 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val2, dest);
         }
         double val3 = instance.OpenPos;
-        if (val3 != (double)(0))
+        if (val3 != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
             ProtoWriter.WriteDouble(val3, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData Read(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoReader source)
@@ -5990,7 +5990,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
