@@ -1,705 +1,705 @@
 public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
 {
-    private static void Write(protocolMap.PRT_REQ_IAP_ARG.IAPItem a, ProtoBuf.ProtoWriter b)
+    private static void Write(protocolMap.PRT_REQ_IAP_ARG.IAPItem instance, ProtoBuf.ProtoWriter dest)
     {
-        if (a.GetType() != typeof(protocolMap.PRT_REQ_IAP_ARG.IAPItem))
+        if (instance.GetType() != typeof(protocolMap.PRT_REQ_IAP_ARG.IAPItem))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_REQ_IAP_ARG.IAPItem), a.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_REQ_IAP_ARG.IAPItem), instance.GetType());
         }
-        global::System.String c = a.Id;
+        string c = instance.Id;
         if (c != null)
         {
             if (!(c == ""))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
-                ProtoBuf.ProtoWriter.WriteString(c, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(c, dest);
             }
         }
-        global::System.Int64 d = a.Amount;
+        long d = instance.Amount;
         if (d != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt64(d, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt64(d, dest);
         }
-        global::System.Int32 e = a.Free;
+        int e = instance.Free;
         if (e != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(e, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(e, dest);
         }
-        global::System.Int32 f = a.Vp;
+        int f = instance.Vp;
         if (f != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(f, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(f, dest);
         }
-        global::System.Boolean g = a.Sale;
+        bool g = instance.Sale;
         if (g)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteBoolean(g, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(g, dest);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static protocolMap.PRT_REQ_IAP_ARG.IAPItem Read(protocolMap.PRT_REQ_IAP_ARG.IAPItem a, ProtoBuf.ProtoReader b)
+    private static protocolMap.PRT_REQ_IAP_ARG.IAPItem Read(protocolMap.PRT_REQ_IAP_ARG.IAPItem instance, ProtoBuf.ProtoReader source)
     {
-        global::System.Int32 c;
-        while ((c = b.ReadFieldHeader()) > 0)
+        int c;
+        while ((c = source.ReadFieldHeader()) > 0)
         {
             if (c == 1)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem h = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(h, b);
-                    a = h;
+                    ProtoBuf.ProtoReader.NoteObject(h, source);
+                    instance = h;
                 }
-                global::System.String d = b.ReadString();
+                string d = source.ReadString();
                 if (d != null)
                 {
-                    a.Id = d;
+                    instance.Id = d;
                 }
             }
             else if (c == 2)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem i = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(i, b);
-                    a = i;
+                    ProtoBuf.ProtoReader.NoteObject(i, source);
+                    instance = i;
                 }
-                global::System.Int64 e = b.ReadInt64();
-                a.Amount = e;
+                long e = source.ReadInt64();
+                instance.Amount = e;
             }
             else if (c == 3)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem j = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(j, b);
-                    a = j;
+                    ProtoBuf.ProtoReader.NoteObject(j, source);
+                    instance = j;
                 }
-                global::System.Int32 f = b.ReadInt32();
-                a.Free = f;
+                int f = source.ReadInt32();
+                instance.Free = f;
             }
             else if (c == 4)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem k = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(k, b);
-                    a = k;
+                    ProtoBuf.ProtoReader.NoteObject(k, source);
+                    instance = k;
                 }
-                global::System.Int32 f = b.ReadInt32();
-                a.Vp = f;
+                int f = source.ReadInt32();
+                instance.Vp = f;
             }
             else if (c == 5)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem l = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(l, b);
-                    a = l;
+                    ProtoBuf.ProtoReader.NoteObject(l, source);
+                    instance = l;
                 }
-                global::System.Boolean g = b.ReadBoolean();
-                a.Sale = g;
+                bool g = source.ReadBoolean();
+                instance.Sale = g;
             }
             else
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_REQ_IAP_ARG.IAPItem m = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(m, b);
-                    a = m;
+                    ProtoBuf.ProtoReader.NoteObject(m, source);
+                    instance = m;
                 }
-                b.AppendExtensionData(a);
+                source.AppendExtensionData(instance);
             }
         }
-        if (a == null)
+        if (instance == null)
         {
             protocolMap.PRT_REQ_IAP_ARG.IAPItem o = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-            ProtoBuf.ProtoReader.NoteObject(o, b);
-            a = o;
+            ProtoBuf.ProtoReader.NoteObject(o, source);
+            instance = o;
         }
-        return a;
+        return instance;
     }
-    private static void Write(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG a, ProtoBuf.ProtoWriter b)
+    private static void Write(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG instance, ProtoBuf.ProtoWriter dest)
     {
-        if (a.GetType() != typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG))
+        if (instance.GetType() != typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG), a.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG), instance.GetType());
         }
-        global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> f = a.GameTypeDatas;
+        global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> f = instance.GameTypeDatas;
         if (f != null)
         {
             global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> c = f;
-            global::System.Int32 g = 0;
+            int g = 0;
             while (g < c.Count)
             {
                 protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData h = c[g];
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
-                ProtoBuf.SubItemToken e = ProtoBuf.ProtoWriter.StartSubItem(h, b);
-                Write(h, b);
-                ProtoBuf.ProtoWriter.EndSubItem(e, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken e = ProtoBuf.ProtoWriter.StartSubItem(h, dest);
+                Write(h, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(e, dest);
                 g++;
             }
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static protocolMap.PRT_ROBOT_CMD_UPDATE_ARG Read(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG a, ProtoBuf.ProtoReader b)
+    private static protocolMap.PRT_ROBOT_CMD_UPDATE_ARG Read(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG instance, ProtoBuf.ProtoReader source)
     {
-        global::System.Int32 c;
-        while ((c = b.ReadFieldHeader()) > 0)
+        int c;
+        while ((c = source.ReadFieldHeader()) > 0)
         {
             if (c == 1)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG g = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(g, b);
-                    a = g;
+                    ProtoBuf.ProtoReader.NoteObject(g, source);
+                    instance = g;
                 }
-                global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> d = a.GameTypeDatas;
+                global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> d = instance.GameTypeDatas;
                 if (d == null)
                 {
                     d = new global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData>();
                 }
-                global::System.Int32 e = b.FieldNumber;
+                int e = source.FieldNumber;
                 do
                 {
                     global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> h = d;
-                    ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(b);
-                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData i = Read((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData)null, b);
-                    ProtoBuf.ProtoReader.EndSubItem(f, b);
+                    ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(source);
+                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData i = Read((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData)null, source);
+                    ProtoBuf.ProtoReader.EndSubItem(f, source);
                     h.Add(i);
-                } while (b.TryReadFieldHeader(e));
+                } while (source.TryReadFieldHeader(e));
             }
             else
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG j = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(j, b);
-                    a = j;
+                    ProtoBuf.ProtoReader.NoteObject(j, source);
+                    instance = j;
                 }
-                b.AppendExtensionData(a);
+                source.AppendExtensionData(instance);
             }
         }
-        if (a == null)
+        if (instance == null)
         {
             protocolMap.PRT_ROBOT_CMD_UPDATE_ARG l = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
-            ProtoBuf.ProtoReader.NoteObject(l, b);
-            a = l;
+            ProtoBuf.ProtoReader.NoteObject(l, source);
+            instance = l;
         }
-        return a;
+        return instance;
     }
-    private static void Write(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData a, ProtoBuf.ProtoWriter b)
+    private static void Write(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData instance, ProtoBuf.ProtoWriter dest)
     {
-        if (a.GetType() != typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData))
+        if (instance.GetType() != typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData), a.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData), instance.GetType());
         }
-        global::System.Int32 c = a.GameType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(c, b);
-        global::System.Int32 d = a.TotalPlayerNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(d, b);
-        global::System.Int32 e = a.TotalMachineNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(e, b);
-        ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        int c = instance.GameType;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(c, dest);
+        int d = instance.TotalPlayerNum;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(d, dest);
+        int e = instance.TotalMachineNum;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(e, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData Read(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData a, ProtoBuf.ProtoReader b)
+    private static protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData Read(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData instance, ProtoBuf.ProtoReader source)
     {
-        global::System.Int32 c;
-        while ((c = b.ReadFieldHeader()) > 0)
+        int c;
+        while ((c = source.ReadFieldHeader()) > 0)
         {
             if (c == 1)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData e = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-                    ProtoBuf.ProtoReader.NoteObject(e, b);
-                    a = e;
+                    ProtoBuf.ProtoReader.NoteObject(e, source);
+                    instance = e;
                 }
-                global::System.Int32 d = b.ReadInt32();
-                a.GameType = d;
+                int d = source.ReadInt32();
+                instance.GameType = d;
             }
             else if (c == 2)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData f = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-                    ProtoBuf.ProtoReader.NoteObject(f, b);
-                    a = f;
+                    ProtoBuf.ProtoReader.NoteObject(f, source);
+                    instance = f;
                 }
-                global::System.Int32 d = b.ReadInt32();
-                a.TotalPlayerNum = d;
+                int d = source.ReadInt32();
+                instance.TotalPlayerNum = d;
             }
             else if (c == 3)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData g = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-                    ProtoBuf.ProtoReader.NoteObject(g, b);
-                    a = g;
+                    ProtoBuf.ProtoReader.NoteObject(g, source);
+                    instance = g;
                 }
-                global::System.Int32 d = b.ReadInt32();
-                a.TotalMachineNum = d;
+                int d = source.ReadInt32();
+                instance.TotalMachineNum = d;
             }
             else
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData h = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-                    ProtoBuf.ProtoReader.NoteObject(h, b);
-                    a = h;
+                    ProtoBuf.ProtoReader.NoteObject(h, source);
+                    instance = h;
                 }
-                b.AppendExtensionData(a);
+                source.AppendExtensionData(instance);
             }
         }
-        if (a == null)
+        if (instance == null)
         {
             protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData j = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-            ProtoBuf.ProtoReader.NoteObject(j, b);
-            a = j;
+            ProtoBuf.ProtoReader.NoteObject(j, source);
+            instance = j;
         }
-        return a;
+        return instance;
     }
-    private static void Write(protocolMap.PRT_SM_BBS_ARG a, ProtoBuf.ProtoWriter b)
+    private static void Write(protocolMap.PRT_SM_BBS_ARG instance, ProtoBuf.ProtoWriter dest)
     {
-        if (a.GetType() != typeof(protocolMap.PRT_SM_BBS_ARG))
+        if (instance.GetType() != typeof(protocolMap.PRT_SM_BBS_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SM_BBS_ARG), a.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SM_BBS_ARG), instance.GetType());
         }
-        global::System.Int32 c = a.ResultSelLR;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(c, b);
-        global::System.UInt64 d = a.ResultWinMoney;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt64(d, b);
-        ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        int c = instance.ResultSelLR;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(c, dest);
+        ulong d = instance.ResultWinMoney;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteUInt64(d, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static protocolMap.PRT_SM_BBS_ARG Read(protocolMap.PRT_SM_BBS_ARG a, ProtoBuf.ProtoReader b)
+    private static protocolMap.PRT_SM_BBS_ARG Read(protocolMap.PRT_SM_BBS_ARG instance, ProtoBuf.ProtoReader source)
     {
-        global::System.Int32 c;
-        while ((c = b.ReadFieldHeader()) > 0)
+        int c;
+        while ((c = source.ReadFieldHeader()) > 0)
         {
             if (c == 1)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SM_BBS_ARG f = new protocolMap.PRT_SM_BBS_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(f, b);
-                    a = f;
+                    ProtoBuf.ProtoReader.NoteObject(f, source);
+                    instance = f;
                 }
-                global::System.Int32 d = b.ReadInt32();
-                a.ResultSelLR = d;
+                int d = source.ReadInt32();
+                instance.ResultSelLR = d;
             }
             else if (c == 2)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SM_BBS_ARG g = new protocolMap.PRT_SM_BBS_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(g, b);
-                    a = g;
+                    ProtoBuf.ProtoReader.NoteObject(g, source);
+                    instance = g;
                 }
-                global::System.UInt64 e = b.ReadUInt64();
-                a.ResultWinMoney = e;
+                ulong e = source.ReadUInt64();
+                instance.ResultWinMoney = e;
             }
             else
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SM_BBS_ARG h = new protocolMap.PRT_SM_BBS_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(h, b);
-                    a = h;
+                    ProtoBuf.ProtoReader.NoteObject(h, source);
+                    instance = h;
                 }
-                b.AppendExtensionData(a);
+                source.AppendExtensionData(instance);
             }
         }
-        if (a == null)
+        if (instance == null)
         {
             protocolMap.PRT_SM_BBS_ARG j = new protocolMap.PRT_SM_BBS_ARG();
-            ProtoBuf.ProtoReader.NoteObject(j, b);
-            a = j;
+            ProtoBuf.ProtoReader.NoteObject(j, source);
+            instance = j;
         }
-        return a;
+        return instance;
     }
-    private static void Write(protocolMap.PRT_SPIN1_ARG a, ProtoBuf.ProtoWriter b)
+    private static void Write(protocolMap.PRT_SPIN1_ARG instance, ProtoBuf.ProtoWriter dest)
     {
-        if (a.GetType() != typeof(protocolMap.PRT_SPIN1_ARG))
+        if (instance.GetType() != typeof(protocolMap.PRT_SPIN1_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN1_ARG), a.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN1_ARG), instance.GetType());
         }
-        global::System.UInt64 c = a.RewardMoney;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt64(c, b);
-        global::System.UInt64 d = a.RawID;
+        ulong c = instance.RewardMoney;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteUInt64(c, dest);
+        ulong d = instance.RawID;
         if (d != 0UL)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteUInt64(d, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteUInt64(d, dest);
         }
-        global::System.Int32 e = a.RewardEffType;
+        int e = instance.RewardEffType;
         if (e != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(e, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(e, dest);
         }
-        global::System.Int32 f = a.RewardEffExtValue;
+        int f = instance.RewardEffExtValue;
         if (f != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(f, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(f, dest);
         }
-        global::System.Int32 g = a.JokerPos;
+        int g = instance.JokerPos;
         if (g != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(g, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(g, dest);
         }
-        global::System.UInt32 h = a.ResultAnnoID;
+        uint h = instance.ResultAnnoID;
         if (h != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteUInt32(h, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteUInt32(h, dest);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static protocolMap.PRT_SPIN1_ARG Read(protocolMap.PRT_SPIN1_ARG a, ProtoBuf.ProtoReader b)
+    private static protocolMap.PRT_SPIN1_ARG Read(protocolMap.PRT_SPIN1_ARG instance, ProtoBuf.ProtoReader source)
     {
-        global::System.Int32 c;
-        while ((c = b.ReadFieldHeader()) > 0)
+        int c;
+        while ((c = source.ReadFieldHeader()) > 0)
         {
             if (c == 1)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ARG g = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(g, b);
-                    a = g;
+                    ProtoBuf.ProtoReader.NoteObject(g, source);
+                    instance = g;
                 }
-                global::System.UInt64 d = b.ReadUInt64();
-                a.RewardMoney = d;
+                ulong d = source.ReadUInt64();
+                instance.RewardMoney = d;
             }
             else if (c == 2)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ARG h = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(h, b);
-                    a = h;
+                    ProtoBuf.ProtoReader.NoteObject(h, source);
+                    instance = h;
                 }
-                global::System.UInt64 d = b.ReadUInt64();
-                a.RawID = d;
+                ulong d = source.ReadUInt64();
+                instance.RawID = d;
             }
             else if (c == 3)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ARG i = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(i, b);
-                    a = i;
+                    ProtoBuf.ProtoReader.NoteObject(i, source);
+                    instance = i;
                 }
-                global::System.Int32 e = b.ReadInt32();
-                a.RewardEffType = e;
+                int e = source.ReadInt32();
+                instance.RewardEffType = e;
             }
             else if (c == 4)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ARG j = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(j, b);
-                    a = j;
+                    ProtoBuf.ProtoReader.NoteObject(j, source);
+                    instance = j;
                 }
-                global::System.Int32 e = b.ReadInt32();
-                a.RewardEffExtValue = e;
+                int e = source.ReadInt32();
+                instance.RewardEffExtValue = e;
             }
             else if (c == 5)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ARG k = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(k, b);
-                    a = k;
+                    ProtoBuf.ProtoReader.NoteObject(k, source);
+                    instance = k;
                 }
-                global::System.Int32 e = b.ReadInt32();
-                a.JokerPos = e;
+                int e = source.ReadInt32();
+                instance.JokerPos = e;
             }
             else if (c == 6)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ARG l = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(l, b);
-                    a = l;
+                    ProtoBuf.ProtoReader.NoteObject(l, source);
+                    instance = l;
                 }
-                global::System.UInt32 f = b.ReadUInt32();
-                a.ResultAnnoID = f;
+                uint f = source.ReadUInt32();
+                instance.ResultAnnoID = f;
             }
             else
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ARG m = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(m, b);
-                    a = m;
+                    ProtoBuf.ProtoReader.NoteObject(m, source);
+                    instance = m;
                 }
-                b.AppendExtensionData(a);
+                source.AppendExtensionData(instance);
             }
         }
-        if (a == null)
+        if (instance == null)
         {
             protocolMap.PRT_SPIN1_ARG o = new protocolMap.PRT_SPIN1_ARG();
-            ProtoBuf.ProtoReader.NoteObject(o, b);
-            a = o;
+            ProtoBuf.ProtoReader.NoteObject(o, source);
+            instance = o;
         }
-        return a;
+        return instance;
     }
-    private static void Write(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG a, ProtoBuf.ProtoWriter b)
+    private static void Write(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG instance, ProtoBuf.ProtoWriter dest)
     {
-        if (a.GetType() != typeof(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG))
+        if (instance.GetType() != typeof(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG), a.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG), instance.GetType());
         }
-        global::System.Int32 c = a.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(c, b);
-        ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        int c = instance.result;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(c, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static protocolMap.PRT_SPIN1_ERROR_RESULT_ARG Read(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG a, ProtoBuf.ProtoReader b)
+    private static protocolMap.PRT_SPIN1_ERROR_RESULT_ARG Read(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG instance, ProtoBuf.ProtoReader source)
     {
-        global::System.Int32 c;
-        while ((c = b.ReadFieldHeader()) > 0)
+        int c;
+        while ((c = source.ReadFieldHeader()) > 0)
         {
             if (c == 1)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ERROR_RESULT_ARG e = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(e, b);
-                    a = e;
+                    ProtoBuf.ProtoReader.NoteObject(e, source);
+                    instance = e;
                 }
-                global::System.Int32 d = b.ReadInt32();
-                a.result = d;
+                int d = source.ReadInt32();
+                instance.result = d;
             }
             else
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN1_ERROR_RESULT_ARG f = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(f, b);
-                    a = f;
+                    ProtoBuf.ProtoReader.NoteObject(f, source);
+                    instance = f;
                 }
-                b.AppendExtensionData(a);
+                source.AppendExtensionData(instance);
             }
         }
-        if (a == null)
+        if (instance == null)
         {
             protocolMap.PRT_SPIN1_ERROR_RESULT_ARG h = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
-            ProtoBuf.ProtoReader.NoteObject(h, b);
-            a = h;
+            ProtoBuf.ProtoReader.NoteObject(h, source);
+            instance = h;
         }
-        return a;
+        return instance;
     }
-    private static void Write(protocolMap.PRT_SPIN2_ARG a, ProtoBuf.ProtoWriter b)
+    private static void Write(protocolMap.PRT_SPIN2_ARG instance, ProtoBuf.ProtoWriter dest)
     {
-        if (a.GetType() != typeof(protocolMap.PRT_SPIN2_ARG))
+        if (instance.GetType() != typeof(protocolMap.PRT_SPIN2_ARG))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN2_ARG), a.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN2_ARG), instance.GetType());
         }
-        global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> f = a.RewardBlockIndexDatas;
+        global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> f = instance.RewardBlockIndexDatas;
         if (f != null)
         {
             global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> c = f;
-            global::System.Int32 g = 0;
+            int g = 0;
             while (g < c.Count)
             {
                 protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData h = c[g];
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
-                ProtoBuf.SubItemToken e = ProtoBuf.ProtoWriter.StartSubItem(h, b);
-                Write(h, b);
-                ProtoBuf.ProtoWriter.EndSubItem(e, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken e = ProtoBuf.ProtoWriter.StartSubItem(h, dest);
+                Write(h, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(e, dest);
                 g++;
             }
         }
-        global::System.Int32 i = a.RewardEffType;
+        int i = instance.RewardEffType;
         if (i != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(i, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(i, dest);
         }
-        global::System.Int32 j = a.RewardEffExtValue;
+        int j = instance.RewardEffExtValue;
         if (j != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(j, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(j, dest);
         }
-        global::System.UInt32 k = a.ResultAnnoID;
+        uint k = instance.ResultAnnoID;
         if (k != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteUInt32(k, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteUInt32(k, dest);
         }
-        global::System.UInt64 l = a.ExtMoney;
+        ulong l = instance.ExtMoney;
         if (l != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteUInt64(l, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteUInt64(l, dest);
         }
-        global::System.Int32 m = a.ResultBetBlockHitIndexR;
+        int m = instance.ResultBetBlockHitIndexR;
         if (m != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(m, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(m, dest);
         }
-        global::System.Int32 n = a.ResultBetBlockHitIndexL;
+        int n = instance.ResultBetBlockHitIndexL;
         if (n != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(n, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(n, dest);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static protocolMap.PRT_SPIN2_ARG Read(protocolMap.PRT_SPIN2_ARG a, ProtoBuf.ProtoReader b)
+    private static protocolMap.PRT_SPIN2_ARG Read(protocolMap.PRT_SPIN2_ARG instance, ProtoBuf.ProtoReader source)
     {
-        global::System.Int32 c;
-        while ((c = b.ReadFieldHeader()) > 0)
+        int c;
+        while ((c = source.ReadFieldHeader()) > 0)
         {
             if (c == 1)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN2_ARG i = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(i, b);
-                    a = i;
+                    ProtoBuf.ProtoReader.NoteObject(i, source);
+                    instance = i;
                 }
-                global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> d = a.RewardBlockIndexDatas;
+                global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> d = instance.RewardBlockIndexDatas;
                 if (d == null)
                 {
                     d = new global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData>();
                 }
-                global::System.Int32 e = b.FieldNumber;
+                int e = source.FieldNumber;
                 do
                 {
                     global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> j = d;
-                    ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(b);
-                    protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData k = Read((protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData)null, b);
-                    ProtoBuf.ProtoReader.EndSubItem(f, b);
+                    ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(source);
+                    protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData k = Read((protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData)null, source);
+                    ProtoBuf.ProtoReader.EndSubItem(f, source);
                     j.Add(k);
-                } while (b.TryReadFieldHeader(e));
+                } while (source.TryReadFieldHeader(e));
             }
             else if (c == 2)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN2_ARG l = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(l, b);
-                    a = l;
+                    ProtoBuf.ProtoReader.NoteObject(l, source);
+                    instance = l;
                 }
-                global::System.Int32 e = b.ReadInt32();
-                a.RewardEffType = e;
+                int e = source.ReadInt32();
+                instance.RewardEffType = e;
             }
             else if (c == 3)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN2_ARG m = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(m, b);
-                    a = m;
+                    ProtoBuf.ProtoReader.NoteObject(m, source);
+                    instance = m;
                 }
-                global::System.Int32 e = b.ReadInt32();
-                a.RewardEffExtValue = e;
+                int e = source.ReadInt32();
+                instance.RewardEffExtValue = e;
             }
             else if (c == 4)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN2_ARG n = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(n, b);
-                    a = n;
+                    ProtoBuf.ProtoReader.NoteObject(n, source);
+                    instance = n;
                 }
-                global::System.UInt32 g = b.ReadUInt32();
-                a.ResultAnnoID = g;
+                uint g = source.ReadUInt32();
+                instance.ResultAnnoID = g;
             }
             else if (c == 5)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN2_ARG o = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(o, b);
-                    a = o;
+                    ProtoBuf.ProtoReader.NoteObject(o, source);
+                    instance = o;
                 }
-                global::System.UInt64 h = b.ReadUInt64();
-                a.ExtMoney = h;
+                ulong h = source.ReadUInt64();
+                instance.ExtMoney = h;
             }
             else if (c == 6)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN2_ARG p = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(p, b);
-                    a = p;
+                    ProtoBuf.ProtoReader.NoteObject(p, source);
+                    instance = p;
                 }
-                global::System.Int32 e = b.ReadInt32();
-                a.ResultBetBlockHitIndexR = e;
+                int e = source.ReadInt32();
+                instance.ResultBetBlockHitIndexR = e;
             }
             else if (c == 7)
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN2_ARG q = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(q, b);
-                    a = q;
+                    ProtoBuf.ProtoReader.NoteObject(q, source);
+                    instance = q;
                 }
-                global::System.Int32 e = b.ReadInt32();
-                a.ResultBetBlockHitIndexL = e;
+                int e = source.ReadInt32();
+                instance.ResultBetBlockHitIndexL = e;
             }
             else
             {
-                if (a == null)
+                if (instance == null)
                 {
                     protocolMap.PRT_SPIN2_ARG r = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(r, b);
-                    a = r;
+                    ProtoBuf.ProtoReader.NoteObject(r, source);
+                    instance = r;
                 }
-                b.AppendExtensionData(a);
+                source.AppendExtensionData(instance);
             }
         }
-        if (a == null)
+        if (instance == null)
         {
             protocolMap.PRT_SPIN2_ARG t = new protocolMap.PRT_SPIN2_ARG();
-            ProtoBuf.ProtoReader.NoteObject(t, b);
-            a = t;
+            ProtoBuf.ProtoReader.NoteObject(t, source);
+            instance = t;
         }
-        return a;
+        return instance;
     }
-    private static void Write(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData a, ProtoBuf.ProtoWriter b)
+    private static void Write(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData instance, ProtoBuf.ProtoWriter dest)
     {
-        if (a.GetType() != typeof(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData))
+        if (instance.GetType() != typeof(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData))
         {
-            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData), a.GetType());
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData), instance.GetType());
         }
-        global::System.Int32 c = a.BlockIndex;
+        int c = instance.BlockIndex;
         if (c != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(c, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(c, dest);
         }
-        global::System.UInt64 d = a.Money;
+        ulong d = instance.Money;
         if (d != 0UL)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteUInt64(d, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteUInt64(d, dest);
         }
-        global::System.Int32 e = a.V3;
+        int e = instance.V3;
         if (e != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-            ProtoBuf.ProtoWriter.WriteInt32(e, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(e, dest);
         }
-        ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 }
