@@ -243,11 +243,10 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         int field = source.FieldNumber;
                         do
                         {
-                            var obj0 = tmp0;
                             global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             var item = Read((global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData) null, source);
                             global::ProtoBuf.ProtoReader.EndSubItem(token0, source);
-                            obj0.Add(item);
+                            tmp0.Add(item);
                         } while(source.TryReadFieldHeader(field));
                     }
                     break;

@@ -11,9 +11,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG, reader);
-					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG;
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
@@ -22,9 +22,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG2 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG2, reader);
-					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG2;
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int ack = reader.ReadInt32();
 				obj.Ack = ack;
@@ -33,9 +33,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG3 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG3, reader);
-					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG3;
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				string message = reader.ReadString();
 				if (message != null)
@@ -47,18 +47,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG4 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG4, reader);
-					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG4;
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG5 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-			ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG5, reader);
-			obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG5;
+			protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -184,9 +184,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG, reader);
-					obj = cMD_LOAD_ARG;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
@@ -195,9 +195,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG2 = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG2, reader);
-					obj = cMD_LOAD_ARG2;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
@@ -206,9 +206,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG3 = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG3, reader);
-					obj = cMD_LOAD_ARG3;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				string name = reader.ReadString();
 				if (name != null)
@@ -220,9 +220,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG4 = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG4, reader);
-					obj = cMD_LOAD_ARG4;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint flag = reader.ReadUInt32();
 				obj.Flag = flag;
@@ -231,18 +231,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG5 = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG5, reader);
-					obj = cMD_LOAD_ARG5;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG6 = new protocolDB.CMD_LOAD_ARG();
-			ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG6, reader);
-			obj = cMD_LOAD_ARG6;
+			protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -277,9 +277,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG = new protocolDB.CMD_LOAD_SHARE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG, reader);
-					obj = cMD_LOAD_SHARE_ARG;
+					protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
@@ -288,9 +288,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG2 = new protocolDB.CMD_LOAD_SHARE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG2, reader);
-					obj = cMD_LOAD_SHARE_ARG2;
+					protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
@@ -299,9 +299,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG3 = new protocolDB.CMD_LOAD_SHARE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG3, reader);
-					obj = cMD_LOAD_SHARE_ARG3;
+					protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				string act = reader.ReadString();
 				if (act != null)
@@ -313,18 +313,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG4 = new protocolDB.CMD_LOAD_SHARE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG4, reader);
-					obj = cMD_LOAD_SHARE_ARG4;
+					protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG5 = new protocolDB.CMD_LOAD_SHARE_ARG();
-			ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG5, reader);
-			obj = cMD_LOAD_SHARE_ARG5;
+			protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -373,9 +373,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG, reader);
-					obj = cMD_SAVE_ARG;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
@@ -384,27 +384,26 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG2 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG2, reader);
-					obj = cMD_SAVE_ARG2;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				protocolDB.Player playerData = obj.PlayerData;
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 				protocolDB.Player player = Read(playerData, reader);
 				ProtoBuf.ProtoReader.EndSubItem(token, reader);
-				protocolDB.Player player2 = player;
-				if (player2 != null)
+				if (player != null)
 				{
-					obj.PlayerData = player2;
+					obj.PlayerData = player;
 				}
 			}
 			else if (num == 3)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG3 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG3, reader);
-					obj = cMD_SAVE_ARG3;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int callBackType = reader.ReadInt32();
 				obj.CallBackType = callBackType;
@@ -413,9 +412,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG4 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG4, reader);
-					obj = cMD_SAVE_ARG4;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int callBackValue = reader.ReadInt32();
 				obj.CallBackValue1 = callBackValue;
@@ -424,9 +423,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG5 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG5, reader);
-					obj = cMD_SAVE_ARG5;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int callBackValue2 = reader.ReadInt32();
 				obj.CallBackValue2 = callBackValue2;
@@ -435,9 +434,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG6 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG6, reader);
-					obj = cMD_SAVE_ARG6;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int randAccessCode = reader.ReadInt32();
 				obj.RandAccessCode = randAccessCode;
@@ -446,9 +445,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG7 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG7, reader);
-					obj = cMD_SAVE_ARG7;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int netVipSeq = reader.ReadInt32();
 				obj.NetVipSeq = netVipSeq;
@@ -457,18 +456,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG8 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG8, reader);
-					obj = cMD_SAVE_ARG8;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG9 = new protocolDB.CMD_SAVE_ARG();
-			ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG9, reader);
-			obj = cMD_SAVE_ARG9;
+			protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -533,9 +532,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG, reader);
-					obj = cMD_SAVE_PART_ARG;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
@@ -544,9 +543,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG2 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG2, reader);
-					obj = cMD_SAVE_PART_ARG2;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint id = reader.ReadUInt32();
 				obj.Id = id;
@@ -555,9 +554,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG3 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG3, reader);
-					obj = cMD_SAVE_PART_ARG3;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint level = reader.ReadUInt32();
 				obj.Level = level;
@@ -566,9 +565,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG4 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG4, reader);
-					obj = cMD_SAVE_PART_ARG4;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong exp = reader.ReadUInt64();
 				obj.Exp = exp;
@@ -577,9 +576,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG5 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG5, reader);
-					obj = cMD_SAVE_PART_ARG5;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int vipPoint = reader.ReadInt32();
 				obj.VipPoint = vipPoint;
@@ -588,9 +587,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG6 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG6, reader);
-					obj = cMD_SAVE_PART_ARG6;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong points = reader.ReadUInt64();
 				obj.Points = points;
@@ -599,9 +598,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG7 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG7, reader);
-					obj = cMD_SAVE_PART_ARG7;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong freePoints = reader.ReadUInt64();
 				obj.FreePoints = freePoints;
@@ -610,9 +609,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG8 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG8, reader);
-					obj = cMD_SAVE_PART_ARG8;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				long updateTime = reader.ReadInt64();
 				obj.UpdateTime = updateTime;
@@ -621,18 +620,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG9 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG9, reader);
-					obj = cMD_SAVE_PART_ARG9;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG10 = new protocolDB.CMD_SAVE_PART_ARG();
-			ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG10, reader);
-			obj = cMD_SAVE_PART_ARG10;
+			protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -703,9 +702,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player, reader);
-					obj = player;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint id = reader.ReadUInt32();
 				obj.Id = id;
@@ -714,9 +713,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player2 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player2, reader);
-					obj = player2;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
@@ -725,9 +724,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player3 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player3, reader);
-					obj = player3;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				string name = reader.ReadString();
 				if (name != null)
@@ -739,9 +738,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player4 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player4, reader);
-					obj = player4;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint flag = reader.ReadUInt32();
 				obj.Flag = flag;
@@ -750,9 +749,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player5 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player5, reader);
-					obj = player5;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint gmLevel = reader.ReadUInt32();
 				obj.GmLevel = gmLevel;
@@ -761,9 +760,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player6 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player6, reader);
-					obj = player6;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint level = reader.ReadUInt32();
 				obj.Level = level;
@@ -772,9 +771,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player7 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player7, reader);
-					obj = player7;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong exp = reader.ReadUInt64();
 				obj.Exp = exp;
@@ -783,9 +782,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player8 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player8, reader);
-					obj = player8;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int vipPoint = reader.ReadInt32();
 				obj.VipPoint = vipPoint;
@@ -794,9 +793,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player9 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player9, reader);
-					obj = player9;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong points = reader.ReadUInt64();
 				obj.Points = points;
@@ -805,9 +804,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player10 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player10, reader);
-					obj = player10;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong freePoints = reader.ReadUInt64();
 				obj.FreePoints = freePoints;
@@ -816,9 +815,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player11 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player11, reader);
-					obj = player11;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				long updateTime = reader.ReadInt64();
 				obj.UpdateTime = updateTime;
@@ -827,9 +826,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player12 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player12, reader);
-					obj = player12;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				byte[] array = ProtoBuf.ProtoReader.AppendBytes(obj.Data, reader);
 				if (array != null)
@@ -841,9 +840,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player13 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player13, reader);
-					obj = player13;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int apps = reader.ReadInt32();
 				obj.Apps = apps;
@@ -852,18 +851,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player14 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player14, reader);
-					obj = player14;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.Player player15 = new protocolDB.Player();
-			ProtoBuf.ProtoReader.NoteObject(player15, reader);
-			obj = player15;
+			protocolDB.Player created = new protocolDB.Player();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}

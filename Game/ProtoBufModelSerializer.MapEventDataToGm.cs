@@ -14,9 +14,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     string text5 = source.ReadString();
@@ -31,9 +31,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> btnDefines3 = value.BtnDefines;
@@ -45,11 +45,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     int fieldNumber2 = source.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> list4 = btnDefines3;
                         SubItemToken token2 = ProtoReader.StartSubItem(source);
                         protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine item = Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine)null, source);
                         ProtoReader.EndSubItem(token2, source);
-                        list4.Add(item);
+                        btnDefines3.Add(item);
                     }
                     while (source.TryReadFieldHeader(fieldNumber2));
                     break;
@@ -58,9 +57,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
-                        ProtoReader.NoteObject(obj5, source);
-                        value = obj5;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -71,9 +70,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
-            ProtoReader.NoteObject(obj6, source);
-            value = obj6;
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -99,8 +98,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues = value.ExtValues;
         if (extValues != null)
         {
-            System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> list3 = extValues;
-            foreach (protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item in list3)
+            foreach (protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item in extValues)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
@@ -123,9 +121,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     string text8 = source.ReadString();
@@ -140,9 +138,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues3 = value.ExtValues;
@@ -154,11 +152,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     int fieldNumber2 = source.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> list7 = extValues3;
                         SubItemToken token2 = ProtoReader.StartSubItem(source);
                         protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item = Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue)null, source);
                         ProtoReader.EndSubItem(token2, source);
-                        list7.Add(item);
+                        extValues3.Add(item);
                     }
                     while (source.TryReadFieldHeader(fieldNumber2));
                     break;
@@ -167,9 +164,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
-                        ProtoReader.NoteObject(obj5, source);
-                        value = obj5;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -180,9 +177,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
-            ProtoReader.NoteObject(obj6, source);
-            value = obj6;
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -223,9 +220,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     string text = source.ReadString();
@@ -240,9 +237,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     string text2 = source.ReadString();
@@ -257,9 +254,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
-                        ProtoReader.NoteObject(obj5, source);
-                        value = obj5;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -270,9 +267,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
-            ProtoReader.NoteObject(obj6, source);
-            value = obj6;
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -309,9 +306,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_FEVER_LEVEL_ARG obj = new protocolMap.PRT_FEVER_LEVEL_ARG();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     num2 = source.ReadInt32();
@@ -322,9 +319,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_FEVER_LEVEL_ARG obj2 = new protocolMap.PRT_FEVER_LEVEL_ARG();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     num2 = source.ReadInt32();
@@ -335,9 +332,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_FEVER_LEVEL_ARG obj3 = new protocolMap.PRT_FEVER_LEVEL_ARG();
-                        ProtoReader.NoteObject(obj3, source);
-                        value = obj3;
+                        protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     num2 = source.ReadInt32();
@@ -348,9 +345,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_FEVER_LEVEL_ARG obj5 = new protocolMap.PRT_FEVER_LEVEL_ARG();
-                        ProtoReader.NoteObject(obj5, source);
-                        value = obj5;
+                        protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -361,9 +358,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_FEVER_LEVEL_ARG obj6 = new protocolMap.PRT_FEVER_LEVEL_ARG();
-            ProtoReader.NoteObject(obj6, source);
-            value = obj6;
+            protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -431,9 +428,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_BONUS_ARG obj = new protocolMap.PRT_GET_BONUS_ARG();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     int rawType = source.ReadInt32();
@@ -469,9 +466,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_BONUS_ARG obj2 = new protocolMap.PRT_GET_BONUS_ARG();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     long money = source.ReadInt64();
@@ -482,9 +479,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_BONUS_ARG obj3 = new protocolMap.PRT_GET_BONUS_ARG();
-                        ProtoReader.NoteObject(obj3, source);
-                        value = obj3;
+                        protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     string text = source.ReadString();
@@ -499,9 +496,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_BONUS_ARG obj6 = new protocolMap.PRT_GET_BONUS_ARG();
-                        ProtoReader.NoteObject(obj6, source);
-                        value = obj6;
+                        protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -512,9 +509,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_GET_BONUS_ARG obj7 = new protocolMap.PRT_GET_BONUS_ARG();
-            ProtoReader.NoteObject(obj7, source);
-            value = obj7;
+            protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -557,8 +554,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         System.Collections.Generic.List<protocolMap.LeaderBoardItem> items = value.Items;
         if (items != null)
         {
-            System.Collections.Generic.List<protocolMap.LeaderBoardItem> list = items;
-            foreach (protocolMap.LeaderBoardItem item in list)
+            foreach (protocolMap.LeaderBoardItem item in items)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
@@ -589,9 +585,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_LEADERBOARD_ARG obj = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     int rawType = source.ReadInt32();
@@ -627,9 +623,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_LEADERBOARD_ARG obj2 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     System.Collections.Generic.List<protocolMap.LeaderBoardItem> items2 = value.Items;
@@ -641,11 +637,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     int fieldNumber = source.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<protocolMap.LeaderBoardItem> list2 = items2;
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         protocolMap.LeaderBoardItem item = Read((protocolMap.LeaderBoardItem)null, source);
                         ProtoReader.EndSubItem(token, source);
-                        list2.Add(item);
+                        items2.Add(item);
                     }
                     while (source.TryReadFieldHeader(fieldNumber));
                     break;
@@ -654,9 +649,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_LEADERBOARD_ARG obj3 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-                        ProtoReader.NoteObject(obj3, source);
-                        value = obj3;
+                        protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     uint remainTime = source.ReadUInt32();
@@ -667,9 +662,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_LEADERBOARD_ARG obj6 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-                        ProtoReader.NoteObject(obj6, source);
-                        value = obj6;
+                        protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -680,9 +675,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_GET_LEADERBOARD_ARG obj7 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-            ProtoReader.NoteObject(obj7, source);
-            value = obj7;
+            protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -712,9 +707,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG created = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     ulong rawID = source.ReadUInt64();
@@ -725,9 +720,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj2 = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG created = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -738,9 +733,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj3 = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
-            ProtoReader.NoteObject(obj3, source);
-            value = obj3;
+            protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG created = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;

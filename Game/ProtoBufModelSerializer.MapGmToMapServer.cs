@@ -17,9 +17,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				float num4;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num4 = reader.ReadSingle();
 				value.rate = num4;
@@ -30,9 +30,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				float num3;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG2 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG2, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG2;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num3 = reader.ReadSingle();
 				value.rateBigJP = num3;
@@ -43,9 +43,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				float num2;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG3 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG3, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG3;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num2 = reader.ReadSingle();
 				value.rateSmallJP = num2;
@@ -56,9 +56,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				float num;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG4 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG4, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG4;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num = reader.ReadSingle();
 				value.rateByBet = num;
@@ -69,8 +69,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				float num6;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG = (value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG());
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG, reader);
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = (value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG());
+					ProtoReader.NoteObject(created, reader);
 				}
 				num6 = reader.ReadSingle();
 				value.rateFever = num6;
@@ -81,9 +81,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				float num5;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG5 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG5, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG5;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num5 = reader.ReadSingle();
 				value.rateMachine = num5;
@@ -94,9 +94,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				float num7;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG6 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG6, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG6;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num7 = reader.ReadSingle();
 				value.ratePersonal = num7;
@@ -104,11 +104,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			default:
 			{
-				protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG7;
 				if (value == null)
 				{
-					prt_GM_UPDATE_WORLD_FILL_RATE_ARG7 = (value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG());
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG7, reader);
+					value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -117,9 +116,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG8 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-			ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG8, reader);
-			value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG8;
+			protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}
@@ -146,27 +145,26 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_LEVEL_UP_ARG prt_LEVEL_UP_ARG = new protocolMap.PRT_LEVEL_UP_ARG();
-					ProtoReader.NoteObject(prt_LEVEL_UP_ARG, reader);
-					value = prt_LEVEL_UP_ARG;
+					protocolMap.PRT_LEVEL_UP_ARG created = new protocolMap.PRT_LEVEL_UP_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num = reader.ReadInt32();
 				value.Level = num;
 				continue;
 			}
-			protocolMap.PRT_LEVEL_UP_ARG prt_LEVEL_UP_ARG2;
 			if (value == null)
 			{
-				prt_LEVEL_UP_ARG2 = (value = new protocolMap.PRT_LEVEL_UP_ARG());
-				ProtoReader.NoteObject(prt_LEVEL_UP_ARG2, reader);
+				value = new protocolMap.PRT_LEVEL_UP_ARG();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_LEVEL_UP_ARG prt_LEVEL_UP_ARG4 = new protocolMap.PRT_LEVEL_UP_ARG();
-			ProtoReader.NoteObject(prt_LEVEL_UP_ARG4, reader);
-			value = prt_LEVEL_UP_ARG4;
+			protocolMap.PRT_LEVEL_UP_ARG created = new protocolMap.PRT_LEVEL_UP_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}
@@ -183,8 +181,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		List<protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData> machineDatas = value.MachineDatas;
 		if (machineDatas != null)
 		{
-			List<protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData> list = machineDatas;
-			foreach (protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData item in list)
+			foreach (protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData item in machineDatas)
 			{
 				ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 				SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
@@ -207,8 +204,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG prt_MACHINE_LIST_DATA_ARG = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG());
+					ProtoReader.NoteObject(created, reader);
 				}
 				num = reader.ReadInt32();
 				value.betIndex = num;
@@ -220,9 +217,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int fieldNumber;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG prt_MACHINE_LIST_DATA_ARG2 = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG2, reader);
-					value = prt_MACHINE_LIST_DATA_ARG2;
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG created = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				list = value.MachineDatas;
 				if (list == null)
@@ -243,11 +240,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			default:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG prt_MACHINE_LIST_DATA_ARG3;
 				if (value == null)
 				{
-					prt_MACHINE_LIST_DATA_ARG3 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG3, reader);
+					value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -256,9 +252,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG prt_MACHINE_LIST_DATA_ARG4 = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG4, reader);
-			value = prt_MACHINE_LIST_DATA_ARG4;
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG created = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}
@@ -314,8 +310,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG7 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG7, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+					ProtoReader.NoteObject(created, reader);
 				}
 				num = reader.ReadInt32();
 				value.Index = num;
@@ -327,8 +323,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				SubItemToken token;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG8 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG8, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+					ProtoReader.NoteObject(created, reader);
 				}
 				token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 				prt_MACHINE_LIST_DATA_ARG9 = Read(value.Data1, reader);
@@ -345,8 +341,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				SubItemToken token2;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG10 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG10, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+					ProtoReader.NoteObject(created, reader);
 				}
 				token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 				prt_MACHINE_LIST_DATA_ARG11 = Read(value.Data2, reader);
@@ -363,8 +359,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				SubItemToken token3;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG12 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG12, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+					ProtoReader.NoteObject(created, reader);
 				}
 				token3 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 				prt_MACHINE_LIST_DATA_ARG13 = Read(value.Data3, reader);
@@ -377,11 +373,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			default:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG14;
 				if (value == null)
 				{
-					prt_MACHINE_LIST_DATA_ARG14 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG14, reader);
+					value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -390,8 +385,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG15 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG15, reader);
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+			ProtoReader.NoteObject(created, reader);
 		}
 		return value;
 	}
@@ -429,8 +424,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				bool flag;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG8 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG8, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
+					ProtoReader.NoteObject(created, reader);
 				}
 				flag = reader.ReadBoolean();
 				value.HavePlayer = flag;
@@ -441,8 +436,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				bool flag2;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG7 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG7, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
+					ProtoReader.NoteObject(created, reader);
 				}
 				flag2 = reader.ReadBoolean();
 				value.HaveKeep = flag2;
@@ -450,11 +445,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			default:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG9;
 				if (value == null)
 				{
-					prt_MACHINE_LIST_DATA_ARG9 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG9, reader);
+					value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -463,8 +457,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG10 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG10, reader);
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
+			ProtoReader.NoteObject(created, reader);
 		}
 		return value;
 	}
@@ -494,8 +488,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				string py;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 prt_MACHINE_LIST_DATA_ARG7 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG7, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
+					ProtoReader.NoteObject(created, reader);
 				}
 				py = reader.ReadString();
 				if (py != null)
@@ -504,18 +498,17 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				}
 				continue;
 			}
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 prt_MACHINE_LIST_DATA_ARG8;
 			if (value == null)
 			{
-				prt_MACHINE_LIST_DATA_ARG8 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
-				ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG8, reader);
+				value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 prt_MACHINE_LIST_DATA_ARG9 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG9, reader);
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
+			ProtoReader.NoteObject(created, reader);
 		}
 		return value;
 	}
@@ -559,8 +552,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int num5;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG8 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG8, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
+					ProtoReader.NoteObject(created, reader);
 				}
 				num5 = reader.ReadInt32();
 				value.V1 = num5;
@@ -571,8 +564,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int num4;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG7 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG7, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
+					ProtoReader.NoteObject(created, reader);
 				}
 				num4 = reader.ReadInt32();
 				value.V2 = num4;
@@ -583,8 +576,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int num3;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG6 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG6, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
+					ProtoReader.NoteObject(created, reader);
 				}
 				num3 = reader.ReadInt32();
 				value.V3 = num3;
@@ -592,11 +585,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			default:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG9;
 				if (value == null)
 				{
-					prt_MACHINE_LIST_DATA_ARG9 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG9, reader);
+					value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -605,8 +597,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG10 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG10, reader);
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
+			ProtoReader.NoteObject(created, reader);
 		}
 		return value;
 	}
@@ -633,27 +625,26 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG prt_MAPSERVER_CHANGE_TO_KEEP_ARG = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
-					ProtoReader.NoteObject(prt_MAPSERVER_CHANGE_TO_KEEP_ARG, reader);
-					value = prt_MAPSERVER_CHANGE_TO_KEEP_ARG;
+					protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG created = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num = reader.ReadInt32();
 				value.Result = num;
 				continue;
 			}
-			protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG prt_MAPSERVER_CHANGE_TO_KEEP_ARG2;
 			if (value == null)
 			{
-				prt_MAPSERVER_CHANGE_TO_KEEP_ARG2 = (value = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG());
-				ProtoReader.NoteObject(prt_MAPSERVER_CHANGE_TO_KEEP_ARG2, reader);
+				value = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG prt_MAPSERVER_CHANGE_TO_KEEP_ARG4 = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
-			ProtoReader.NoteObject(prt_MAPSERVER_CHANGE_TO_KEEP_ARG4, reader);
-			value = prt_MAPSERVER_CHANGE_TO_KEEP_ARG4;
+			protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG created = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}
@@ -680,27 +671,26 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG prt_MAPSERVER_CHECK_KEEP_VALID_ARG = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
-					ProtoReader.NoteObject(prt_MAPSERVER_CHECK_KEEP_VALID_ARG, reader);
-					value = prt_MAPSERVER_CHECK_KEEP_VALID_ARG;
+					protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG created = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num = reader.ReadInt32();
 				value.Result = num;
 				continue;
 			}
-			protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG prt_MAPSERVER_CHECK_KEEP_VALID_ARG2;
 			if (value == null)
 			{
-				prt_MAPSERVER_CHECK_KEEP_VALID_ARG2 = (value = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG());
-				ProtoReader.NoteObject(prt_MAPSERVER_CHECK_KEEP_VALID_ARG2, reader);
+				value = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG prt_MAPSERVER_CHECK_KEEP_VALID_ARG4 = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
-			ProtoReader.NoteObject(prt_MAPSERVER_CHECK_KEEP_VALID_ARG4, reader);
-			value = prt_MAPSERVER_CHECK_KEEP_VALID_ARG4;
+			protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG created = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}

@@ -50,9 +50,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_REQ_IAP_ARG.IAPItem h = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(h, source);
-                    instance = h;
+                    protocolMap.PRT_REQ_IAP_ARG.IAPItem created = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 string d = source.ReadString();
                 if (d != null)
@@ -64,9 +64,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_REQ_IAP_ARG.IAPItem i = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(i, source);
-                    instance = i;
+                    protocolMap.PRT_REQ_IAP_ARG.IAPItem created = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 long e = source.ReadInt64();
                 instance.Amount = e;
@@ -75,9 +75,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_REQ_IAP_ARG.IAPItem j = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(j, source);
-                    instance = j;
+                    protocolMap.PRT_REQ_IAP_ARG.IAPItem created = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int f = source.ReadInt32();
                 instance.Free = f;
@@ -86,9 +86,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_REQ_IAP_ARG.IAPItem k = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(k, source);
-                    instance = k;
+                    protocolMap.PRT_REQ_IAP_ARG.IAPItem created = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int f = source.ReadInt32();
                 instance.Vp = f;
@@ -97,9 +97,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_REQ_IAP_ARG.IAPItem l = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(l, source);
-                    instance = l;
+                    protocolMap.PRT_REQ_IAP_ARG.IAPItem created = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 bool g = source.ReadBoolean();
                 instance.Sale = g;
@@ -108,18 +108,18 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_REQ_IAP_ARG.IAPItem m = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-                    ProtoBuf.ProtoReader.NoteObject(m, source);
-                    instance = m;
+                    protocolMap.PRT_REQ_IAP_ARG.IAPItem created = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 source.AppendExtensionData(instance);
             }
         }
         if (instance == null)
         {
-            protocolMap.PRT_REQ_IAP_ARG.IAPItem o = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
-            ProtoBuf.ProtoReader.NoteObject(o, source);
-            instance = o;
+            protocolMap.PRT_REQ_IAP_ARG.IAPItem created = new protocolMap.PRT_REQ_IAP_ARG.IAPItem();
+            ProtoBuf.ProtoReader.NoteObject(created, source);
+            instance = created;
         }
         return instance;
     }
@@ -132,11 +132,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> f = instance.GameTypeDatas;
         if (f != null)
         {
-            global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> c = f;
             int g = 0;
-            while (g < c.Count)
+            while (g < f.Count)
             {
-                protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData h = c[g];
+                protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData h = f[g];
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken e = ProtoBuf.ProtoWriter.StartSubItem(h, dest);
                 Write(h, dest);
@@ -155,9 +154,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG g = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(g, source);
-                    instance = g;
+                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG created = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> d = instance.GameTypeDatas;
                 if (d == null)
@@ -167,29 +166,28 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 int e = source.FieldNumber;
                 do
                 {
-                    global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> h = d;
                     ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(source);
                     protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData i = Read((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData)null, source);
                     ProtoBuf.ProtoReader.EndSubItem(f, source);
-                    h.Add(i);
+                    d.Add(i);
                 } while (source.TryReadFieldHeader(e));
             }
             else
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG j = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(j, source);
-                    instance = j;
+                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG created = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 source.AppendExtensionData(instance);
             }
         }
         if (instance == null)
         {
-            protocolMap.PRT_ROBOT_CMD_UPDATE_ARG l = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
-            ProtoBuf.ProtoReader.NoteObject(l, source);
-            instance = l;
+            protocolMap.PRT_ROBOT_CMD_UPDATE_ARG created = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG();
+            ProtoBuf.ProtoReader.NoteObject(created, source);
+            instance = created;
         }
         return instance;
     }
@@ -219,9 +217,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData e = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-                    ProtoBuf.ProtoReader.NoteObject(e, source);
-                    instance = e;
+                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData created = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int d = source.ReadInt32();
                 instance.GameType = d;
@@ -230,9 +228,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData f = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-                    ProtoBuf.ProtoReader.NoteObject(f, source);
-                    instance = f;
+                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData created = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int d = source.ReadInt32();
                 instance.TotalPlayerNum = d;
@@ -241,9 +239,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData g = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-                    ProtoBuf.ProtoReader.NoteObject(g, source);
-                    instance = g;
+                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData created = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int d = source.ReadInt32();
                 instance.TotalMachineNum = d;
@@ -252,18 +250,18 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData h = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-                    ProtoBuf.ProtoReader.NoteObject(h, source);
-                    instance = h;
+                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData created = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 source.AppendExtensionData(instance);
             }
         }
         if (instance == null)
         {
-            protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData j = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
-            ProtoBuf.ProtoReader.NoteObject(j, source);
-            instance = j;
+            protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData created = new protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData();
+            ProtoBuf.ProtoReader.NoteObject(created, source);
+            instance = created;
         }
         return instance;
     }
@@ -290,9 +288,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SM_BBS_ARG f = new protocolMap.PRT_SM_BBS_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(f, source);
-                    instance = f;
+                    protocolMap.PRT_SM_BBS_ARG created = new protocolMap.PRT_SM_BBS_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int d = source.ReadInt32();
                 instance.ResultSelLR = d;
@@ -301,9 +299,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SM_BBS_ARG g = new protocolMap.PRT_SM_BBS_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(g, source);
-                    instance = g;
+                    protocolMap.PRT_SM_BBS_ARG created = new protocolMap.PRT_SM_BBS_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 ulong e = source.ReadUInt64();
                 instance.ResultWinMoney = e;
@@ -312,18 +310,18 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SM_BBS_ARG h = new protocolMap.PRT_SM_BBS_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(h, source);
-                    instance = h;
+                    protocolMap.PRT_SM_BBS_ARG created = new protocolMap.PRT_SM_BBS_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 source.AppendExtensionData(instance);
             }
         }
         if (instance == null)
         {
-            protocolMap.PRT_SM_BBS_ARG j = new protocolMap.PRT_SM_BBS_ARG();
-            ProtoBuf.ProtoReader.NoteObject(j, source);
-            instance = j;
+            protocolMap.PRT_SM_BBS_ARG created = new protocolMap.PRT_SM_BBS_ARG();
+            ProtoBuf.ProtoReader.NoteObject(created, source);
+            instance = created;
         }
         return instance;
     }
@@ -377,9 +375,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ARG g = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(g, source);
-                    instance = g;
+                    protocolMap.PRT_SPIN1_ARG created = new protocolMap.PRT_SPIN1_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 ulong d = source.ReadUInt64();
                 instance.RewardMoney = d;
@@ -388,9 +386,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ARG h = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(h, source);
-                    instance = h;
+                    protocolMap.PRT_SPIN1_ARG created = new protocolMap.PRT_SPIN1_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 ulong d = source.ReadUInt64();
                 instance.RawID = d;
@@ -399,9 +397,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ARG i = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(i, source);
-                    instance = i;
+                    protocolMap.PRT_SPIN1_ARG created = new protocolMap.PRT_SPIN1_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int e = source.ReadInt32();
                 instance.RewardEffType = e;
@@ -410,9 +408,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ARG j = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(j, source);
-                    instance = j;
+                    protocolMap.PRT_SPIN1_ARG created = new protocolMap.PRT_SPIN1_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int e = source.ReadInt32();
                 instance.RewardEffExtValue = e;
@@ -421,9 +419,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ARG k = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(k, source);
-                    instance = k;
+                    protocolMap.PRT_SPIN1_ARG created = new protocolMap.PRT_SPIN1_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int e = source.ReadInt32();
                 instance.JokerPos = e;
@@ -432,9 +430,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ARG l = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(l, source);
-                    instance = l;
+                    protocolMap.PRT_SPIN1_ARG created = new protocolMap.PRT_SPIN1_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 uint f = source.ReadUInt32();
                 instance.ResultAnnoID = f;
@@ -443,18 +441,18 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ARG m = new protocolMap.PRT_SPIN1_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(m, source);
-                    instance = m;
+                    protocolMap.PRT_SPIN1_ARG created = new protocolMap.PRT_SPIN1_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 source.AppendExtensionData(instance);
             }
         }
         if (instance == null)
         {
-            protocolMap.PRT_SPIN1_ARG o = new protocolMap.PRT_SPIN1_ARG();
-            ProtoBuf.ProtoReader.NoteObject(o, source);
-            instance = o;
+            protocolMap.PRT_SPIN1_ARG created = new protocolMap.PRT_SPIN1_ARG();
+            ProtoBuf.ProtoReader.NoteObject(created, source);
+            instance = created;
         }
         return instance;
     }
@@ -478,9 +476,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ERROR_RESULT_ARG e = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(e, source);
-                    instance = e;
+                    protocolMap.PRT_SPIN1_ERROR_RESULT_ARG created = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int d = source.ReadInt32();
                 instance.result = d;
@@ -489,18 +487,18 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN1_ERROR_RESULT_ARG f = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(f, source);
-                    instance = f;
+                    protocolMap.PRT_SPIN1_ERROR_RESULT_ARG created = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 source.AppendExtensionData(instance);
             }
         }
         if (instance == null)
         {
-            protocolMap.PRT_SPIN1_ERROR_RESULT_ARG h = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
-            ProtoBuf.ProtoReader.NoteObject(h, source);
-            instance = h;
+            protocolMap.PRT_SPIN1_ERROR_RESULT_ARG created = new protocolMap.PRT_SPIN1_ERROR_RESULT_ARG();
+            ProtoBuf.ProtoReader.NoteObject(created, source);
+            instance = created;
         }
         return instance;
     }
@@ -513,11 +511,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> f = instance.RewardBlockIndexDatas;
         if (f != null)
         {
-            global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> c = f;
             int g = 0;
-            while (g < c.Count)
+            while (g < f.Count)
             {
-                protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData h = c[g];
+                protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData h = f[g];
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken e = ProtoBuf.ProtoWriter.StartSubItem(h, dest);
                 Write(h, dest);
@@ -572,9 +569,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN2_ARG i = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(i, source);
-                    instance = i;
+                    protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> d = instance.RewardBlockIndexDatas;
                 if (d == null)
@@ -584,20 +581,19 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                 int e = source.FieldNumber;
                 do
                 {
-                    global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> j = d;
                     ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(source);
                     protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData k = Read((protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData)null, source);
                     ProtoBuf.ProtoReader.EndSubItem(f, source);
-                    j.Add(k);
+                    d.Add(k);
                 } while (source.TryReadFieldHeader(e));
             }
             else if (c == 2)
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN2_ARG l = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(l, source);
-                    instance = l;
+                    protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int e = source.ReadInt32();
                 instance.RewardEffType = e;
@@ -606,9 +602,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN2_ARG m = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(m, source);
-                    instance = m;
+                    protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int e = source.ReadInt32();
                 instance.RewardEffExtValue = e;
@@ -617,9 +613,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN2_ARG n = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(n, source);
-                    instance = n;
+                    protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 uint g = source.ReadUInt32();
                 instance.ResultAnnoID = g;
@@ -628,9 +624,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN2_ARG o = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(o, source);
-                    instance = o;
+                    protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 ulong h = source.ReadUInt64();
                 instance.ExtMoney = h;
@@ -639,9 +635,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN2_ARG p = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(p, source);
-                    instance = p;
+                    protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int e = source.ReadInt32();
                 instance.ResultBetBlockHitIndexR = e;
@@ -650,9 +646,9 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN2_ARG q = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(q, source);
-                    instance = q;
+                    protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 int e = source.ReadInt32();
                 instance.ResultBetBlockHitIndexL = e;
@@ -661,18 +657,18 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (instance == null)
                 {
-                    protocolMap.PRT_SPIN2_ARG r = new protocolMap.PRT_SPIN2_ARG();
-                    ProtoBuf.ProtoReader.NoteObject(r, source);
-                    instance = r;
+                    protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+                    ProtoBuf.ProtoReader.NoteObject(created, source);
+                    instance = created;
                 }
                 source.AppendExtensionData(instance);
             }
         }
         if (instance == null)
         {
-            protocolMap.PRT_SPIN2_ARG t = new protocolMap.PRT_SPIN2_ARG();
-            ProtoBuf.ProtoReader.NoteObject(t, source);
-            instance = t;
+            protocolMap.PRT_SPIN2_ARG created = new protocolMap.PRT_SPIN2_ARG();
+            ProtoBuf.ProtoReader.NoteObject(created, source);
+            instance = created;
         }
         return instance;
     }

@@ -389,25 +389,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.DataID = val;
+                    instance.DataID = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ExtType = val;
+                    instance.ExtType = source.ReadInt32();
                     break;
                 }
                 case 4:
@@ -420,33 +414,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 5:
                 {
                     if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.MachineID = val;
+                    instance.MachineID = source.ReadInt32();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.OpenMoney = val;
+                    instance.OpenMoney = source.ReadDouble();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.OpenTime = val;
+                    instance.OpenTime = source.ReadInt64();
                     break;
                 }
                 case 8:
                 {
                     if (instance == null) { instance = new protocol.OpenHistoryData(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.RawID = val;
+                    instance.RawID = source.ReadUInt64();
                     break;
                 }
                 default:
@@ -542,9 +528,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.SubID = val;
+                    instance.SubID = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -557,9 +541,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 3:
                 {
                     if (instance == null) { instance = new protocolAccount.CMD_MAP_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Port = val;
+                    instance.Port = source.ReadInt32();
                     break;
                 }
                 case 4:
@@ -654,17 +636,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.APIAgentID = val;
+                    instance.APIAgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.ACCAgentID = val;
+                    instance.ACCAgentID = source.ReadUInt32();
                     break;
                 }
                 case 3:
@@ -748,9 +726,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
@@ -879,17 +855,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Id = val;
+                    instance.Id = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccountId = val;
+                    instance.AccountId = source.ReadUInt32();
                     break;
                 }
                 case 3:
@@ -902,57 +874,43 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 4:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Flag = val;
+                    instance.Flag = source.ReadUInt32();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.GmLevel = val;
+                    instance.GmLevel = source.ReadUInt32();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Level = val;
+                    instance.Level = source.ReadUInt32();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.Exp = val;
+                    instance.Exp = source.ReadUInt64();
                     break;
                 }
                 case 8:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.VipPoint = val;
+                    instance.VipPoint = source.ReadInt32();
                     break;
                 }
                 case 9:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.Points = val;
+                    instance.Points = source.ReadUInt64();
                     break;
                 }
                 case 10:
                 {
                     if (instance == null) { instance = new protocolDB.PlayerShare(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.FreePoints = val;
+                    instance.FreePoints = source.ReadUInt64();
                     break;
                 }
                 default:
@@ -1024,25 +982,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccountId = val;
+                    instance.AccountId = source.ReadUInt32();
                     break;
                 }
                 case 4:
@@ -1057,9 +1009,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 5:
                 {
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.RandAccessCode = val;
+                    instance.RandAccessCode = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1114,25 +1064,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolDB.PRT_LOAD_SHARE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccountId = val;
+                    instance.AccountId = source.ReadUInt32();
                     break;
                 }
                 case 4:
@@ -1256,9 +1200,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 case 2:
@@ -1271,41 +1213,31 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetIndex = val;
+                    instance.BetIndex = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.MachineIndex = val;
+                    instance.MachineIndex = source.ReadInt32();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BetRewardMoney = val;
+                    instance.BetRewardMoney = source.ReadDouble();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.RewardEffType = val;
+                    instance.RewardEffType = source.ReadInt32();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_JP_SUCCESS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.RoomID = val;
+                    instance.RoomID = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1346,33 +1278,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.LastID = val;
+                    instance.LastID = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1410,25 +1334,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetMoney = val;
+                    instance.BetMoney = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.VipLevel = val;
+                    instance.VipLevel = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1466,25 +1384,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetMoney = val;
+                    instance.BetMoney = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.VipLevel = val;
+                    instance.VipLevel = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1525,25 +1437,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetMoney = val;
+                    instance.BetMoney = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ReloadLevel = val;
+                    instance.ReloadLevel = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1617,65 +1523,49 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetIndex = val;
+                    instance.BetIndex = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BigJpValue = val;
+                    instance.BigJpValue = source.ReadDouble();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.SmallJpValue = val;
+                    instance.SmallJpValue = source.ReadDouble();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetAddWP = val;
+                    instance.BetAddWP = source.ReadInt32();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.HopeValuePayBack = val;
+                    instance.HopeValuePayBack = source.ReadBoolean();
                     break;
                 }
                 case 9:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.VipLevel = val;
+                    instance.VipLevel = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1758,57 +1648,43 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetIndex = val;
+                    instance.BetIndex = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetTotalNum = val;
+                    instance.BetTotalNum = source.ReadInt32();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BigJpValue = val;
+                    instance.BigJpValue = source.ReadDouble();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.SmallJpValue = val;
+                    instance.SmallJpValue = source.ReadDouble();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetAddWP = val;
+                    instance.BetAddWP = source.ReadInt32();
                     break;
                 }
                 case 8:
@@ -1843,9 +1719,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 9:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.VipLevel = val;
+                    instance.VipLevel = source.ReadInt32();
                     break;
                 }
                 default:
@@ -1883,25 +1757,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.ServerSubID = val;
+                    instance.ServerSubID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.TotalPlayerNum = val;
+                    instance.TotalPlayerNum = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.TotalRobotNum = val;
+                    instance.TotalRobotNum = source.ReadUInt32();
                     break;
                 }
                 default:
@@ -1975,65 +1843,49 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.DateInt = val;
+                    instance.DateInt = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.MainSpin = val;
+                    instance.MainSpin = source.ReadBoolean();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.GameType = val;
+                    instance.GameType = source.ReadInt32();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetMoney = val;
+                    instance.BetMoney = source.ReadInt32();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.CostMoney = val;
+                    instance.CostMoney = source.ReadInt32();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.WinMoney = val;
+                    instance.WinMoney = source.ReadDouble();
                     break;
                 }
                 case 8:
                 {
                     if (instance == null) { instance = new protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.IsRobot = val;
+                    instance.IsRobot = source.ReadBoolean();
                     break;
                 }
                 default:
@@ -2105,33 +1957,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.LastID = val;
+                    instance.LastID = source.ReadInt32();
                     break;
                 }
                 case 5:
@@ -2257,65 +2101,49 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetIndex = val;
+                    instance.BetIndex = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BetRewardMoney = val;
+                    instance.BetRewardMoney = source.ReadDouble();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetRewardOdds = val;
+                    instance.BetRewardOdds = source.ReadInt32();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.HaveBetRewardPatternRawID = val;
+                    instance.HaveBetRewardPatternRawID = source.ReadBoolean();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.BetRewardPatternRawID = val;
+                    instance.BetRewardPatternRawID = source.ReadUInt64();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.RewardEffType = val;
+                    instance.RewardEffType = source.ReadInt32();
                     break;
                 }
                 case 8:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.RewardEffExtValue = val;
+                    instance.RewardEffExtValue = source.ReadInt32();
                     break;
                 }
                 case 9:
@@ -2338,33 +2166,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 10:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BigJpAddValue = val;
+                    instance.BigJpAddValue = source.ReadDouble();
                     break;
                 }
                 case 11:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.SmallJpAddValue = val;
+                    instance.SmallJpAddValue = source.ReadDouble();
                     break;
                 }
                 case 12:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetAddWP = val;
+                    instance.BetAddWP = source.ReadInt32();
                     break;
                 }
                 case 13:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.HopeValuePayBackTotalMoney = val;
+                    instance.HopeValuePayBackTotalMoney = source.ReadDouble();
                     break;
                 }
                 default:
@@ -2402,25 +2222,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Group = val;
+                    instance.Group = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ID = val;
+                    instance.ID = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Odds = val;
+                    instance.Odds = source.ReadInt32();
                     break;
                 }
                 default:
@@ -2526,41 +2340,31 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetIndex = val;
+                    instance.BetIndex = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BetRewardMoney = val;
+                    instance.BetRewardMoney = source.ReadDouble();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetRewardOdds = val;
+                    instance.BetRewardOdds = source.ReadInt32();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.RewardEffType = val;
+                    instance.RewardEffType = source.ReadInt32();
                     break;
                 }
                 case 9:
@@ -2583,33 +2387,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 10:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BigJpAddValue = val;
+                    instance.BigJpAddValue = source.ReadDouble();
                     break;
                 }
                 case 11:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.SmallJpAddValue = val;
+                    instance.SmallJpAddValue = source.ReadDouble();
                     break;
                 }
                 case 12:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetAddWP = val;
+                    instance.BetAddWP = source.ReadInt32();
                     break;
                 }
                 case 13:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetTotalNum = val;
+                    instance.BetTotalNum = source.ReadInt32();
                     break;
                 }
                 case 14:
@@ -2644,9 +2440,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 15:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BetAddExtraWPPer = val;
+                    instance.BetAddExtraWPPer = source.ReadDouble();
                     break;
                 }
                 default:
@@ -2684,25 +2478,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Group = val;
+                    instance.Group = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ID = val;
+                    instance.ID = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_SPIN2_ARG.CRedirectWP(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Odds = val;
+                    instance.Odds = source.ReadInt32();
                     break;
                 }
                 default:
@@ -2737,17 +2525,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.BigJP = val;
+                    instance.BigJP = source.ReadUInt64();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.SmallJP = val;
+                    instance.SmallJP = source.ReadUInt64();
                     break;
                 }
                 default:
@@ -2782,17 +2566,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JP_MAX_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.BigJP = val;
+                    instance.BigJP = source.ReadDouble();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_UPDATE_JP_MAX_ARG(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.SmallJP = val;
+                    instance.SmallJP = source.ReadDouble();
                     break;
                 }
                 default:
@@ -2838,17 +2618,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetMoney = val;
+                    instance.BetMoney = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 3:
@@ -2919,17 +2695,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.CurPos = val;
+                    instance.CurPos = source.ReadDouble();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.OpenPos = val;
+                    instance.OpenPos = source.ReadDouble();
                     break;
                 }
                 default:
@@ -2975,17 +2747,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetMoney = val;
+                    instance.BetMoney = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 3:
@@ -3056,17 +2824,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.CurPos = val;
+                    instance.CurPos = source.ReadDouble();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.OpenPos = val;
+                    instance.OpenPos = source.ReadDouble();
                     break;
                 }
                 default:
@@ -3186,9 +2950,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Bet = val;
+                    instance.Bet = source.ReadInt32();
                     break;
                 }
                 default:
@@ -3243,9 +3005,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.MachineIndex = val;
+                    instance.MachineIndex = source.ReadInt32();
                     break;
                 }
                 default:
@@ -3430,9 +3190,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GET_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Index = val;
+                    instance.Index = source.ReadInt32();
                     break;
                 }
                 default:
@@ -3513,17 +3271,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GET_OPEN_HISTORY_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.LastID = val;
+                    instance.LastID = source.ReadInt32();
                     break;
                 }
                 default:
@@ -3555,9 +3309,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.num = val;
+                    instance.num = source.ReadInt32();
                     break;
                 }
                 default:
@@ -3630,57 +3382,43 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.rate = val;
+                    instance.rate = source.ReadSingle();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.rateBigJP = val;
+                    instance.rateBigJP = source.ReadSingle();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.rateSmallJP = val;
+                    instance.rateSmallJP = source.ReadSingle();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.rateByBet = val;
+                    instance.rateByBet = source.ReadSingle();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.rateFever = val;
+                    instance.rateFever = source.ReadSingle();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.rateMachine = val;
+                    instance.rateMachine = source.ReadSingle();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.ratePersonal = val;
+                    instance.ratePersonal = source.ReadSingle();
                     break;
                 }
                 default:
@@ -3721,9 +3459,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_GM_SM_FAST_SPIN_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.num = val;
+                    instance.num = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -3838,9 +3574,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.MsgType = val;
+                    instance.MsgType = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -3853,9 +3587,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.MsgID = val;
+                    instance.MsgID = source.ReadInt32();
                     break;
                 }
                 case 4:
@@ -3913,33 +3645,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.KeepRoomID = val;
+                    instance.KeepRoomID = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.KeepMachineIndex = val;
+                    instance.KeepMachineIndex = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 default:
@@ -3992,33 +3716,25 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.KeepRoomID = val;
+                    instance.KeepRoomID = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.KeepMachineIndex = val;
+                    instance.KeepMachineIndex = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 case 5:
@@ -4033,8 +3749,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG(); ProtoReader.NoteObject(instance, source); }
                     long val = default(long);
                     source.Hint(WireType.SignedVariant);
-                    val = source.ReadInt64();
-                    instance.KeepDateTime = val;
+                    instance.KeepDateTime = source.ReadInt64();
                     break;
                 }
                 default:
@@ -4072,25 +3787,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.KeepRoomID = val;
+                    instance.KeepRoomID = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.KeepMachineIndex = val;
+                    instance.KeepMachineIndex = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccID = val;
+                    instance.AccID = source.ReadUInt32();
                     break;
                 }
                 default:
@@ -4128,25 +3837,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.FPS = val;
+                    instance.FPS = source.ReadSingle();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.FPS_Min = val;
+                    instance.FPS_Min = source.ReadSingle();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_PING_RET_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.FPS_Max = val;
+                    instance.FPS_Max = source.ReadSingle();
                     break;
                 }
                 default:
@@ -4343,9 +4046,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_REQ_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Hours = val;
+                    instance.Hours = source.ReadInt32();
                     break;
                 }
                 default:
@@ -4400,9 +4101,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AnnoID = val;
+                    instance.AnnoID = source.ReadUInt32();
                     break;
                 }
                 default:
@@ -4480,9 +4179,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BetMoney = val;
+                    instance.BetMoney = source.ReadInt32();
                     break;
                 }
                 default:
@@ -4652,9 +4349,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.CMD_SPIN1_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Bet = val;
+                    instance.Bet = source.ReadInt32();
                     break;
                 }
                 default:
@@ -4749,9 +4444,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Level = val;
+                    instance.Level = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -4764,17 +4457,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Score = val;
+                    instance.Score = source.ReadInt64();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolMap.LeaderBoardItem(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Bonus = val;
+                    instance.Bonus = source.ReadInt64();
                     break;
                 }
                 default:
@@ -4888,9 +4577,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.MsgType = val;
+                    instance.MsgType = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -4903,9 +4590,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_ANNO_MSG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.MsgID = val;
+                    instance.MsgID = source.ReadInt32();
                     break;
                 }
                 case 4:
@@ -4960,9 +4645,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_CHANGE_NAME_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -5092,17 +4775,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.Open = val;
+                    instance.Open = source.ReadBoolean();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ID = val;
+                    instance.ID = source.ReadInt32();
                     break;
                 }
                 case 3:
@@ -5157,25 +4836,19 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BlockIndex = val;
+                    instance.BlockIndex = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.Money = val;
+                    instance.Money = source.ReadUInt64();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.V3 = val;
+                    instance.V3 = source.ReadInt32();
                     break;
                 }
                 default:
@@ -5240,65 +4913,49 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ContinueDays = val;
+                    instance.ContinueDays = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BonusNum = val;
+                    instance.BonusNum = source.ReadInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.BonusLeft = val;
+                    instance.BonusLeft = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    float val = default(float);
-                    val = source.ReadSingle();
-                    instance.Factor = val;
+                    instance.Factor = source.ReadSingle();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.DailyBonus = val;
+                    instance.DailyBonus = source.ReadInt32();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.FanBonus = val;
+                    instance.FanBonus = source.ReadInt32();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.VipBonus = val;
+                    instance.VipBonus = source.ReadInt32();
                     break;
                 }
                 case 8:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Index = val;
+                    instance.Index = source.ReadInt32();
                     break;
                 }
                 case 9:
@@ -5333,9 +4990,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 10:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_DAILY_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.ForceShow = val;
+                    instance.ForceShow = source.ReadBoolean();
                     break;
                 }
                 default:
@@ -5430,9 +5085,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.SuperSaleRemainTime = val;
+                    instance.SuperSaleRemainTime = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -5445,17 +5098,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.SuperSaleBannerX = val;
+                    instance.SuperSaleBannerX = source.ReadInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.SuperSaleBannerY = val;
+                    instance.SuperSaleBannerY = source.ReadInt32();
                     break;
                 }
                 case 5:
@@ -5495,17 +5144,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 7:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.EventSaleRemainTime = val;
+                    instance.EventSaleRemainTime = source.ReadInt32();
                     break;
                 }
                 case 8:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.EventSaleNum = val;
+                    instance.EventSaleNum = source.ReadInt32();
                     break;
                 }
                 case 9:
@@ -5518,17 +5163,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 10:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.EventSaleBannerX = val;
+                    instance.EventSaleBannerX = source.ReadInt32();
                     break;
                 }
                 case 11:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.EventSaleBannerY = val;
+                    instance.EventSaleBannerY = source.ReadInt32();
                     break;
                 }
                 case 12:
@@ -5551,17 +5192,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 13:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.SuperSaleNow = val;
+                    instance.SuperSaleNow = source.ReadBoolean();
                     break;
                 }
                 case 14:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_IAP_SALE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.EventSaleNow = val;
+                    instance.EventSaleNow = source.ReadBoolean();
                     break;
                 }
                 default:
@@ -5596,17 +5233,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.BigJP = val;
+                    instance.BigJP = source.ReadUInt64();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_JACK_POT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.SmallJP = val;
+                    instance.SmallJP = source.ReadUInt64();
                     break;
                 }
                 default:
@@ -5644,17 +5277,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_LOC_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.RoomID = val;
+                    instance.RoomID = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_LOC_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.MachineIndex = val;
+                    instance.MachineIndex = source.ReadInt32();
                     break;
                 }
                 default:
@@ -5689,17 +5318,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_TIME_REWARD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.RemainTime = val;
+                    instance.RemainTime = source.ReadInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_UPDATE_TIME_REWARD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Interval = val;
+                    instance.Interval = source.ReadUInt32();
                     break;
                 }
                 default:
@@ -5731,9 +5356,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_VIP_LEVEL_UP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Level = val;
+                    instance.Level = source.ReadInt32();
                     break;
                 }
                 default:
@@ -5776,9 +5399,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Bet = val;
+                    instance.Bet = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -5849,17 +5470,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.CurPos = val;
+                    instance.CurPos = source.ReadDouble();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.OpenPos = val;
+                    instance.OpenPos = source.ReadDouble();
                     break;
                 }
                 default:
@@ -5902,9 +5519,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 1:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Bet = val;
+                    instance.Bet = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -5975,17 +5590,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.CurPos = val;
+                    instance.CurPos = source.ReadDouble();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData(); ProtoReader.NoteObject(instance, source); }
-                    double val = default(double);
-                    val = source.ReadDouble();
-                    instance.OpenPos = val;
+                    instance.OpenPos = source.ReadDouble();
                     break;
                 }
                 default:
