@@ -2,10 +2,10 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
 {
     private static global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG Read(global::protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                     if(instance == null)
@@ -105,24 +105,24 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     private static void Write(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG), instance.GetType());
-        uint val1 = instance.ServerSubID;
+        uint serverSubID = instance.ServerSubID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.TotalPlayerNum;
+        global::ProtoBuf.ProtoWriter.WriteUInt32(serverSubID, dest);
+        uint totalPlayerNum = instance.TotalPlayerNum;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
-        uint val3 = instance.TotalRobotNum;
+        global::ProtoBuf.ProtoWriter.WriteUInt32(totalPlayerNum, dest);
+        uint totalRobotNum = instance.TotalRobotNum;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
+        global::ProtoBuf.ProtoWriter.WriteUInt32(totalRobotNum, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG Read(global::protocolAccount.CMD_UPDATE_ONLINE_NUM_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                     if(instance == null)
@@ -205,17 +205,17 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     private static void Write(global::protocolAccount.PRT_MANAGED_ROOMS_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG), instance.GetType());
-        var tmp0 = instance.ServerInfo;
-        if (tmp0 != null)
+        var serverInfo = instance.ServerInfo;
+        if (serverInfo != null)
         {
-            var list = tmp0 as System.Collections.Generic.List<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>;
+            var list = serverInfo as System.Collections.Generic.List<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>;
             if(list != null && list.Count == 0) {}
-            else {foreach (var item in ((global::System.Collections.Generic.IEnumerable<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>)tmp0))
+            else {foreach (var item in ((global::System.Collections.Generic.IEnumerable<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>)serverInfo))
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-                global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                global::ProtoBuf.ProtoWriter.EndSubItem(token0, dest);
+                global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }}
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -223,10 +223,10 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
 
     private static global::protocolAccount.PRT_MANAGED_ROOMS_ARG Read(global::protocolAccount.PRT_MANAGED_ROOMS_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                     if(instance == null)
@@ -234,20 +234,20 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    var tmp0 = instance.ServerInfo;
-                    if (tmp0 == null)
+                    var serverInfo = instance.ServerInfo;
+                    if (serverInfo == null)
                     {
-                        tmp0 = new global::System.Collections.Generic.List<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>();
+                        serverInfo = new global::System.Collections.Generic.List<global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData>();
                     }
                     {
-                        int field = source.FieldNumber;
+                        int fieldNumber = source.FieldNumber;
                         do
                         {
-                            global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                            global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             var item = Read((global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData) null, source);
-                            global::ProtoBuf.ProtoReader.EndSubItem(token0, source);
-                            tmp0.Add(item);
-                        } while(source.TryReadFieldHeader(field));
+                            global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                            serverInfo.Add(item);
+                        } while(source.TryReadFieldHeader(fieldNumber));
                     }
                     break;
                 default:
@@ -270,44 +270,44 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     private static void Write(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData instance, global::ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData), instance.GetType());
-        int val1 = instance.SubID;
+        int subID = instance.SubID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.OutIP;
-        if (val2 != null)
+        global::ProtoBuf.ProtoWriter.WriteInt32(subID, dest);
+        string outIP = instance.OutIP;
+        if (outIP != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.ProtoWriter.WriteString(val2, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(outIP, dest);
         }
-        int val3 = instance.Port;
+        int port = instance.Port;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
-        var tmp0 = instance.ManagedRoomID;
-        if (tmp0 != null)
+        global::ProtoBuf.ProtoWriter.WriteInt32(port, dest);
+        var managedRoomID = instance.ManagedRoomID;
+        if (managedRoomID != null)
         {
-            var list = tmp0 as System.Collections.Generic.List<int>;
+            var list = managedRoomID as System.Collections.Generic.List<int>;
             if(list != null && list.Count == 0) {}
-            else {foreach (var item in ((global::System.Collections.Generic.IEnumerable<int>)tmp0))
+            else {foreach (var item in ((global::System.Collections.Generic.IEnumerable<int>)managedRoomID))
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
             }}
         }
-        string val4 = instance.InnerIP;
-        if (val4 != null)
+        string innerIP = instance.InnerIP;
+        if (innerIP != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.ProtoWriter.WriteString(val4, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(innerIP, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData Read(global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                     if(instance == null)
@@ -345,13 +345,13 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
                         instance = new global::protocolAccount.PRT_MANAGED_ROOMS_ARG.CServerRoomData();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    var tmp0 = instance.ManagedRoomID;
-                    if (tmp0 == null)
+                    var managedRoomID = instance.ManagedRoomID;
+                    if (managedRoomID == null)
                     {
-                        tmp0 = new global::System.Collections.Generic.List<int>();
+                        managedRoomID = new global::System.Collections.Generic.List<int>();
                     }
-                    if(source.WireType != global::ProtoBuf.WireType.String) { int field = source.FieldNumber; do {tmp0.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(field)); }
-                    else { global::ProtoBuf.SubItemToken token0 = global::ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) tmp0.Add(source.ReadInt32()); global::ProtoBuf.ProtoReader.EndSubItem(token0, source);}
+                    if(source.WireType != global::ProtoBuf.WireType.String) { int fieldNumber = source.FieldNumber; do {managedRoomID.Add(source.ReadInt32()); } while (source.TryReadFieldHeader(fieldNumber)); }
+                    else { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) managedRoomID.Add(source.ReadInt32()); global::ProtoBuf.ProtoReader.EndSubItem(token, source);}
                     break;
                 case 5:
                     if(instance == null)
@@ -387,54 +387,54 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     private static void Write(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), instance.GetType());
-        uint val1 = instance.APIAgentID;
+        uint apiAgentID = instance.APIAgentID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.ACCAgentID;
+        global::ProtoBuf.ProtoWriter.WriteUInt32(apiAgentID, dest);
+        uint accAgentID = instance.ACCAgentID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
-        string val3 = instance.TradeSeq;
-        if (val3 != null)
+        global::ProtoBuf.ProtoWriter.WriteUInt32(accAgentID, dest);
+        string tradeSeq = instance.TradeSeq;
+        if (tradeSeq != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.ProtoWriter.WriteString(val3, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(tradeSeq, dest);
         }
-        string val4 = instance.BillingType;
-        if (val4 != null)
+        string billingType = instance.BillingType;
+        if (billingType != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.ProtoWriter.WriteString(val4, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(billingType, dest);
         }
-        string val5 = instance.UserIId1758;
-        if (val5 != null)
+        string userIId1758 = instance.UserIId1758;
+        if (userIId1758 != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.ProtoWriter.WriteString(val5, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(userIId1758, dest);
         }
-        string val6 = instance.Item;
-        if (val6 != null)
+        string item = instance.Item;
+        if (item != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.ProtoWriter.WriteString(val6, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(item, dest);
         }
-        double val7 = instance.Price;
+        double price = instance.Price;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed64, dest);
-        global::ProtoBuf.ProtoWriter.WriteDouble(val7, dest);
-        long val8 = instance.AddMoneyBase;
+        global::ProtoBuf.ProtoWriter.WriteDouble(price, dest);
+        long addMoneyBase = instance.AddMoneyBase;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt64(val8, dest);
-        float val9 = instance.AddMoneyPer;
+        global::ProtoBuf.ProtoWriter.WriteInt64(addMoneyBase, dest);
+        float addMoneyPer = instance.AddMoneyPer;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(val9, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(addMoneyPer, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG Read(global::protocolAccount.PRT_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                     if(instance == null)
@@ -552,27 +552,27 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     private static void Write(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.Ack;
+        global::ProtoBuf.ProtoWriter.WriteUInt32(agentID, dest);
+        int ack = instance.Ack;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
-        string val3 = instance.Message;
-        if (val3 != null)
+        global::ProtoBuf.ProtoWriter.WriteInt32(ack, dest);
+        string message = instance.Message;
+        if (message != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.ProtoWriter.WriteString(val3, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(message, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG Read(global::protocolAccount.PRT_ThirdPartyCB_1758Play_35BillingResult_ARG instance, global::ProtoBuf.ProtoReader source)
     {
-        int num;
-        while((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                     if(instance == null)
@@ -624,17 +624,17 @@ public sealed partial class ProtoBufModelSerializer : global::ProtoBuf.Meta.Type
     private static void Write(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG instance, global::ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.Ack;
+        global::ProtoBuf.ProtoWriter.WriteUInt32(agentID, dest);
+        int ack = instance.Ack;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
-        string val3 = instance.Message;
-        if (val3 != null)
+        global::ProtoBuf.ProtoWriter.WriteInt32(ack, dest);
+        string message = instance.Message;
+        if (message != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-            global::ProtoBuf.ProtoWriter.WriteString(val3, dest);
+            global::ProtoBuf.ProtoWriter.WriteString(message, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }

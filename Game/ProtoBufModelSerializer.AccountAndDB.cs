@@ -4,10 +4,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 {
 	private static protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG Read(protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -18,7 +18,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
@@ -29,7 +29,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int ack = reader.ReadInt32();
 				obj.Ack = ack;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
@@ -83,18 +83,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 	private static protocolAccount.Version Read(protocolAccount.Version obj, ProtoBuf.ProtoReader reader)
 	{
 		protocolAccount.Version result = default(protocolAccount.Version);
-		int num = reader.ReadInt32();
-		if (num == 1)
+		int value = reader.ReadInt32();
+		if (value == 1)
 		{
 			result = protocolAccount.Version.PROTOCOL_VERSION;
 		}
-		else if (num == 0)
+		else if (value == 0)
 		{
 			result = protocolAccount.Version.PROTOCOL_NONE;
 		}
 		else
 		{
-			reader.ThrowEnumException(typeof(protocolAccount.Version), num);
+			reader.ThrowEnumException(typeof(protocolAccount.Version), value);
 		}
 		return result;
 	}
@@ -127,26 +127,26 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 	private static protocolDB.Cmd Read(protocolDB.Cmd obj, ProtoBuf.ProtoReader reader)
 	{
 		protocolDB.Cmd result = default(protocolDB.Cmd);
-		int num = reader.ReadInt32();
-		if (num == 1001)
+		int value = reader.ReadInt32();
+		if (value == 1001)
 		{
 			result = protocolDB.Cmd.CMD_LOAD;
 		}
-		else if (num == 1002)
+		else if (value == 1002)
 		{
 			result = protocolDB.Cmd.CMD_LOAD_SHARE;
 		}
-		else if (num == 1003)
+		else if (value == 1003)
 		{
 			result = protocolDB.Cmd.CMD_SAVE;
 		}
-		else if (num == 1004)
+		else if (value == 1004)
 		{
 			result = protocolDB.Cmd.CMD_SAVE_PART;
 		}
 		else
 		{
-			reader.ThrowEnumException(typeof(protocolDB.Cmd), num);
+			reader.ThrowEnumException(typeof(protocolDB.Cmd), value);
 		}
 		return result;
 	}
@@ -177,10 +177,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.CMD_LOAD_ARG Read(protocolDB.CMD_LOAD_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -191,7 +191,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
@@ -202,7 +202,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
@@ -216,7 +216,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					obj.Name = name;
 				}
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
@@ -270,10 +270,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.CMD_LOAD_SHARE_ARG Read(protocolDB.CMD_LOAD_SHARE_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -284,7 +284,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
@@ -295,7 +295,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
@@ -366,10 +366,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.CMD_SAVE_ARG Read(protocolDB.CMD_SAVE_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -380,7 +380,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
@@ -397,7 +397,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					obj.PlayerData = player;
 				}
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
@@ -408,7 +408,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int callBackType = reader.ReadInt32();
 				obj.CallBackType = callBackType;
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
@@ -419,7 +419,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int callBackValue = reader.ReadInt32();
 				obj.CallBackValue1 = callBackValue;
 			}
-			else if (num == 5)
+			else if (field == 5)
 			{
 				if (obj == null)
 				{
@@ -430,7 +430,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int callBackValue2 = reader.ReadInt32();
 				obj.CallBackValue2 = callBackValue2;
 			}
-			else if (num == 6)
+			else if (field == 6)
 			{
 				if (obj == null)
 				{
@@ -441,7 +441,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int randAccessCode = reader.ReadInt32();
 				obj.RandAccessCode = randAccessCode;
 			}
-			else if (num == 7)
+			else if (field == 7)
 			{
 				if (obj == null)
 				{
@@ -525,10 +525,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.CMD_SAVE_PART_ARG Read(protocolDB.CMD_SAVE_PART_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -539,7 +539,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
@@ -550,7 +550,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint id = reader.ReadUInt32();
 				obj.Id = id;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
@@ -561,7 +561,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint level = reader.ReadUInt32();
 				obj.Level = level;
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
@@ -572,7 +572,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				ulong exp = reader.ReadUInt64();
 				obj.Exp = exp;
 			}
-			else if (num == 5)
+			else if (field == 5)
 			{
 				if (obj == null)
 				{
@@ -583,7 +583,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int vipPoint = reader.ReadInt32();
 				obj.VipPoint = vipPoint;
 			}
-			else if (num == 6)
+			else if (field == 6)
 			{
 				if (obj == null)
 				{
@@ -594,7 +594,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				ulong points = reader.ReadUInt64();
 				obj.Points = points;
 			}
-			else if (num == 7)
+			else if (field == 7)
 			{
 				if (obj == null)
 				{
@@ -605,7 +605,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				ulong freePoints = reader.ReadUInt64();
 				obj.FreePoints = freePoints;
 			}
-			else if (num == 8)
+			else if (field == 8)
 			{
 				if (obj == null)
 				{
@@ -695,10 +695,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.Player Read(protocolDB.Player obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -709,7 +709,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint id = reader.ReadUInt32();
 				obj.Id = id;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
@@ -720,7 +720,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
@@ -734,7 +734,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					obj.Name = name;
 				}
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
@@ -745,7 +745,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint flag = reader.ReadUInt32();
 				obj.Flag = flag;
 			}
-			else if (num == 5)
+			else if (field == 5)
 			{
 				if (obj == null)
 				{
@@ -756,7 +756,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint gmLevel = reader.ReadUInt32();
 				obj.GmLevel = gmLevel;
 			}
-			else if (num == 6)
+			else if (field == 6)
 			{
 				if (obj == null)
 				{
@@ -767,7 +767,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				uint level = reader.ReadUInt32();
 				obj.Level = level;
 			}
-			else if (num == 7)
+			else if (field == 7)
 			{
 				if (obj == null)
 				{
@@ -778,7 +778,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				ulong exp = reader.ReadUInt64();
 				obj.Exp = exp;
 			}
-			else if (num == 8)
+			else if (field == 8)
 			{
 				if (obj == null)
 				{
@@ -789,7 +789,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int vipPoint = reader.ReadInt32();
 				obj.VipPoint = vipPoint;
 			}
-			else if (num == 9)
+			else if (field == 9)
 			{
 				if (obj == null)
 				{
@@ -800,7 +800,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				ulong points = reader.ReadUInt64();
 				obj.Points = points;
 			}
-			else if (num == 10)
+			else if (field == 10)
 			{
 				if (obj == null)
 				{
@@ -811,7 +811,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				ulong freePoints = reader.ReadUInt64();
 				obj.FreePoints = freePoints;
 			}
-			else if (num == 11)
+			else if (field == 11)
 			{
 				if (obj == null)
 				{
@@ -822,7 +822,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				long updateTime = reader.ReadInt64();
 				obj.UpdateTime = updateTime;
 			}
-			else if (num == 12)
+			else if (field == 12)
 			{
 				if (obj == null)
 				{
@@ -836,7 +836,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					obj.Data = array;
 				}
 			}
-			else if (num == 13)
+			else if (field == 13)
 			{
 				if (obj == null)
 				{

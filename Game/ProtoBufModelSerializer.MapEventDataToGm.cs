@@ -5,10 +5,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 {
     private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -19,10 +19,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    string text5 = source.ReadString();
-                    if (text5 != null)
+                    string picBG = source.ReadString();
+                    if (picBG != null)
                     {
-                        value.PicBG = text5;
+                        value.PicBG = picBG;
                     }
 
                     break;
@@ -36,21 +36,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> btnDefines3 = value.BtnDefines;
-                    if (btnDefines3 == null)
+                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> btnDefines = value.BtnDefines;
+                    if (btnDefines == null)
                     {
-                        btnDefines3 = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine>();
+                        btnDefines = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine>();
                     }
 
-                    int fieldNumber2 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
-                        SubItemToken token2 = ProtoReader.StartSubItem(source);
+                        SubItemToken token = ProtoReader.StartSubItem(source);
                         protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine item = Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine)null, source);
-                        ProtoReader.EndSubItem(token2, source);
-                        btnDefines3.Add(item);
+                        ProtoReader.EndSubItem(token, source);
+                        btnDefines.Add(item);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber2));
+                    while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -101,9 +101,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             foreach (protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item in extValues)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
 
@@ -112,10 +112,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -126,10 +126,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    string text8 = source.ReadString();
-                    if (text8 != null)
+                    string title = source.ReadString();
+                    if (title != null)
                     {
-                        value.Title = text8;
+                        value.Title = title;
                     }
 
                     break;
@@ -143,21 +143,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues3 = value.ExtValues;
-                    if (extValues3 == null)
+                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues = value.ExtValues;
+                    if (extValues == null)
                     {
-                        extValues3 = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue>();
+                        extValues = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue>();
                     }
 
-                    int fieldNumber2 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
-                        SubItemToken token2 = ProtoReader.StartSubItem(source);
+                        SubItemToken token = ProtoReader.StartSubItem(source);
                         protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item = Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue)null, source);
-                        ProtoReader.EndSubItem(token2, source);
-                        extValues3.Add(item);
+                        ProtoReader.EndSubItem(token, source);
+                        extValues.Add(item);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber2));
+                    while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -211,10 +211,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -242,10 +242,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    string text2 = source.ReadString();
-                    if (text2 != null)
+                    string valueText = source.ReadString();
+                    if (valueText != null)
                     {
-                        value.value = text2;
+                        value.value = valueText;
                     }
 
                     break;
@@ -296,11 +296,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_FEVER_LEVEL_ARG Read(protocolMap.PRT_FEVER_LEVEL_ARG value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            int num2;
-            switch (num)
+            int intValue;
+            switch (field)
             {
                 case 1:
                 {
@@ -311,8 +311,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    num2 = source.ReadInt32();
-                    value.Fever1 = num2;
+                    intValue = source.ReadInt32();
+                    value.Fever1 = intValue;
                     break;
                 }
                 case 2:
@@ -324,8 +324,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    num2 = source.ReadInt32();
-                    value.Fever2 = num2;
+                    intValue = source.ReadInt32();
+                    value.Fever2 = intValue;
                     break;
                 }
                 case 3:
@@ -337,8 +337,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    num2 = source.ReadInt32();
-                    value.Fever3 = num2;
+                    intValue = source.ReadInt32();
+                    value.Fever3 = intValue;
                     break;
                 }
                 default:
@@ -419,10 +419,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static protocolMap.PRT_GET_BONUS_ARG Read(protocolMap.PRT_GET_BONUS_ARG value, ProtoReader source)
     {
         protocolMap.BonusType bonusType = default(protocolMap.BonusType);
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -557,9 +557,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
             foreach (protocolMap.LeaderBoardItem item in items)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
 
@@ -576,10 +576,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static protocolMap.PRT_GET_LEADERBOARD_ARG Read(protocolMap.PRT_GET_LEADERBOARD_ARG value, ProtoReader source)
     {
         protocolMap.LeaderBoardType type = default(protocolMap.LeaderBoardType);
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -628,10 +628,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         value = created;
                     }
 
-                    System.Collections.Generic.List<protocolMap.LeaderBoardItem> items2 = value.Items;
-                    if (items2 == null)
+                    System.Collections.Generic.List<protocolMap.LeaderBoardItem> items = value.Items;
+                    if (items == null)
                     {
-                        items2 = new System.Collections.Generic.List<protocolMap.LeaderBoardItem>();
+                        items = new System.Collections.Generic.List<protocolMap.LeaderBoardItem>();
                     }
 
                     int fieldNumber = source.FieldNumber;
@@ -640,7 +640,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         protocolMap.LeaderBoardItem item = Read((protocolMap.LeaderBoardItem)null, source);
                         ProtoReader.EndSubItem(token, source);
-                        items2.Add(item);
+                        items.Add(item);
                     }
                     while (source.TryReadFieldHeader(fieldNumber));
                     break;
@@ -698,10 +698,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG Read(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {

@@ -7,48 +7,48 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 {
 	private static protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG Read(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
-				float num4;
+				float rate;
 				if (value == null)
 				{
 					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				num4 = reader.ReadSingle();
-				value.rate = num4;
+				rate = reader.ReadSingle();
+				value.rate = rate;
 				break;
 			}
 			case 2:
 			{
-				float num3;
+				float rateBigJP;
 				if (value == null)
 				{
 					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				num3 = reader.ReadSingle();
-				value.rateBigJP = num3;
+				rateBigJP = reader.ReadSingle();
+				value.rateBigJP = rateBigJP;
 				break;
 			}
 			case 3:
 			{
-				float num2;
+				float rateSmallJP;
 				if (value == null)
 				{
 					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				num2 = reader.ReadSingle();
-				value.rateSmallJP = num2;
+				rateSmallJP = reader.ReadSingle();
+				value.rateSmallJP = rateSmallJP;
 				break;
 			}
 			case 4:
@@ -66,40 +66,40 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			case 5:
 			{
-				float num6;
+				float rateFever;
 				if (value == null)
 				{
 					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = (value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG());
 					ProtoReader.NoteObject(created, reader);
 				}
-				num6 = reader.ReadSingle();
-				value.rateFever = num6;
+				rateFever = reader.ReadSingle();
+				value.rateFever = rateFever;
 				break;
 			}
 			case 6:
 			{
-				float num5;
+				float rateMachine;
 				if (value == null)
 				{
 					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				num5 = reader.ReadSingle();
-				value.rateMachine = num5;
+				rateMachine = reader.ReadSingle();
+				value.rateMachine = rateMachine;
 				break;
 			}
 			case 7:
 			{
-				float num7;
+				float ratePersonal;
 				if (value == null)
 				{
 					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
 					ProtoReader.NoteObject(created, reader);
 					value = created;
 				}
-				num7 = reader.ReadSingle();
-				value.ratePersonal = num7;
+				ratePersonal = reader.ReadSingle();
+				value.ratePersonal = ratePersonal;
 				break;
 			}
 			default:
@@ -137,10 +137,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_LEVEL_UP_ARG Read(protocolMap.PRT_LEVEL_UP_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (i == 1)
+			if (field == 1)
 			{
 				int num;
 				if (value == null)
@@ -194,10 +194,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
@@ -300,10 +300,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
@@ -319,7 +319,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			case 2:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG9;
+				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 data1;
 				SubItemToken token;
 				if (value == null)
 				{
@@ -327,17 +327,17 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					ProtoReader.NoteObject(created, reader);
 				}
 				token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-				prt_MACHINE_LIST_DATA_ARG9 = Read(value.Data1, reader);
+				data1 = Read(value.Data1, reader);
 				global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-				if (prt_MACHINE_LIST_DATA_ARG9 != null)
+				if (data1 != null)
 				{
-					value.Data1 = prt_MACHINE_LIST_DATA_ARG9;
+					value.Data1 = data1;
 				}
 				break;
 			}
 			case 3:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 prt_MACHINE_LIST_DATA_ARG11;
+				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 data2;
 				SubItemToken token2;
 				if (value == null)
 				{
@@ -345,17 +345,17 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					ProtoReader.NoteObject(created, reader);
 				}
 				token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-				prt_MACHINE_LIST_DATA_ARG11 = Read(value.Data2, reader);
+				data2 = Read(value.Data2, reader);
 				global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
-				if (prt_MACHINE_LIST_DATA_ARG11 != null)
+				if (data2 != null)
 				{
-					value.Data2 = prt_MACHINE_LIST_DATA_ARG11;
+					value.Data2 = data2;
 				}
 				break;
 			}
 			case 4:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG13;
+				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 data3;
 				SubItemToken token3;
 				if (value == null)
 				{
@@ -363,11 +363,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					ProtoReader.NoteObject(created, reader);
 				}
 				token3 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-				prt_MACHINE_LIST_DATA_ARG13 = Read(value.Data3, reader);
+				data3 = Read(value.Data3, reader);
 				global::ProtoBuf.ProtoReader.EndSubItem(token3, reader);
-				if (prt_MACHINE_LIST_DATA_ARG13 != null)
+				if (data3 != null)
 				{
-					value.Data3 = prt_MACHINE_LIST_DATA_ARG13;
+					value.Data3 = data3;
 				}
 				break;
 			}
@@ -414,10 +414,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
@@ -433,14 +433,14 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			case 2:
 			{
-				bool flag2;
+				bool haveKeep;
 				if (value == null)
 				{
 					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
 					ProtoReader.NoteObject(created, reader);
 				}
-				flag2 = reader.ReadBoolean();
-				value.HaveKeep = flag2;
+				haveKeep = reader.ReadBoolean();
+				value.HaveKeep = haveKeep;
 				break;
 			}
 			default:
@@ -480,10 +480,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (i == 1)
+			if (field == 1)
 			{
 				string py;
 				if (value == null)
@@ -519,11 +519,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3), value.GetType());
 		}
-		int v = value.V1;
-		if (v != 0)
+		int v1 = value.V1;
+		if (v1 != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(v, writer);
+			ProtoWriter.WriteInt32(v1, writer);
 		}
 		int v2 = value.V2;
 		if (v2 != 0)
@@ -542,45 +542,45 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
-				int num5;
+				int v1;
 				if (value == null)
 				{
 					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
 					ProtoReader.NoteObject(created, reader);
 				}
-				num5 = reader.ReadInt32();
-				value.V1 = num5;
+				v1 = reader.ReadInt32();
+				value.V1 = v1;
 				break;
 			}
 			case 2:
 			{
-				int num4;
+				int v2;
 				if (value == null)
 				{
 					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
 					ProtoReader.NoteObject(created, reader);
 				}
-				num4 = reader.ReadInt32();
-				value.V2 = num4;
+				v2 = reader.ReadInt32();
+				value.V2 = v2;
 				break;
 			}
 			case 3:
 			{
-				int num3;
+				int v3;
 				if (value == null)
 				{
 					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
 					ProtoReader.NoteObject(created, reader);
 				}
-				num3 = reader.ReadInt32();
-				value.V3 = num3;
+				v3 = reader.ReadInt32();
+				value.V3 = v3;
 				break;
 			}
 			default:
@@ -617,10 +617,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG Read(protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (i == 1)
+			if (field == 1)
 			{
 				int num;
 				if (value == null)
@@ -663,10 +663,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG Read(protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (i == 1)
+			if (field == 1)
 			{
 				int num;
 				if (value == null)

@@ -24,11 +24,11 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
       }
     }
     {
-      global::protocolMap.LeaderBoardItem oneof = instance.Data;
-      if (oneof != null) {
+      global::protocolMap.LeaderBoardItem data = instance.Data;
+      if (data != null) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(oneof, dest);
-        Write(oneof, dest);
+        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(data, dest);
+        Write(data, dest);
         ProtoBuf.ProtoWriter.EndSubItem(token, dest);
       }
     }
@@ -43,11 +43,11 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
   }
   private static global::protocolMap.PRT_MY_RANK_ARG Read(global::protocolMap.PRT_MY_RANK_ARG instance, ProtoBuf.ProtoReader source)
   {
-    int num;
+    int field;
     global::protocolMap.LeaderBoardType tmp = default(global::protocolMap.LeaderBoardType);
-    while((num = source.ReadFieldHeader()) > 0)
+    while((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::protocolMap.PRT_MY_RANK_ARG(), source);
@@ -106,10 +106,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     {
       global::System.Collections.Generic.List<global::protocol.OpenHistoryData> list = instance.OHDatas;
       if(list != null) {
-        foreach (global::protocol.OpenHistoryData oneof in list) {
+        foreach (global::protocol.OpenHistoryData item in list) {
           ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
-          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(oneof, dest);
-          Write(oneof, dest);
+          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+          Write(item, dest);
           ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
       }
@@ -118,10 +118,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
   }
   private static global::protocolMap.PRT_OPEN_HISTORY_ARG Read(global::protocolMap.PRT_OPEN_HISTORY_ARG instance, ProtoBuf.ProtoReader source)
   {
-    int num;
-    while((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::protocolMap.PRT_OPEN_HISTORY_ARG(), source);
@@ -136,7 +136,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
           if(list == null) {
             list = new global::System.Collections.Generic.List<global::protocol.OpenHistoryData>();
           }
-          num = source.FieldNumber;
+          field = source.FieldNumber;
           do {
             global::protocol.OpenHistoryData newItem;
             {
@@ -146,7 +146,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             }
             list.Add(newItem);
           }
-          while(source.TryReadFieldHeader(num));
+          while(source.TryReadFieldHeader(field));
           break;
         default:
           if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::protocolMap.PRT_OPEN_HISTORY_ARG(), source);
@@ -169,10 +169,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
   }
   private static global::protocolMap.PRT_PING_ARG Read(global::protocolMap.PRT_PING_ARG instance, ProtoBuf.ProtoReader source)
   {
-    int num;
-    while((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::protocolMap.PRT_PING_ARG(), source);
@@ -309,10 +309,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
   }
   private static global::protocolMap.PRT_PLAYER_DATA_ARG Read(global::protocolMap.PRT_PLAYER_DATA_ARG instance, ProtoBuf.ProtoReader source)
   {
-    int num;
-    while((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::protocolMap.PRT_PLAYER_DATA_ARG(), source);
@@ -456,10 +456,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
   }
   private static global::protocolMap.PRT_RENAME_INFO_ARG Read(global::protocolMap.PRT_RENAME_INFO_ARG instance, ProtoBuf.ProtoReader source)
   {
-    int num;
-    while((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::protocolMap.PRT_RENAME_INFO_ARG(), source);
@@ -500,10 +500,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
     {
       global::System.Collections.Generic.List<global::protocolMap.PRT_REQ_IAP_ARG.IAPItem> list = instance.Items;
       if(list != null) {
-        foreach (global::protocolMap.PRT_REQ_IAP_ARG.IAPItem oneof in list) {
+        foreach (global::protocolMap.PRT_REQ_IAP_ARG.IAPItem item in list) {
           ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
-          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(oneof, dest);
-          Write(oneof, dest);
+          ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+          Write(item, dest);
           ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
       }
@@ -521,11 +521,11 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
   }
   private static global::protocolMap.PRT_REQ_IAP_ARG Read(global::protocolMap.PRT_REQ_IAP_ARG instance, ProtoBuf.ProtoReader source)
   {
-    int num;
+    int field;
     global::protocolMap.IAPType tmp = default(global::protocolMap.IAPType);
-    while((num = source.ReadFieldHeader()) > 0)
+    while((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::protocolMap.PRT_REQ_IAP_ARG(), source);
@@ -544,7 +544,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
           if(list == null) {
             list = new global::System.Collections.Generic.List<global::protocolMap.PRT_REQ_IAP_ARG.IAPItem>();
           }
-          num = source.FieldNumber;
+          field = source.FieldNumber;
           do {
             global::protocolMap.PRT_REQ_IAP_ARG.IAPItem newItem;
             {
@@ -554,7 +554,7 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel {
             }
             list.Add(newItem);
           }
-          while(source.TryReadFieldHeader(num));
+          while(source.TryReadFieldHeader(field));
           break;
         case 3:
           if(instance == null) ProtoBuf.ProtoReader.NoteObject(instance = new global::protocolMap.PRT_REQ_IAP_ARG(), source);

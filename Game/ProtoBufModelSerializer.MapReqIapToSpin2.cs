@@ -6,47 +6,47 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_REQ_IAP_ARG.IAPItem), instance.GetType());
         }
-        string c = instance.Id;
-        if (c != null)
+        string id = instance.Id;
+        if (id != null)
         {
-            if (!(c == ""))
+            if (!(id == ""))
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-                ProtoBuf.ProtoWriter.WriteString(c, dest);
+                ProtoBuf.ProtoWriter.WriteString(id, dest);
             }
         }
-        long d = instance.Amount;
-        if (d != 0L)
+        long amount = instance.Amount;
+        if (amount != 0L)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt64(d, dest);
+            ProtoBuf.ProtoWriter.WriteInt64(amount, dest);
         }
-        int e = instance.Free;
-        if (e != 0)
+        int free = instance.Free;
+        if (free != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(e, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(free, dest);
         }
-        int f = instance.Vp;
-        if (f != 0)
+        int vp = instance.Vp;
+        if (vp != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(f, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(vp, dest);
         }
-        bool g = instance.Sale;
-        if (g)
+        bool sale = instance.Sale;
+        if (sale)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteBoolean(g, dest);
+            ProtoBuf.ProtoWriter.WriteBoolean(sale, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static protocolMap.PRT_REQ_IAP_ARG.IAPItem Read(protocolMap.PRT_REQ_IAP_ARG.IAPItem instance, ProtoBuf.ProtoReader source)
     {
-        int c;
-        while ((c = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (c == 1)
+            if (field == 1)
             {
                 if (instance == null)
                 {
@@ -54,13 +54,13 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                string d = source.ReadString();
-                if (d != null)
+                string id = source.ReadString();
+                if (id != null)
                 {
-                    instance.Id = d;
+                    instance.Id = id;
                 }
             }
-            else if (c == 2)
+            else if (field == 2)
             {
                 if (instance == null)
                 {
@@ -68,10 +68,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                long e = source.ReadInt64();
-                instance.Amount = e;
+                long amount = source.ReadInt64();
+                instance.Amount = amount;
             }
-            else if (c == 3)
+            else if (field == 3)
             {
                 if (instance == null)
                 {
@@ -79,10 +79,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int f = source.ReadInt32();
-                instance.Free = f;
+                int intValue = source.ReadInt32();
+                instance.Free = intValue;
             }
-            else if (c == 4)
+            else if (field == 4)
             {
                 if (instance == null)
                 {
@@ -90,10 +90,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int f = source.ReadInt32();
-                instance.Vp = f;
+                int intValue = source.ReadInt32();
+                instance.Vp = intValue;
             }
-            else if (c == 5)
+            else if (field == 5)
             {
                 if (instance == null)
                 {
@@ -101,8 +101,8 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                bool g = source.ReadBoolean();
-                instance.Sale = g;
+                bool sale = source.ReadBoolean();
+                instance.Sale = sale;
             }
             else
             {
@@ -129,28 +129,28 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG), instance.GetType());
         }
-        global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> f = instance.GameTypeDatas;
-        if (f != null)
+        global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> gameTypeDatas = instance.GameTypeDatas;
+        if (gameTypeDatas != null)
         {
-            int g = 0;
-            while (g < f.Count)
+            int index = 0;
+            while (index < gameTypeDatas.Count)
             {
-                protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData h = f[g];
+                protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData item = gameTypeDatas[index];
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-                ProtoBuf.SubItemToken e = ProtoBuf.ProtoWriter.StartSubItem(h, dest);
-                Write(h, dest);
-                ProtoBuf.ProtoWriter.EndSubItem(e, dest);
-                g++;
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+                index++;
             }
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static protocolMap.PRT_ROBOT_CMD_UPDATE_ARG Read(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG instance, ProtoBuf.ProtoReader source)
     {
-        int c;
-        while ((c = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (c == 1)
+            if (field == 1)
             {
                 if (instance == null)
                 {
@@ -158,19 +158,19 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> d = instance.GameTypeDatas;
-                if (d == null)
+                global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData> gameTypeDatas = instance.GameTypeDatas;
+                if (gameTypeDatas == null)
                 {
-                    d = new global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData>();
+                    gameTypeDatas = new global::System.Collections.Generic.List<protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData>();
                 }
-                int e = source.FieldNumber;
+                int fieldNumber = source.FieldNumber;
                 do
                 {
-                    ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(source);
-                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData i = Read((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData)null, source);
-                    ProtoBuf.ProtoReader.EndSubItem(f, source);
-                    d.Add(i);
-                } while (source.TryReadFieldHeader(e));
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                    protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData item = Read((protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData)null, source);
+                    ProtoBuf.ProtoReader.EndSubItem(token, source);
+                    gameTypeDatas.Add(item);
+                } while (source.TryReadFieldHeader(fieldNumber));
             }
             else
             {
@@ -197,23 +197,23 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData), instance.GetType());
         }
-        int c = instance.GameType;
+        int gameType = instance.GameType;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(c, dest);
-        int d = instance.TotalPlayerNum;
+        ProtoBuf.ProtoWriter.WriteInt32(gameType, dest);
+        int totalPlayerNum = instance.TotalPlayerNum;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(d, dest);
-        int e = instance.TotalMachineNum;
+        ProtoBuf.ProtoWriter.WriteInt32(totalPlayerNum, dest);
+        int totalMachineNum = instance.TotalMachineNum;
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(e, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(totalMachineNum, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData Read(protocolMap.PRT_ROBOT_CMD_UPDATE_ARG.GameTypeData instance, ProtoBuf.ProtoReader source)
     {
-        int c;
-        while ((c = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (c == 1)
+            if (field == 1)
             {
                 if (instance == null)
                 {
@@ -221,10 +221,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int d = source.ReadInt32();
-                instance.GameType = d;
+                int intValue = source.ReadInt32();
+                instance.GameType = intValue;
             }
-            else if (c == 2)
+            else if (field == 2)
             {
                 if (instance == null)
                 {
@@ -232,10 +232,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int d = source.ReadInt32();
-                instance.TotalPlayerNum = d;
+                int intValue = source.ReadInt32();
+                instance.TotalPlayerNum = intValue;
             }
-            else if (c == 3)
+            else if (field == 3)
             {
                 if (instance == null)
                 {
@@ -243,8 +243,8 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int d = source.ReadInt32();
-                instance.TotalMachineNum = d;
+                int intValue = source.ReadInt32();
+                instance.TotalMachineNum = intValue;
             }
             else
             {
@@ -271,20 +271,20 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SM_BBS_ARG), instance.GetType());
         }
-        int c = instance.ResultSelLR;
+        int resultSelLR = instance.ResultSelLR;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(c, dest);
-        ulong d = instance.ResultWinMoney;
+        ProtoBuf.ProtoWriter.WriteInt32(resultSelLR, dest);
+        ulong resultWinMoney = instance.ResultWinMoney;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt64(d, dest);
+        ProtoBuf.ProtoWriter.WriteUInt64(resultWinMoney, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static protocolMap.PRT_SM_BBS_ARG Read(protocolMap.PRT_SM_BBS_ARG instance, ProtoBuf.ProtoReader source)
     {
-        int c;
-        while ((c = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (c == 1)
+            if (field == 1)
             {
                 if (instance == null)
                 {
@@ -292,10 +292,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int d = source.ReadInt32();
-                instance.ResultSelLR = d;
+                int resultSelLR = source.ReadInt32();
+                instance.ResultSelLR = resultSelLR;
             }
-            else if (c == 2)
+            else if (field == 2)
             {
                 if (instance == null)
                 {
@@ -303,8 +303,8 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                ulong e = source.ReadUInt64();
-                instance.ResultWinMoney = e;
+                ulong resultWinMoney = source.ReadUInt64();
+                instance.ResultWinMoney = resultWinMoney;
             }
             else
             {
@@ -331,47 +331,47 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN1_ARG), instance.GetType());
         }
-        ulong c = instance.RewardMoney;
+        ulong rewardMoney = instance.RewardMoney;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt64(c, dest);
-        ulong d = instance.RawID;
-        if (d != 0UL)
+        ProtoBuf.ProtoWriter.WriteUInt64(rewardMoney, dest);
+        ulong rawID = instance.RawID;
+        if (rawID != 0UL)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteUInt64(d, dest);
+            ProtoBuf.ProtoWriter.WriteUInt64(rawID, dest);
         }
-        int e = instance.RewardEffType;
-        if (e != 0)
+        int rewardEffType = instance.RewardEffType;
+        if (rewardEffType != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(e, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(rewardEffType, dest);
         }
-        int f = instance.RewardEffExtValue;
-        if (f != 0)
+        int rewardEffExtValue = instance.RewardEffExtValue;
+        if (rewardEffExtValue != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(f, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(rewardEffExtValue, dest);
         }
-        int g = instance.JokerPos;
-        if (g != 0)
+        int jokerPos = instance.JokerPos;
+        if (jokerPos != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(g, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(jokerPos, dest);
         }
-        uint h = instance.ResultAnnoID;
-        if (h != 0)
+        uint resultAnnoID = instance.ResultAnnoID;
+        if (resultAnnoID != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteUInt32(h, dest);
+            ProtoBuf.ProtoWriter.WriteUInt32(resultAnnoID, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static protocolMap.PRT_SPIN1_ARG Read(protocolMap.PRT_SPIN1_ARG instance, ProtoBuf.ProtoReader source)
     {
-        int c;
-        while ((c = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (c == 1)
+            if (field == 1)
             {
                 if (instance == null)
                 {
@@ -379,10 +379,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                ulong d = source.ReadUInt64();
-                instance.RewardMoney = d;
+                ulong ulongValue = source.ReadUInt64();
+                instance.RewardMoney = ulongValue;
             }
-            else if (c == 2)
+            else if (field == 2)
             {
                 if (instance == null)
                 {
@@ -390,10 +390,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                ulong d = source.ReadUInt64();
-                instance.RawID = d;
+                ulong ulongValue = source.ReadUInt64();
+                instance.RawID = ulongValue;
             }
-            else if (c == 3)
+            else if (field == 3)
             {
                 if (instance == null)
                 {
@@ -401,10 +401,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int e = source.ReadInt32();
-                instance.RewardEffType = e;
+                int intValue = source.ReadInt32();
+                instance.RewardEffType = intValue;
             }
-            else if (c == 4)
+            else if (field == 4)
             {
                 if (instance == null)
                 {
@@ -412,10 +412,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int e = source.ReadInt32();
-                instance.RewardEffExtValue = e;
+                int intValue = source.ReadInt32();
+                instance.RewardEffExtValue = intValue;
             }
-            else if (c == 5)
+            else if (field == 5)
             {
                 if (instance == null)
                 {
@@ -423,10 +423,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int e = source.ReadInt32();
-                instance.JokerPos = e;
+                int intValue = source.ReadInt32();
+                instance.JokerPos = intValue;
             }
-            else if (c == 6)
+            else if (field == 6)
             {
                 if (instance == null)
                 {
@@ -434,8 +434,8 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                uint f = source.ReadUInt32();
-                instance.ResultAnnoID = f;
+                uint resultAnnoID = source.ReadUInt32();
+                instance.ResultAnnoID = resultAnnoID;
             }
             else
             {
@@ -462,17 +462,17 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG), instance.GetType());
         }
-        int c = instance.result;
+        int result = instance.result;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(c, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(result, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static protocolMap.PRT_SPIN1_ERROR_RESULT_ARG Read(protocolMap.PRT_SPIN1_ERROR_RESULT_ARG instance, ProtoBuf.ProtoReader source)
     {
-        int c;
-        while ((c = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (c == 1)
+            if (field == 1)
             {
                 if (instance == null)
                 {
@@ -480,8 +480,8 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int d = source.ReadInt32();
-                instance.result = d;
+                int result = source.ReadInt32();
+                instance.result = result;
             }
             else
             {
@@ -508,64 +508,64 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN2_ARG), instance.GetType());
         }
-        global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> f = instance.RewardBlockIndexDatas;
-        if (f != null)
+        global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> rewardBlockIndexDatas = instance.RewardBlockIndexDatas;
+        if (rewardBlockIndexDatas != null)
         {
-            int g = 0;
-            while (g < f.Count)
+            int index = 0;
+            while (index < rewardBlockIndexDatas.Count)
             {
-                protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData h = f[g];
+                protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData item = rewardBlockIndexDatas[index];
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-                ProtoBuf.SubItemToken e = ProtoBuf.ProtoWriter.StartSubItem(h, dest);
-                Write(h, dest);
-                ProtoBuf.ProtoWriter.EndSubItem(e, dest);
-                g++;
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+                index++;
             }
         }
-        int i = instance.RewardEffType;
-        if (i != 0)
+        int rewardEffType = instance.RewardEffType;
+        if (rewardEffType != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(i, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(rewardEffType, dest);
         }
-        int j = instance.RewardEffExtValue;
-        if (j != 0)
+        int rewardEffExtValue = instance.RewardEffExtValue;
+        if (rewardEffExtValue != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(j, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(rewardEffExtValue, dest);
         }
-        uint k = instance.ResultAnnoID;
-        if (k != 0)
+        uint resultAnnoID = instance.ResultAnnoID;
+        if (resultAnnoID != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteUInt32(k, dest);
+            ProtoBuf.ProtoWriter.WriteUInt32(resultAnnoID, dest);
         }
-        ulong l = instance.ExtMoney;
-        if (l != 0)
+        ulong extMoney = instance.ExtMoney;
+        if (extMoney != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteUInt64(l, dest);
+            ProtoBuf.ProtoWriter.WriteUInt64(extMoney, dest);
         }
-        int m = instance.ResultBetBlockHitIndexR;
-        if (m != 0)
+        int resultBetBlockHitIndexR = instance.ResultBetBlockHitIndexR;
+        if (resultBetBlockHitIndexR != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(m, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(resultBetBlockHitIndexR, dest);
         }
-        int n = instance.ResultBetBlockHitIndexL;
-        if (n != 0)
+        int resultBetBlockHitIndexL = instance.ResultBetBlockHitIndexL;
+        if (resultBetBlockHitIndexL != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(n, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(resultBetBlockHitIndexL, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static protocolMap.PRT_SPIN2_ARG Read(protocolMap.PRT_SPIN2_ARG instance, ProtoBuf.ProtoReader source)
     {
-        int c;
-        while ((c = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (c == 1)
+            if (field == 1)
             {
                 if (instance == null)
                 {
@@ -573,21 +573,21 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> d = instance.RewardBlockIndexDatas;
-                if (d == null)
+                global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData> rewardBlockIndexDatas = instance.RewardBlockIndexDatas;
+                if (rewardBlockIndexDatas == null)
                 {
-                    d = new global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData>();
+                    rewardBlockIndexDatas = new global::System.Collections.Generic.List<protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData>();
                 }
-                int e = source.FieldNumber;
+                int intValue = source.FieldNumber;
                 do
                 {
-                    ProtoBuf.SubItemToken f = ProtoBuf.ProtoReader.StartSubItem(source);
-                    protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData k = Read((protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData)null, source);
-                    ProtoBuf.ProtoReader.EndSubItem(f, source);
-                    d.Add(k);
-                } while (source.TryReadFieldHeader(e));
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                    protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData item = Read((protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData)null, source);
+                    ProtoBuf.ProtoReader.EndSubItem(token, source);
+                    rewardBlockIndexDatas.Add(item);
+                } while (source.TryReadFieldHeader(intValue));
             }
-            else if (c == 2)
+            else if (field == 2)
             {
                 if (instance == null)
                 {
@@ -595,10 +595,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int e = source.ReadInt32();
-                instance.RewardEffType = e;
+                int intValue = source.ReadInt32();
+                instance.RewardEffType = intValue;
             }
-            else if (c == 3)
+            else if (field == 3)
             {
                 if (instance == null)
                 {
@@ -606,10 +606,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int e = source.ReadInt32();
-                instance.RewardEffExtValue = e;
+                int intValue = source.ReadInt32();
+                instance.RewardEffExtValue = intValue;
             }
-            else if (c == 4)
+            else if (field == 4)
             {
                 if (instance == null)
                 {
@@ -617,10 +617,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                uint g = source.ReadUInt32();
-                instance.ResultAnnoID = g;
+                uint resultAnnoID = source.ReadUInt32();
+                instance.ResultAnnoID = resultAnnoID;
             }
-            else if (c == 5)
+            else if (field == 5)
             {
                 if (instance == null)
                 {
@@ -628,10 +628,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                ulong h = source.ReadUInt64();
-                instance.ExtMoney = h;
+                ulong extMoney = source.ReadUInt64();
+                instance.ExtMoney = extMoney;
             }
-            else if (c == 6)
+            else if (field == 6)
             {
                 if (instance == null)
                 {
@@ -639,10 +639,10 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int e = source.ReadInt32();
-                instance.ResultBetBlockHitIndexR = e;
+                int intValue = source.ReadInt32();
+                instance.ResultBetBlockHitIndexR = intValue;
             }
-            else if (c == 7)
+            else if (field == 7)
             {
                 if (instance == null)
                 {
@@ -650,8 +650,8 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     instance = created;
                 }
-                int e = source.ReadInt32();
-                instance.ResultBetBlockHitIndexL = e;
+                int intValue = source.ReadInt32();
+                instance.ResultBetBlockHitIndexL = intValue;
             }
             else
             {
@@ -678,23 +678,23 @@ public sealed partial class ProtoBufModelSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData), instance.GetType());
         }
-        int c = instance.BlockIndex;
-        if (c != 0)
+        int blockIndex = instance.BlockIndex;
+        if (blockIndex != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(c, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(blockIndex, dest);
         }
-        ulong d = instance.Money;
-        if (d != 0UL)
+        ulong money = instance.Money;
+        if (money != 0UL)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteUInt64(d, dest);
+            ProtoBuf.ProtoWriter.WriteUInt64(money, dest);
         }
-        int e = instance.V3;
-        if (e != 0)
+        int v3 = instance.V3;
+        if (v3 != 0)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(e, dest);
+            ProtoBuf.ProtoWriter.WriteInt32(v3, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }

@@ -328,63 +328,63 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocol.OpenHistoryData instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocol.OpenHistoryData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocol.OpenHistoryData), instance.GetType());
-        int val1 = instance.DataID;
-        if (val1 != 0)
+        int dataID = instance.DataID;
+        if (dataID != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val1, dest);
+            ProtoWriter.WriteInt32(dataID, dest);
         }
-        int val2 = instance.Type;
-        if (val2 != 0)
+        int type = instance.Type;
+        if (type != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val2, dest);
+            ProtoWriter.WriteInt32(type, dest);
         }
-        int val3 = instance.ExtType;
-        if (val3 != 0)
+        int extType = instance.ExtType;
+        if (extType != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val3, dest);
+            ProtoWriter.WriteInt32(extType, dest);
         }
-        string val4 = instance.Name;
-        if (val4 != null && val4 != @"")
+        string name = instance.Name;
+        if (name != null && name != @"")
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        int val5 = instance.MachineID;
-        if (val5 != 0)
+        int machineID = instance.MachineID;
+        if (machineID != 0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val5, dest);
+            ProtoWriter.WriteInt32(machineID, dest);
         }
-        double val6 = instance.OpenMoney;
-        if (val6 != 0.0)
+        double openMoney = instance.OpenMoney;
+        if (openMoney != 0.0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val6, dest);
+            ProtoWriter.WriteDouble(openMoney, dest);
         }
-        long val7 = instance.OpenTime;
-        if (val7 != 0L)
+        long openTime = instance.OpenTime;
+        if (openTime != 0L)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt64(val7, dest);
+            ProtoWriter.WriteInt64(openTime, dest);
         }
-        ulong val8 = instance.RawID;
-        if (val8 != 0UL)
+        ulong rawID = instance.RawID;
+        if (rawID != 0UL)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-            ProtoWriter.WriteUInt64(val8, dest);
+            ProtoWriter.WriteUInt64(rawID, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocol.OpenHistoryData Read(protocol.OpenHistoryData instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -488,42 +488,42 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolAccount.CMD_MAP_SERVER_INFO_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolAccount.CMD_MAP_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_MAP_SERVER_INFO_ARG), instance.GetType());
-        int val1 = instance.SubID;
+        int subID = instance.SubID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.OutIP;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(subID, dest);
+        string outIP = instance.OutIP;
+        if (outIP != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(outIP, dest);
         }
-        int val3 = instance.Port;
+        int port = instance.Port;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        var val4 = instance.ManagedRoomID;
-        if (val4 != null)
+        ProtoWriter.WriteInt32(port, dest);
+        var managedRoomID = instance.ManagedRoomID;
+        if (managedRoomID != null)
         {
-            foreach (var item in val4)
+            foreach (var item in managedRoomID)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(item, dest);
             }
         }
-        string val5 = instance.InnerIP;
-        if (val5 != null)
+        string innerIP = instance.InnerIP;
+        if (innerIP != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(innerIP, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolAccount.CMD_MAP_SERVER_INFO_ARG Read(protocolAccount.CMD_MAP_SERVER_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -552,7 +552,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<int>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
@@ -570,7 +570,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         int item;
                         item = source.ReadInt32();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 5:
@@ -593,45 +593,45 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG), instance.GetType());
-        uint val1 = instance.APIAgentID;
+        uint apiAgentID = instance.APIAgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.ACCAgentID;
+        ProtoWriter.WriteUInt32(apiAgentID, dest);
+        uint accAgentID = instance.ACCAgentID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        string val3 = instance.TradeSeq;
-        if (val3 != null)
+        ProtoWriter.WriteUInt32(accAgentID, dest);
+        string tradeSeq = instance.TradeSeq;
+        if (tradeSeq != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(tradeSeq, dest);
         }
-        string val4 = instance.BillingType;
-        if (val4 != null)
+        string billingType = instance.BillingType;
+        if (billingType != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(billingType, dest);
         }
-        string val5 = instance.UserIId1758;
-        if (val5 != null)
+        string userIId1758 = instance.UserIId1758;
+        if (userIId1758 != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(userIId1758, dest);
         }
-        string val6 = instance.Item;
-        if (val6 != null)
+        string item = instance.Item;
+        if (item != null)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-            ProtoWriter.WriteString(val6, dest);
+            ProtoWriter.WriteString(item, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG Read(protocolAccount.CMD_MAP_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -686,42 +686,42 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        string val2 = instance.TradeSeq;
-        if (val2 != null)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        string tradeSeq = instance.TradeSeq;
+        if (tradeSeq != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(tradeSeq, dest);
         }
-        string val3 = instance.BillingType;
-        if (val3 != null)
+        string billingType = instance.BillingType;
+        if (billingType != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(billingType, dest);
         }
-        string val4 = instance.UserIId1758;
-        if (val4 != null)
+        string userIId1758 = instance.UserIId1758;
+        if (userIId1758 != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(userIId1758, dest);
         }
-        string val5 = instance.Item;
-        if (val5 != null)
+        string item = instance.Item;
+        if (item != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(item, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG Read(protocolAccount.CMD_ThirdPartyCB_1758Play_35BillingResult_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -770,38 +770,38 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolAccount.CMD_ThirdPartyCB_1758Play_423IABResult_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        string val2 = instance.TradeID;
-        if (val2 != null)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        string tradeID = instance.TradeID;
+        if (tradeID != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(tradeID, dest);
         }
-        string val3 = instance.BillingType;
-        if (val3 != null)
+        string billingType = instance.BillingType;
+        if (billingType != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(billingType, dest);
         }
-        string val4 = instance.UserIId1758;
-        if (val4 != null)
+        string userIId1758 = instance.UserIId1758;
+        if (userIId1758 != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(userIId1758, dest);
         }
-        string val5 = instance.Item;
-        if (val5 != null)
+        string item = instance.Item;
+        if (item != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(item, dest);
         }
-        string val6 = instance.Order;
-        if (val6 != null)
+        string order = instance.Order;
+        if (order != null)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-            ProtoWriter.WriteString(val6, dest);
+            ProtoWriter.WriteString(order, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -809,48 +809,48 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolDB.PlayerShare instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolDB.PlayerShare)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PlayerShare), instance.GetType());
-        uint val1 = instance.Id;
+        uint id = instance.Id;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.AccountId;
+        ProtoWriter.WriteUInt32(id, dest);
+        uint accountId = instance.AccountId;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        string val3 = instance.Name;
-        if (val3 != null)
+        ProtoWriter.WriteUInt32(accountId, dest);
+        string name = instance.Name;
+        if (name != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        uint val4 = instance.Flag;
+        uint flag = instance.Flag;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val4, dest);
-        uint val5 = instance.GmLevel;
+        ProtoWriter.WriteUInt32(flag, dest);
+        uint gmLevel = instance.GmLevel;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val5, dest);
-        uint val6 = instance.Level;
+        ProtoWriter.WriteUInt32(gmLevel, dest);
+        uint level = instance.Level;
         ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val6, dest);
-        ulong val7 = instance.Exp;
+        ProtoWriter.WriteUInt32(level, dest);
+        ulong exp = instance.Exp;
         ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-        ProtoWriter.WriteUInt64(val7, dest);
-        int val8 = instance.VipPoint;
+        ProtoWriter.WriteUInt64(exp, dest);
+        int vipPoint = instance.VipPoint;
         ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val8, dest);
-        ulong val9 = instance.Points;
+        ProtoWriter.WriteInt32(vipPoint, dest);
+        ulong points = instance.Points;
         ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-        ProtoWriter.WriteUInt64(val9, dest);
-        ulong val10 = instance.FreePoints;
+        ProtoWriter.WriteUInt64(points, dest);
+        ulong freePoints = instance.FreePoints;
         ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-        ProtoWriter.WriteUInt64(val10, dest);
+        ProtoWriter.WriteUInt64(freePoints, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolDB.PlayerShare Read(protocolDB.PlayerShare instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -946,38 +946,38 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolDB.PRT_LOAD_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolDB.PRT_LOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PRT_LOAD_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.Ack;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        uint val3 = instance.AccountId;
-        if (val3 != 0)
+        ProtoWriter.WriteInt32(ack, dest);
+        uint accountId = instance.AccountId;
+        if (accountId != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteUInt32(val3, dest);
+            ProtoWriter.WriteUInt32(accountId, dest);
         }
-        protocolDB.Player val4 = instance.PlayerData;
-        if (val4 != null)
+        protocolDB.Player playerData = instance.PlayerData;
+        if (playerData != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            SubItemToken token4 = ProtoWriter.StartSubItem(val4, dest);
-            Write(val4, dest);
-            ProtoWriter.EndSubItem(token4, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(playerData, dest);
+            Write(playerData, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
-        int val5 = instance.RandAccessCode;
+        int randAccessCode = instance.RandAccessCode;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val5, dest);
+        ProtoWriter.WriteInt32(randAccessCode, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolDB.PRT_LOAD_ARG Read(protocolDB.PRT_LOAD_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1025,41 +1025,41 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolDB.PRT_LOAD_SHARE_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolDB.PRT_LOAD_SHARE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolDB.PRT_LOAD_SHARE_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.Ack;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        uint val3 = instance.AccountId;
-        if (val3 != 0)
+        ProtoWriter.WriteInt32(ack, dest);
+        uint accountId = instance.AccountId;
+        if (accountId != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteUInt32(val3, dest);
+            ProtoWriter.WriteUInt32(accountId, dest);
         }
-        string val4 = instance.Act;
-        if (val4 != null && val4 != @"")
+        string act = instance.Act;
+        if (act != null && act != @"")
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(act, dest);
         }
-        protocolDB.PlayerShare val5 = instance.PlayerShareData;
-        if (val5 != null)
+        protocolDB.PlayerShare playerShareData = instance.PlayerShareData;
+        if (playerShareData != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            SubItemToken token5 = ProtoWriter.StartSubItem(val5, dest);
-            Write(val5, dest);
-            ProtoWriter.EndSubItem(token5, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(playerShareData, dest);
+            Write(playerShareData, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolDB.PRT_LOAD_SHARE_ARG Read(protocolDB.PRT_LOAD_SHARE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1148,54 +1148,54 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_GET_JP_SUCCESS_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_GET_JP_SUCCESS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_GET_JP_SUCCESS_ARG), instance.GetType());
-        uint val1 = instance.AccID;
+        uint accID = instance.AccID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        string val2 = instance.PlayerName;
-        if (val2 != null)
+        ProtoWriter.WriteUInt32(accID, dest);
+        string playerName = instance.PlayerName;
+        if (playerName != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(playerName, dest);
         }
-        int val3 = instance.BetIndex;
-        if (val3 != 0)
+        int betIndex = instance.BetIndex;
+        if (betIndex != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val3, dest);
+            ProtoWriter.WriteInt32(betIndex, dest);
         }
-        int val4 = instance.MachineIndex;
-        if (val4 != 0)
+        int machineIndex = instance.MachineIndex;
+        if (machineIndex != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val4, dest);
+            ProtoWriter.WriteInt32(machineIndex, dest);
         }
-        double val5 = instance.BetRewardMoney;
-        if (val5 != 0.0)
+        double betRewardMoney = instance.BetRewardMoney;
+        if (betRewardMoney != 0.0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val5, dest);
+            ProtoWriter.WriteDouble(betRewardMoney, dest);
         }
-        int val6 = instance.RewardEffType;
-        if (val6 != 0)
+        int rewardEffType = instance.RewardEffType;
+        if (rewardEffType != 0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val6, dest);
+            ProtoWriter.WriteInt32(rewardEffType, dest);
         }
-        int val7 = instance.RoomID;
-        if (val7 != 0)
+        int roomID = instance.RoomID;
+        if (roomID != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val7, dest);
+            ProtoWriter.WriteInt32(roomID, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_GET_JP_SUCCESS_ARG Read(protocolGlobal.CMD_GET_JP_SUCCESS_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1253,27 +1253,27 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.AccID;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        uint accID = instance.AccID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        int val3 = instance.Type;
+        ProtoWriter.WriteUInt32(accID, dest);
+        int type = instance.Type;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        int val4 = instance.LastID;
+        ProtoWriter.WriteInt32(type, dest);
+        int lastID = instance.LastID;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val4, dest);
+        ProtoWriter.WriteInt32(lastID, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_GET_OPEN_HISTORY_ARG Read(protocolGlobal.CMD_GET_OPEN_HISTORY_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1312,24 +1312,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG), instance.GetType());
-        int val1 = instance.BetMoney;
+        int betMoney = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        uint val2 = instance.AgentID;
+        ProtoWriter.WriteInt32(betMoney, dest);
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        int val3 = instance.VipLevel;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int vipLevel = instance.VipLevel;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
+        ProtoWriter.WriteInt32(vipLevel, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1362,24 +1362,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG), instance.GetType());
-        int val1 = instance.BetMoney;
+        int betMoney = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        uint val2 = instance.AgentID;
+        ProtoWriter.WriteInt32(betMoney, dest);
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        int val3 = instance.VipLevel;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int vipLevel = instance.VipLevel;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
+        ProtoWriter.WriteInt32(vipLevel, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1412,27 +1412,27 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG), instance.GetType());
-        int val1 = instance.BetMoney;
+        int betMoney = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        uint val2 = instance.AgentID;
+        ProtoWriter.WriteInt32(betMoney, dest);
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        int val3 = instance.ReloadLevel;
-        if (val3 != 0)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int reloadLevel = instance.ReloadLevel;
+        if (reloadLevel != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val3, dest);
+            ProtoWriter.WriteInt32(reloadLevel, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG Read(protocolGlobal.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1465,60 +1465,60 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_SPIN_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_SPIN_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.AccID;
-        if (val2 != 0)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        uint accID = instance.AccID;
+        if (accID != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteUInt32(val2, dest);
+            ProtoWriter.WriteUInt32(accID, dest);
         }
-        int val3 = instance.BetIndex;
-        if (val3 != 0)
+        int betIndex = instance.BetIndex;
+        if (betIndex != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val3, dest);
+            ProtoWriter.WriteInt32(betIndex, dest);
         }
-        double val4 = instance.BigJpValue;
-        if (val4 != 0.0)
+        double bigJpValue = instance.BigJpValue;
+        if (bigJpValue != 0.0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val4, dest);
+            ProtoWriter.WriteDouble(bigJpValue, dest);
         }
-        double val5 = instance.SmallJpValue;
-        if (val5 != 0.0)
+        double smallJpValue = instance.SmallJpValue;
+        if (smallJpValue != 0.0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val5, dest);
+            ProtoWriter.WriteDouble(smallJpValue, dest);
         }
-        int val6 = instance.BetAddWP;
-        if (val6 != 0)
+        int betAddWP = instance.BetAddWP;
+        if (betAddWP != 0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val6, dest);
+            ProtoWriter.WriteInt32(betAddWP, dest);
         }
-        bool val7 = instance.HopeValuePayBack;
-        if (val7 != false)
+        bool hopeValuePayBack = instance.HopeValuePayBack;
+        if (hopeValuePayBack != false)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteBoolean(val7, dest);
+            ProtoWriter.WriteBoolean(hopeValuePayBack, dest);
         }
-        int val9 = instance.VipLevel;
-        if (val9 != 0)
+        int vipLevel = instance.VipLevel;
+        if (vipLevel != 0)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val9, dest);
+            ProtoWriter.WriteInt32(vipLevel, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_SPIN_ARG Read(protocolGlobal.CMD_SPIN_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1581,69 +1581,69 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_SPIN2_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_SPIN2_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.AccID;
-        if (val2 != 0)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        uint accID = instance.AccID;
+        if (accID != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteUInt32(val2, dest);
+            ProtoWriter.WriteUInt32(accID, dest);
         }
-        int val3 = instance.BetIndex;
-        if (val3 != 0)
+        int betIndex = instance.BetIndex;
+        if (betIndex != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val3, dest);
+            ProtoWriter.WriteInt32(betIndex, dest);
         }
-        int val4 = instance.BetTotalNum;
-        if (val4 != 0)
+        int betTotalNum = instance.BetTotalNum;
+        if (betTotalNum != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val4, dest);
+            ProtoWriter.WriteInt32(betTotalNum, dest);
         }
-        double val5 = instance.BigJpValue;
-        if (val5 != 0.0)
+        double bigJpValue = instance.BigJpValue;
+        if (bigJpValue != 0.0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val5, dest);
+            ProtoWriter.WriteDouble(bigJpValue, dest);
         }
-        double val6 = instance.SmallJpValue;
-        if (val6 != 0.0)
+        double smallJpValue = instance.SmallJpValue;
+        if (smallJpValue != 0.0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val6, dest);
+            ProtoWriter.WriteDouble(smallJpValue, dest);
         }
-        int val7 = instance.BetAddWP;
-        if (val7 != 0)
+        int betAddWP = instance.BetAddWP;
+        if (betAddWP != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val7, dest);
+            ProtoWriter.WriteInt32(betAddWP, dest);
         }
-        var val8 = instance.BetNums;
-        if (val8 != null)
+        var betNums = instance.BetNums;
+        if (betNums != null)
         {
-            foreach (var item in val8)
+            foreach (var item in betNums)
             {
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(item, dest);
             }
         }
-        int val9 = instance.VipLevel;
-        if (val9 != 0)
+        int vipLevel = instance.VipLevel;
+        if (vipLevel != 0)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val9, dest);
+            ProtoWriter.WriteInt32(vipLevel, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_SPIN2_ARG Read(protocolGlobal.CMD_SPIN2_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1695,7 +1695,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<int>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
@@ -1713,7 +1713,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         int item;
                         item = source.ReadInt32();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 9:
@@ -1735,24 +1735,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG), instance.GetType());
-        uint val1 = instance.ServerSubID;
+        uint serverSubID = instance.ServerSubID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.TotalPlayerNum;
+        ProtoWriter.WriteUInt32(serverSubID, dest);
+        uint totalPlayerNum = instance.TotalPlayerNum;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        uint val3 = instance.TotalRobotNum;
+        ProtoWriter.WriteUInt32(totalPlayerNum, dest);
+        uint totalRobotNum = instance.TotalRobotNum;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val3, dest);
+        ProtoWriter.WriteUInt32(totalRobotNum, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG Read(protocolGlobal.CMD_UPDATE_ONLINE_NUM_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1785,60 +1785,60 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG), instance.GetType());
-        uint val1 = instance.AccID;
+        uint accID = instance.AccID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.DateInt;
-        if (val2 != 0)
+        ProtoWriter.WriteUInt32(accID, dest);
+        int dateInt = instance.DateInt;
+        if (dateInt != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val2, dest);
+            ProtoWriter.WriteInt32(dateInt, dest);
         }
-        bool val3 = instance.MainSpin;
-        if (val3 != false)
+        bool mainSpin = instance.MainSpin;
+        if (mainSpin != false)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteBoolean(val3, dest);
+            ProtoWriter.WriteBoolean(mainSpin, dest);
         }
-        int val4 = instance.GameType;
-        if (val4 != 0)
+        int gameType = instance.GameType;
+        if (gameType != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val4, dest);
+            ProtoWriter.WriteInt32(gameType, dest);
         }
-        int val5 = instance.BetMoney;
-        if (val5 != 0)
+        int betMoney = instance.BetMoney;
+        if (betMoney != 0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val5, dest);
+            ProtoWriter.WriteInt32(betMoney, dest);
         }
-        int val6 = instance.CostMoney;
-        if (val6 != 0)
+        int costMoney = instance.CostMoney;
+        if (costMoney != 0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val6, dest);
+            ProtoWriter.WriteInt32(costMoney, dest);
         }
-        double val7 = instance.WinMoney;
-        if (val7 != 0.0)
+        double winMoney = instance.WinMoney;
+        if (winMoney != 0.0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val7, dest);
+            ProtoWriter.WriteDouble(winMoney, dest);
         }
-        bool val8 = instance.IsRobot;
-        if (val8 != false)
+        bool isRobot = instance.IsRobot;
+        if (isRobot != false)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-            ProtoWriter.WriteBoolean(val8, dest);
+            ProtoWriter.WriteBoolean(isRobot, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG Read(protocolGlobal.CMD_UPDATE_SPIN_RESULT_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1921,27 +1921,27 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_OPEN_HISTORY_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_OPEN_HISTORY_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        uint val2 = instance.AccID;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        uint accID = instance.AccID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        int val3 = instance.Type;
+        ProtoWriter.WriteUInt32(accID, dest);
+        int type = instance.Type;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        int val4 = instance.LastID;
+        ProtoWriter.WriteInt32(type, dest);
+        int lastID = instance.LastID;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val4, dest);
-        var val5 = instance.OHDatas;
-        if (val5 != null)
+        ProtoWriter.WriteInt32(lastID, dest);
+        var ohDatas = instance.OHDatas;
+        if (ohDatas != null)
         {
-            foreach (var item in val5)
+            foreach (var item in ohDatas)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-                SubItemToken token5 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token5, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -1949,10 +1949,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolGlobal.PRT_OPEN_HISTORY_ARG Read(protocolGlobal.PRT_OPEN_HISTORY_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1986,13 +1986,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocol.OpenHistoryData>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocol.OpenHistoryData)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -2008,95 +2008,95 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_SPIN_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.BetIndex;
-        if (val2 != 0)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int betIndex = instance.BetIndex;
+        if (betIndex != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val2, dest);
+            ProtoWriter.WriteInt32(betIndex, dest);
         }
-        double val3 = instance.BetRewardMoney;
-        if (val3 != 0.0)
+        double betRewardMoney = instance.BetRewardMoney;
+        if (betRewardMoney != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val3, dest);
+            ProtoWriter.WriteDouble(betRewardMoney, dest);
         }
-        int val4 = instance.BetRewardOdds;
-        if (val4 != 0)
+        int betRewardOdds = instance.BetRewardOdds;
+        if (betRewardOdds != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val4, dest);
+            ProtoWriter.WriteInt32(betRewardOdds, dest);
         }
-        bool val5 = instance.HaveBetRewardPatternRawID;
-        if (val5 != false)
+        bool haveBetRewardPatternRawID = instance.HaveBetRewardPatternRawID;
+        if (haveBetRewardPatternRawID != false)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-            ProtoWriter.WriteBoolean(val5, dest);
+            ProtoWriter.WriteBoolean(haveBetRewardPatternRawID, dest);
         }
-        ulong val6 = instance.BetRewardPatternRawID;
-        if (val6 != 0UL)
+        ulong betRewardPatternRawID = instance.BetRewardPatternRawID;
+        if (betRewardPatternRawID != 0UL)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            ProtoWriter.WriteUInt64(val6, dest);
+            ProtoWriter.WriteUInt64(betRewardPatternRawID, dest);
         }
-        int val7 = instance.RewardEffType;
-        if (val7 != 0)
+        int rewardEffType = instance.RewardEffType;
+        if (rewardEffType != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val7, dest);
+            ProtoWriter.WriteInt32(rewardEffType, dest);
         }
-        int val8 = instance.RewardEffExtValue;
-        if (val8 != 0)
+        int rewardEffExtValue = instance.RewardEffExtValue;
+        if (rewardEffExtValue != 0)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val8, dest);
+            ProtoWriter.WriteInt32(rewardEffExtValue, dest);
         }
-        var val9 = instance.RedirectWP;
-        if (val9 != null)
+        var redirectWP = instance.RedirectWP;
+        if (redirectWP != null)
         {
-            foreach (var item in val9)
+            foreach (var item in redirectWP)
             {
                 ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
-                SubItemToken token9 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token9, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        double val10 = instance.BigJpAddValue;
-        if (val10 != 0.0)
+        double bigJpAddValue = instance.BigJpAddValue;
+        if (bigJpAddValue != 0.0)
         {
             ProtoWriter.WriteFieldHeader(10, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val10, dest);
+            ProtoWriter.WriteDouble(bigJpAddValue, dest);
         }
-        double val11 = instance.SmallJpAddValue;
-        if (val11 != 0.0)
+        double smallJpAddValue = instance.SmallJpAddValue;
+        if (smallJpAddValue != 0.0)
         {
             ProtoWriter.WriteFieldHeader(11, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val11, dest);
+            ProtoWriter.WriteDouble(smallJpAddValue, dest);
         }
-        int val12 = instance.BetAddWP;
-        if (val12 != 0)
+        int betAddWP = instance.BetAddWP;
+        if (betAddWP != 0)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val12, dest);
+            ProtoWriter.WriteInt32(betAddWP, dest);
         }
-        double val13 = instance.HopeValuePayBackTotalMoney;
-        if (val13 != 0.0)
+        double hopeValuePayBackTotalMoney = instance.HopeValuePayBackTotalMoney;
+        if (hopeValuePayBackTotalMoney != 0.0)
         {
             ProtoWriter.WriteFieldHeader(13, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val13, dest);
+            ProtoWriter.WriteDouble(hopeValuePayBackTotalMoney, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_SPIN_ARG Read(protocolGlobal.PRT_SPIN_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2154,13 +2154,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolGlobal.PRT_SPIN_ARG.CRedirectWP>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolGlobal.PRT_SPIN_ARG.CRedirectWP)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 10:
@@ -2200,24 +2200,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_SPIN_ARG.CRedirectWP instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_SPIN_ARG.CRedirectWP)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN_ARG.CRedirectWP), instance.GetType());
-        int val1 = instance.Group;
+        int group = instance.Group;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        int val2 = instance.ID;
+        ProtoWriter.WriteInt32(group, dest);
+        int id = instance.ID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        int val3 = instance.Odds;
+        ProtoWriter.WriteInt32(id, dest);
+        int odds = instance.Odds;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
+        ProtoWriter.WriteInt32(odds, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_SPIN_ARG.CRedirectWP Read(protocolGlobal.PRT_SPIN_ARG.CRedirectWP instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2250,92 +2250,92 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_SPIN2_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_SPIN2_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN2_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.BetIndex;
-        if (val2 != 0)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int betIndex = instance.BetIndex;
+        if (betIndex != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val2, dest);
+            ProtoWriter.WriteInt32(betIndex, dest);
         }
-        double val3 = instance.BetRewardMoney;
-        if (val3 != 0.0)
+        double betRewardMoney = instance.BetRewardMoney;
+        if (betRewardMoney != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val3, dest);
+            ProtoWriter.WriteDouble(betRewardMoney, dest);
         }
-        int val4 = instance.BetRewardOdds;
-        if (val4 != 0)
+        int betRewardOdds = instance.BetRewardOdds;
+        if (betRewardOdds != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val4, dest);
+            ProtoWriter.WriteInt32(betRewardOdds, dest);
         }
-        int val7 = instance.RewardEffType;
-        if (val7 != 0)
+        int rewardEffType = instance.RewardEffType;
+        if (rewardEffType != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val7, dest);
+            ProtoWriter.WriteInt32(rewardEffType, dest);
         }
-        var val9 = instance.RedirectWP;
-        if (val9 != null)
+        var redirectWP = instance.RedirectWP;
+        if (redirectWP != null)
         {
-            foreach (var item in val9)
+            foreach (var item in redirectWP)
             {
                 ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
-                SubItemToken token9 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token9, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        double val10 = instance.BigJpAddValue;
-        if (val10 != 0.0)
+        double bigJpAddValue = instance.BigJpAddValue;
+        if (bigJpAddValue != 0.0)
         {
             ProtoWriter.WriteFieldHeader(10, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val10, dest);
+            ProtoWriter.WriteDouble(bigJpAddValue, dest);
         }
-        double val11 = instance.SmallJpAddValue;
-        if (val11 != 0.0)
+        double smallJpAddValue = instance.SmallJpAddValue;
+        if (smallJpAddValue != 0.0)
         {
             ProtoWriter.WriteFieldHeader(11, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val11, dest);
+            ProtoWriter.WriteDouble(smallJpAddValue, dest);
         }
-        int val12 = instance.BetAddWP;
-        if (val12 != 0)
+        int betAddWP = instance.BetAddWP;
+        if (betAddWP != 0)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val12, dest);
+            ProtoWriter.WriteInt32(betAddWP, dest);
         }
-        int val13 = instance.BetTotalNum;
-        if (val13 != 0)
+        int betTotalNum = instance.BetTotalNum;
+        if (betTotalNum != 0)
         {
             ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val13, dest);
+            ProtoWriter.WriteInt32(betTotalNum, dest);
         }
-        var val14 = instance.BetNums;
-        if (val14 != null)
+        var betNums = instance.BetNums;
+        if (betNums != null)
         {
-            foreach (var item in val14)
+            foreach (var item in betNums)
             {
                 ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(item, dest);
             }
         }
-        double val15 = instance.BetAddExtraWPPer;
-        if (val15 != 0.0)
+        double betAddExtraWPPer = instance.BetAddExtraWPPer;
+        if (betAddExtraWPPer != 0.0)
         {
             ProtoWriter.WriteFieldHeader(15, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val15, dest);
+            ProtoWriter.WriteDouble(betAddExtraWPPer, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_SPIN2_ARG Read(protocolGlobal.PRT_SPIN2_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2375,13 +2375,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolGlobal.PRT_SPIN2_ARG.CRedirectWP>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolGlobal.PRT_SPIN2_ARG.CRedirectWP)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 10:
@@ -2416,7 +2416,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<int>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
@@ -2434,7 +2434,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         int item;
                         item = source.ReadInt32();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 15:
@@ -2456,24 +2456,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP), instance.GetType());
-        int val1 = instance.Group;
+        int group = instance.Group;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        int val2 = instance.ID;
+        ProtoWriter.WriteInt32(group, dest);
+        int id = instance.ID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        int val3 = instance.Odds;
+        ProtoWriter.WriteInt32(id, dest);
+        int odds = instance.Odds;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
+        ProtoWriter.WriteInt32(odds, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_SPIN2_ARG.CRedirectWP Read(protocolGlobal.PRT_SPIN2_ARG.CRedirectWP instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2506,21 +2506,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_UPDATE_JACK_POT_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_UPDATE_JACK_POT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_UPDATE_JACK_POT_ARG), instance.GetType());
-        ulong val1 = instance.BigJP;
+        ulong bigJP = instance.BigJP;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt64(val1, dest);
-        ulong val2 = instance.SmallJP;
+        ProtoWriter.WriteUInt64(bigJP, dest);
+        ulong smallJP = instance.SmallJP;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt64(val2, dest);
+        ProtoWriter.WriteUInt64(smallJP, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_UPDATE_JACK_POT_ARG Read(protocolGlobal.PRT_UPDATE_JACK_POT_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2547,21 +2547,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_UPDATE_JP_MAX_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_UPDATE_JP_MAX_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_UPDATE_JP_MAX_ARG), instance.GetType());
-        double val1 = instance.BigJP;
+        double bigJP = instance.BigJP;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed64, dest);
-        ProtoWriter.WriteDouble(val1, dest);
-        double val2 = instance.SmallJP;
+        ProtoWriter.WriteDouble(bigJP, dest);
+        double smallJP = instance.SmallJP;
         ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
-        ProtoWriter.WriteDouble(val2, dest);
+        ProtoWriter.WriteDouble(smallJP, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_UPDATE_JP_MAX_ARG Read(protocolGlobal.PRT_UPDATE_JP_MAX_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2588,21 +2588,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_WATERPOS_DATA_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG), instance.GetType());
-        int val1 = instance.BetMoney;
+        int betMoney = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        uint val2 = instance.AgentID;
+        ProtoWriter.WriteInt32(betMoney, dest);
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        var val3 = instance.WaterPosDatas;
-        if (val3 != null)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        var waterPosDatas = instance.WaterPosDatas;
+        if (waterPosDatas != null)
         {
-            foreach (var item in val3)
+            foreach (var item in waterPosDatas)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-                SubItemToken token3 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token3, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -2610,10 +2610,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolGlobal.PRT_WATERPOS_DATA_ARG Read(protocolGlobal.PRT_WATERPOS_DATA_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2635,13 +2635,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -2657,33 +2657,33 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData), instance.GetType());
-        string val1 = instance.Name;
-        if (val1 != null)
+        string name = instance.Name;
+        if (name != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        double val2 = instance.CurPos;
-        if (val2 != 0.0)
+        double curPos = instance.CurPos;
+        if (curPos != 0.0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val2, dest);
+            ProtoWriter.WriteDouble(curPos, dest);
         }
-        double val3 = instance.OpenPos;
-        if (val3 != 0.0)
+        double openPos = instance.OpenPos;
+        if (openPos != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val3, dest);
+            ProtoWriter.WriteDouble(openPos, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData Read(protocolGlobal.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2717,21 +2717,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG), instance.GetType());
-        int val1 = instance.BetMoney;
+        int betMoney = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        uint val2 = instance.AgentID;
+        ProtoWriter.WriteInt32(betMoney, dest);
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        var val3 = instance.WaterPosDatas;
-        if (val3 != null)
+        ProtoWriter.WriteUInt32(agentID, dest);
+        var waterPosDatas = instance.WaterPosDatas;
+        if (waterPosDatas != null)
         {
-            foreach (var item in val3)
+            foreach (var item in waterPosDatas)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-                SubItemToken token3 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token3, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -2739,10 +2739,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolGlobal.PRT_WATERPOS_DATA_SM_ARG Read(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2764,13 +2764,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -2786,33 +2786,33 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData), instance.GetType());
-        string val1 = instance.Name;
-        if (val1 != null)
+        string name = instance.Name;
+        if (name != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        double val2 = instance.CurPos;
-        if (val2 != 0.0)
+        double curPos = instance.CurPos;
+        if (curPos != 0.0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val2, dest);
+            ProtoWriter.WriteDouble(curPos, dest);
         }
-        double val3 = instance.OpenPos;
-        if (val3 != 0.0)
+        double openPos = instance.OpenPos;
+        if (openPos != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val3, dest);
+            ProtoWriter.WriteDouble(openPos, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData Read(protocolGlobal.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2934,18 +2934,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_CHANGE_BET_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_CHANGE_BET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_BET_ARG), instance.GetType());
-        int val1 = instance.Bet;
+        int bet = instance.Bet;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(bet, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHANGE_BET_ARG Read(protocolMap.CMD_CHANGE_BET_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -2971,10 +2971,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_CHANGE_FREE_MACHINE_ARG Read(protocolMap.CMD_CHANGE_FREE_MACHINE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_FREE_MACHINE_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -2989,18 +2989,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_CHANGE_MACHINE_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_CHANGE_MACHINE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_MACHINE_ARG), instance.GetType());
-        int val1 = instance.MachineIndex;
+        int machineIndex = instance.MachineIndex;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(machineIndex, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHANGE_MACHINE_ARG Read(protocolMap.CMD_CHANGE_MACHINE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3021,21 +3021,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_CHANGE_NAME_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_CHANGE_NAME_ARG), instance.GetType());
-        string val1 = instance.Name;
-        if (val1 != null)
+        string name = instance.Name;
+        if (name != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(name, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_CHANGE_NAME_ARG Read(protocolMap.CMD_CHANGE_NAME_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3062,10 +3062,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_CHANGE_ROOM_ARG Read(protocolMap.CMD_CHANGE_ROOM_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHANGE_ROOM_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -3085,10 +3085,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_CHECK_ALIVE_ARG Read(protocolMap.CMD_CHECK_ALIVE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_CHECK_ALIVE_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -3103,9 +3103,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_GET_BONUS_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_GET_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_BONUS_ARG), instance.GetType());
-        protocolMap.BonusType val1 = instance.Type;
+        protocolMap.BonusType type = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        switch (val1)
+        switch (type)
         {
             case protocolMap.BonusType.BT_BET_RESULT:
                 ProtoWriter.WriteInt32(1, dest);
@@ -3129,7 +3129,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.WriteInt32(7, dest);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(dest, val1);
+                ProtoWriter.ThrowEnumException(dest, type);
                 break;
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -3137,10 +3137,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_GET_BONUS_ARG Read(protocolMap.CMD_GET_BONUS_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3174,18 +3174,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_GET_DAILY_BONUS_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_GET_DAILY_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_DAILY_BONUS_ARG), instance.GetType());
-        int val1 = instance.Index;
+        int index = instance.Index;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(index, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GET_DAILY_BONUS_ARG Read(protocolMap.CMD_GET_DAILY_BONUS_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3211,10 +3211,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_GET_LEADERBOARD_ARG Read(protocolMap.CMD_GET_LEADERBOARD_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GET_LEADERBOARD_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -3234,10 +3234,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG Read(protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GET_LEADERBOARD_BONUS_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -3252,21 +3252,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_GET_OPEN_HISTORY_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_GET_OPEN_HISTORY_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GET_OPEN_HISTORY_ARG), instance.GetType());
-        int val1 = instance.Type;
+        int type = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        int val2 = instance.LastID;
+        ProtoWriter.WriteInt32(type, dest);
+        int lastID = instance.LastID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
+        ProtoWriter.WriteInt32(lastID, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GET_OPEN_HISTORY_ARG Read(protocolMap.CMD_GET_OPEN_HISTORY_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3293,18 +3293,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_GM_FAST_SPIN_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_GM_FAST_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_FAST_SPIN_ARG), instance.GetType());
-        int val1 = instance.num;
+        int num = instance.num;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GM_FAST_SPIN_ARG Read(protocolMap.CMD_GM_FAST_SPIN_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3330,10 +3330,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG Read(protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_GM_REQ_GET_ODDS_PATTERN_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -3348,36 +3348,36 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG), instance.GetType());
-        float val1 = instance.rate;
+        float rate = instance.rate;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val1, dest);
-        float val2 = instance.rateBigJP;
+        ProtoWriter.WriteSingle(rate, dest);
+        float rateBigJP = instance.rateBigJP;
         ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val2, dest);
-        float val3 = instance.rateSmallJP;
+        ProtoWriter.WriteSingle(rateBigJP, dest);
+        float rateSmallJP = instance.rateSmallJP;
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val3, dest);
-        float val4 = instance.rateByBet;
+        ProtoWriter.WriteSingle(rateSmallJP, dest);
+        float rateByBet = instance.rateByBet;
         ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val4, dest);
-        float val5 = instance.rateFever;
+        ProtoWriter.WriteSingle(rateByBet, dest);
+        float rateFever = instance.rateFever;
         ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val5, dest);
-        float val6 = instance.rateMachine;
+        ProtoWriter.WriteSingle(rateFever, dest);
+        float rateMachine = instance.rateMachine;
         ProtoWriter.WriteFieldHeader(6, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val6, dest);
-        float val7 = instance.ratePersonal;
+        ProtoWriter.WriteSingle(rateMachine, dest);
+        float ratePersonal = instance.ratePersonal;
         ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val7, dest);
+        ProtoWriter.WriteSingle(ratePersonal, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG Read(protocolMap.CMD_GM_SET_WORLD_FILL_RATE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3434,13 +3434,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_GM_SM_FAST_SPIN_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_GM_SM_FAST_SPIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_GM_SM_FAST_SPIN_ARG), instance.GetType());
-        int val1 = instance.num;
+        int num = instance.num;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        var val2 = instance.BetNums;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(num, dest);
+        var betNums = instance.BetNums;
+        if (betNums != null)
         {
-            foreach (var item in val2)
+            foreach (var item in betNums)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(item, dest);
@@ -3451,10 +3451,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_GM_SM_FAST_SPIN_ARG Read(protocolMap.CMD_GM_SM_FAST_SPIN_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3470,7 +3470,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<int>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
@@ -3488,7 +3488,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         int item;
                         item = source.ReadInt32();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -3504,21 +3504,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_LOGIN_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_LOGIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_LOGIN_ARG), instance.GetType());
-        string val1 = instance.RobotAuthCode;
-        if (val1 != null)
+        string robotAuthCode = instance.RobotAuthCode;
+        if (robotAuthCode != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(robotAuthCode, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_LOGIN_ARG Read(protocolMap.CMD_LOGIN_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3540,22 +3540,22 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG), instance.GetType());
-        int val1 = instance.MsgType;
+        int msgType = instance.MsgType;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.Msg;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(msgType, dest);
+        string msg = instance.Msg;
+        if (msg != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(msg, dest);
         }
-        int val3 = instance.MsgID;
+        int msgID = instance.MsgID;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        var val4 = instance.Params;
-        if (val4 != null)
+        ProtoWriter.WriteInt32(msgID, dest);
+        var val = instance.Params;
+        if (val != null)
         {
-            foreach (var item in val4)
+            foreach (var item in val)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
                 ProtoWriter.WriteString(item, dest);
@@ -3566,10 +3566,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG Read(protocolMap.CMD_MAPSERVER_ANNO_MSG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3598,13 +3598,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<string>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         string item;
                         item = source.ReadString();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -3620,27 +3620,27 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.KeepRoomID;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int keepRoomID = instance.KeepRoomID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        int val3 = instance.KeepMachineIndex;
+        ProtoWriter.WriteInt32(keepRoomID, dest);
+        int keepMachineIndex = instance.KeepMachineIndex;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        uint val4 = instance.AccID;
+        ProtoWriter.WriteInt32(keepMachineIndex, dest);
+        uint accID = instance.AccID;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val4, dest);
+        ProtoWriter.WriteUInt32(accID, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG Read(protocolMap.CMD_MAPSERVER_CHANGE_TO_KEEP_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3679,39 +3679,39 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG), instance.GetType());
-        uint val1 = instance.AgentID;
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.KeepRoomID;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int keepRoomID = instance.KeepRoomID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        int val3 = instance.KeepMachineIndex;
+        ProtoWriter.WriteInt32(keepRoomID, dest);
+        int keepMachineIndex = instance.KeepMachineIndex;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        uint val4 = instance.AccID;
+        ProtoWriter.WriteInt32(keepMachineIndex, dest);
+        uint accID = instance.AccID;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val4, dest);
-        string val5 = instance.Name;
-        if (val5 != null)
+        ProtoWriter.WriteUInt32(accID, dest);
+        string name = instance.Name;
+        if (name != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        long val6 = instance.KeepDateTime;
-        if (val6 != 0L)
+        long keepDateTime = instance.KeepDateTime;
+        if (keepDateTime != 0L)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.SignedVariant, dest);
-            ProtoWriter.WriteInt64(val6, dest);
+            ProtoWriter.WriteInt64(keepDateTime, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG Read(protocolMap.CMD_MAPSERVER_CHECK_KEEP_VALID_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3765,24 +3765,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG), instance.GetType());
-        int val2 = instance.KeepRoomID;
+        int keepRoomID = instance.KeepRoomID;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        int val3 = instance.KeepMachineIndex;
+        ProtoWriter.WriteInt32(keepRoomID, dest);
+        int keepMachineIndex = instance.KeepMachineIndex;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        uint val4 = instance.AccID;
+        ProtoWriter.WriteInt32(keepMachineIndex, dest);
+        uint accID = instance.AccID;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val4, dest);
+        ProtoWriter.WriteUInt32(accID, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG Read(protocolMap.CMD_MAPSERVER_CLEAR_KEEP_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 2:
                 {
@@ -3815,24 +3815,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_PING_RET_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_PING_RET_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_PING_RET_ARG), instance.GetType());
-        float val1 = instance.FPS;
+        float fps = instance.FPS;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val1, dest);
-        float val2 = instance.FPS_Min;
+        ProtoWriter.WriteSingle(fps, dest);
+        float fPS_Min = instance.FPS_Min;
         ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val2, dest);
-        float val3 = instance.FPS_Max;
+        ProtoWriter.WriteSingle(fPS_Min, dest);
+        float fPS_Max = instance.FPS_Max;
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val3, dest);
+        ProtoWriter.WriteSingle(fPS_Max, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_PING_RET_ARG Read(protocolMap.CMD_PING_RET_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3865,57 +3865,57 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG), instance.GetType());
-        string val1 = instance.EventName;
-        if (val1 != null)
+        string eventName = instance.EventName;
+        if (eventName != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(eventName, dest);
         }
-        string val2 = instance.EventArg1;
-        if (val2 != null)
+        string eventArg1 = instance.EventArg1;
+        if (eventArg1 != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(eventArg1, dest);
         }
-        string val3 = instance.EventArg2;
-        if (val3 != null)
+        string eventArg2 = instance.EventArg2;
+        if (eventArg2 != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(eventArg2, dest);
         }
-        string val4 = instance.EventArg3;
-        if (val4 != null)
+        string eventArg3 = instance.EventArg3;
+        if (eventArg3 != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(eventArg3, dest);
         }
-        string val5 = instance.EventArg4;
-        if (val5 != null)
+        string eventArg4 = instance.EventArg4;
+        if (eventArg4 != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(eventArg4, dest);
         }
-        string val6 = instance.EventArg5;
-        if (val6 != null)
+        string eventArg5 = instance.EventArg5;
+        if (eventArg5 != null)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-            ProtoWriter.WriteString(val6, dest);
+            ProtoWriter.WriteString(eventArg5, dest);
         }
-        string val7 = instance.EventArg6;
-        if (val7 != null)
+        string eventArg6 = instance.EventArg6;
+        if (eventArg6 != null)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
-            ProtoWriter.WriteString(val7, dest);
+            ProtoWriter.WriteString(eventArg6, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG Read(protocolMap.CMD_REQ_EVENT_SERVER_EVNT_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -3979,9 +3979,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_REQ_IAP_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_REQ_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_IAP_ARG), instance.GetType());
-        protocolMap.IAPType val1 = instance.Type;
+        protocolMap.IAPType type = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        switch (val1)
+        switch (type)
         {
             case protocolMap.IAPType.IAPT_GOLD:
                 ProtoWriter.WriteInt32(1, dest);
@@ -3990,7 +3990,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(dest, val1);
+                ProtoWriter.ThrowEnumException(dest, type);
                 break;
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -3998,10 +3998,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_REQ_IAP_ARG Read(protocolMap.CMD_REQ_IAP_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4030,18 +4030,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_REQ_KEEP_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_REQ_KEEP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_KEEP_ARG), instance.GetType());
-        int val1 = instance.Hours;
+        int hours = instance.Hours;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(hours, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_KEEP_ARG Read(protocolMap.CMD_REQ_KEEP_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4067,10 +4067,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_REQ_MACHINE_INFO_ARG Read(protocolMap.CMD_REQ_MACHINE_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_MACHINE_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4085,18 +4085,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG), instance.GetType());
-        uint val1 = instance.AnnoID;
+        uint annoID = instance.AnnoID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
+        ProtoWriter.WriteUInt32(annoID, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG Read(protocolMap.CMD_REQ_RESULT_ANNO_ID_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4122,10 +4122,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_REQ_ROBOT_CHARGE_ARG Read(protocolMap.CMD_REQ_ROBOT_CHARGE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_ROBOT_CHARGE_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4145,10 +4145,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_REQ_ROBOT_KEEP_ARG Read(protocolMap.CMD_REQ_ROBOT_KEEP_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_ROBOT_KEEP_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4163,18 +4163,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_REQ_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_REQ_WATERPOS_DATA_ARG), instance.GetType());
-        int val1 = instance.BetMoney;
+        int betMoney = instance.BetMoney;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(betMoney, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_REQ_WATERPOS_DATA_ARG Read(protocolMap.CMD_REQ_WATERPOS_DATA_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4200,10 +4200,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG Read(protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_RELOAD_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4223,10 +4223,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG Read(protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_REQ_WATERPOS_RELOAD_SM_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4246,10 +4246,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_ROBOT_CMD_LOGIN_ARG Read(protocolMap.CMD_ROBOT_CMD_LOGIN_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_ROBOT_CMD_LOGIN_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4269,10 +4269,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_SM_BBS_ARG Read(protocolMap.CMD_SM_BBS_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SM_BBS_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4292,10 +4292,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_SM_CHANGE_BET_ARG Read(protocolMap.CMD_SM_CHANGE_BET_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SM_CHANGE_BET_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4315,10 +4315,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG Read(protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SM_REQ_MACHINE_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4333,18 +4333,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.CMD_SPIN1_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.CMD_SPIN1_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.CMD_SPIN1_ARG), instance.GetType());
-        int val1 = instance.Bet;
+        int bet = instance.Bet;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(bet, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.CMD_SPIN1_ARG Read(protocolMap.CMD_SPIN1_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4370,10 +4370,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.CMD_SPIN2_ARG Read(protocolMap.CMD_SPIN2_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.CMD_SPIN2_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4416,30 +4416,30 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.LeaderBoardItem instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.LeaderBoardItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.LeaderBoardItem), instance.GetType());
-        int val1 = instance.Level;
+        int level = instance.Level;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.Name;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(level, dest);
+        string name = instance.Name;
+        if (name != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        long val3 = instance.Score;
+        long score = instance.Score;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val3, dest);
-        long val4 = instance.Bonus;
+        ProtoWriter.WriteInt64(score, dest);
+        long bonus = instance.Bonus;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val4, dest);
+        ProtoWriter.WriteInt64(bonus, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.LeaderBoardItem Read(protocolMap.LeaderBoardItem instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4543,22 +4543,22 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_ANNO_MSG_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_ANNO_MSG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_ANNO_MSG_ARG), instance.GetType());
-        int val1 = instance.MsgType;
+        int msgType = instance.MsgType;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.Msg;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(msgType, dest);
+        string msg = instance.Msg;
+        if (msg != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(msg, dest);
         }
-        int val3 = instance.MsgID;
+        int msgID = instance.MsgID;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        var val4 = instance.Params;
-        if (val4 != null)
+        ProtoWriter.WriteInt32(msgID, dest);
+        var val = instance.Params;
+        if (val != null)
         {
-            foreach (var item in val4)
+            foreach (var item in val)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
                 ProtoWriter.WriteString(item, dest);
@@ -4569,10 +4569,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_ANNO_MSG_ARG Read(protocolMap.PRT_ANNO_MSG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4601,13 +4601,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<string>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         string item;
                         item = source.ReadString();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -4623,24 +4623,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_CHANGE_NAME_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_CHANGE_NAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_CHANGE_NAME_ARG), instance.GetType());
-        int val1 = instance.Ack;
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.InvalidChar;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(ack, dest);
+        string invalidChar = instance.InvalidChar;
+        if (invalidChar != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(invalidChar, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_CHANGE_NAME_ARG Read(protocolMap.PRT_CHANGE_NAME_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4673,10 +4673,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_CHECK_ALIVE_RET_ARG Read(protocolMap.PRT_CHECK_ALIVE_RET_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 default:
                     if (instance == null) { instance = new protocolMap.PRT_CHECK_ALIVE_RET_ARG(); ProtoReader.NoteObject(instance, source); }
@@ -4691,15 +4691,15 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG), instance.GetType());
-        var val1 = instance.EventDatas;
-        if (val1 != null)
+        var eventDatas = instance.EventDatas;
+        if (eventDatas != null)
         {
-            foreach (var item in val1)
+            foreach (var item in eventDatas)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-                SubItemToken token1 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token1, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -4707,10 +4707,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_EVENT_DATA_ARG Read(protocolMap.PRT_EVENT_DATA_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4720,13 +4720,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -4742,35 +4742,35 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine), instance.GetType());
-        bool val1 = instance.Open;
-        if (val1 != false)
+        bool open = instance.Open;
+        if (open != false)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteBoolean(val1, dest);
+            ProtoWriter.WriteBoolean(open, dest);
         }
-        int val2 = instance.ID;
-        if (val2 != 0)
+        int id = instance.ID;
+        if (id != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val2, dest);
+            ProtoWriter.WriteInt32(id, dest);
         }
-        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine val3 = instance.ClientDef;
-        if (val3 != null)
+        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine clientDef = instance.ClientDef;
+        if (clientDef != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            SubItemToken token3 = ProtoWriter.StartSubItem(val3, dest);
-            Write(val3, dest);
-            ProtoWriter.EndSubItem(token3, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(clientDef, dest);
+            Write(clientDef, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4806,21 +4806,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine), instance.GetType());
-        string val1 = instance.PicBG;
-        if (val1 != null && val1 != @"")
+        string picBG = instance.PicBG;
+        if (picBG != null && picBG != @"")
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(picBG, dest);
         }
-        var val2 = instance.BtnDefines;
-        if (val2 != null)
+        var btnDefines = instance.BtnDefines;
+        if (btnDefines != null)
         {
-            foreach (var item in val2)
+            foreach (var item in btnDefines)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -4828,10 +4828,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData Read(protocolMap.PRT_SPIN2_ARG.CRewardBlockIndexData instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4864,51 +4864,51 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG), instance.GetType());
-        int val1 = instance.ContinueDays;
+        int continueDays = instance.ContinueDays;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        int val2 = instance.BonusNum;
+        ProtoWriter.WriteInt32(continueDays, dest);
+        int bonusNum = instance.BonusNum;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        int val3 = instance.BonusLeft;
+        ProtoWriter.WriteInt32(bonusNum, dest);
+        int bonusLeft = instance.BonusLeft;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        float val4 = instance.Factor;
+        ProtoWriter.WriteInt32(bonusLeft, dest);
+        float factor = instance.Factor;
         ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
-        ProtoWriter.WriteSingle(val4, dest);
-        int val5 = instance.DailyBonus;
+        ProtoWriter.WriteSingle(factor, dest);
+        int dailyBonus = instance.DailyBonus;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val5, dest);
-        int val6 = instance.FanBonus;
+        ProtoWriter.WriteInt32(dailyBonus, dest);
+        int fanBonus = instance.FanBonus;
         ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val6, dest);
-        int val7 = instance.VipBonus;
+        ProtoWriter.WriteInt32(fanBonus, dest);
+        int vipBonus = instance.VipBonus;
         ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val7, dest);
-        int val8 = instance.Index;
+        ProtoWriter.WriteInt32(vipBonus, dest);
+        int index = instance.Index;
         ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val8, dest);
-        var val9 = instance.Rewards;
-        if (val9 != null)
+        ProtoWriter.WriteInt32(index, dest);
+        var rewards = instance.Rewards;
+        if (rewards != null)
         {
-            foreach (var item in val9)
+            foreach (var item in rewards)
             {
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(item, dest);
             }
         }
-        bool val10 = instance.ForceShow;
+        bool forceShow = instance.ForceShow;
         ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(val10, dest);
+        ProtoWriter.WriteBoolean(forceShow, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_DAILY_BONUS_ARG Read(protocolMap.PRT_UPDATE_DAILY_BONUS_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -4966,7 +4966,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<int>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
@@ -4984,7 +4984,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                         int item;
                         item = source.ReadInt32();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 10:
@@ -5006,81 +5006,81 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_UPDATE_IAP_SALE_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_IAP_SALE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_IAP_SALE_ARG), instance.GetType());
-        int val1 = instance.SuperSaleRemainTime;
+        int superSaleRemainTime = instance.SuperSaleRemainTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.SuperSaleBanner;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(superSaleRemainTime, dest);
+        string superSaleBanner = instance.SuperSaleBanner;
+        if (superSaleBanner != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(superSaleBanner, dest);
         }
-        int val3 = instance.SuperSaleBannerX;
+        int superSaleBannerX = instance.SuperSaleBannerX;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val3, dest);
-        int val4 = instance.SuperSaleBannerY;
+        ProtoWriter.WriteInt32(superSaleBannerX, dest);
+        int superSaleBannerY = instance.SuperSaleBannerY;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val4, dest);
-        var val5 = instance.SuperSaleItems;
-        if (val5 != null)
+        ProtoWriter.WriteInt32(superSaleBannerY, dest);
+        var superSaleItems = instance.SuperSaleItems;
+        if (superSaleItems != null)
         {
-            foreach (var item in val5)
+            foreach (var item in superSaleItems)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
                 ProtoWriter.WriteString(item, dest);
             }
         }
-        var val6 = instance.SuperSaleBoughtItems;
-        if (val6 != null)
+        var superSaleBoughtItems = instance.SuperSaleBoughtItems;
+        if (superSaleBoughtItems != null)
         {
-            foreach (var item in val6)
+            foreach (var item in superSaleBoughtItems)
             {
                 ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
                 ProtoWriter.WriteString(item, dest);
             }
         }
-        int val7 = instance.EventSaleRemainTime;
+        int eventSaleRemainTime = instance.EventSaleRemainTime;
         ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val7, dest);
-        int val8 = instance.EventSaleNum;
+        ProtoWriter.WriteInt32(eventSaleRemainTime, dest);
+        int eventSaleNum = instance.EventSaleNum;
         ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val8, dest);
-        string val9 = instance.EventSaleBanner;
-        if (val9 != null)
+        ProtoWriter.WriteInt32(eventSaleNum, dest);
+        string eventSaleBanner = instance.EventSaleBanner;
+        if (eventSaleBanner != null)
         {
             ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
-            ProtoWriter.WriteString(val9, dest);
+            ProtoWriter.WriteString(eventSaleBanner, dest);
         }
-        int val10 = instance.EventSaleBannerX;
+        int eventSaleBannerX = instance.EventSaleBannerX;
         ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val10, dest);
-        int val11 = instance.EventSaleBannerY;
+        ProtoWriter.WriteInt32(eventSaleBannerX, dest);
+        int eventSaleBannerY = instance.EventSaleBannerY;
         ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val11, dest);
-        var val12 = instance.EventSaleItems;
-        if (val12 != null)
+        ProtoWriter.WriteInt32(eventSaleBannerY, dest);
+        var eventSaleItems = instance.EventSaleItems;
+        if (eventSaleItems != null)
         {
-            foreach (var item in val12)
+            foreach (var item in eventSaleItems)
             {
                 ProtoWriter.WriteFieldHeader(12, WireType.String, dest);
                 ProtoWriter.WriteString(item, dest);
             }
         }
-        bool val13 = instance.SuperSaleNow;
+        bool superSaleNow = instance.SuperSaleNow;
         ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(val13, dest);
-        bool val14 = instance.EventSaleNow;
+        ProtoWriter.WriteBoolean(superSaleNow, dest);
+        bool eventSaleNow = instance.EventSaleNow;
         ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(val14, dest);
+        ProtoWriter.WriteBoolean(eventSaleNow, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_IAP_SALE_ARG Read(protocolMap.PRT_UPDATE_IAP_SALE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -5115,13 +5115,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<string>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         string item;
                         item = source.ReadString();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 6:
@@ -5132,13 +5132,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<string>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         string item;
                         item = source.ReadString();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 7:
@@ -5180,13 +5180,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<string>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         string item;
                         item = source.ReadString();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 case 13:
@@ -5214,21 +5214,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_UPDATE_JACK_POT_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_JACK_POT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_JACK_POT_ARG), instance.GetType());
-        ulong val1 = instance.BigJP;
+        ulong bigJP = instance.BigJP;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt64(val1, dest);
-        ulong val2 = instance.SmallJP;
+        ProtoWriter.WriteUInt64(bigJP, dest);
+        ulong smallJP = instance.SmallJP;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt64(val2, dest);
+        ProtoWriter.WriteUInt64(smallJP, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_JACK_POT_ARG Read(protocolMap.PRT_UPDATE_JACK_POT_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -5255,24 +5255,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_UPDATE_LOC_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_LOC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_LOC_ARG), instance.GetType());
-        int val1 = instance.RoomID;
+        int roomID = instance.RoomID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        int val2 = instance.MachineIndex;
-        if (val2 != 0)
+        ProtoWriter.WriteInt32(roomID, dest);
+        int machineIndex = instance.MachineIndex;
+        if (machineIndex != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val2, dest);
+            ProtoWriter.WriteInt32(machineIndex, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_LOC_ARG Read(protocolMap.PRT_UPDATE_LOC_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -5299,21 +5299,21 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_UPDATE_TIME_REWARD_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_UPDATE_TIME_REWARD_ARG), instance.GetType());
-        int val1 = instance.RemainTime;
+        int remainTime = instance.RemainTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        uint val2 = instance.Interval;
+        ProtoWriter.WriteInt32(remainTime, dest);
+        uint interval = instance.Interval;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
+        ProtoWriter.WriteUInt32(interval, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_UPDATE_TIME_REWARD_ARG Read(protocolMap.PRT_UPDATE_TIME_REWARD_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -5340,18 +5340,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_VIP_LEVEL_UP_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_VIP_LEVEL_UP_ARG), instance.GetType());
-        int val1 = instance.Level;
+        int level = instance.Level;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
+        ProtoWriter.WriteInt32(level, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_VIP_LEVEL_UP_ARG Read(protocolMap.PRT_VIP_LEVEL_UP_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -5372,18 +5372,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_WATERPOS_DATA_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_WATERPOS_DATA_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_ARG), instance.GetType());
-        int val1 = instance.Bet;
+        int bet = instance.Bet;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        var val2 = instance.WaterPosDatas;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(bet, dest);
+        var waterPosDatas = instance.WaterPosDatas;
+        if (waterPosDatas != null)
         {
-            foreach (var item in val2)
+            foreach (var item in waterPosDatas)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -5391,10 +5391,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_WATERPOS_DATA_ARG Read(protocolMap.PRT_WATERPOS_DATA_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -5410,13 +5410,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -5432,33 +5432,33 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData), instance.GetType());
-        string val1 = instance.Name;
-        if (val1 != null)
+        string name = instance.Name;
+        if (name != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        double val2 = instance.CurPos;
-        if (val2 != 0.0)
+        double curPos = instance.CurPos;
+        if (curPos != 0.0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val2, dest);
+            ProtoWriter.WriteDouble(curPos, dest);
         }
-        double val3 = instance.OpenPos;
-        if (val3 != 0.0)
+        double openPos = instance.OpenPos;
+        if (openPos != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val3, dest);
+            ProtoWriter.WriteDouble(openPos, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData Read(protocolMap.PRT_WATERPOS_DATA_ARG.CWaterPosData instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -5492,18 +5492,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_WATERPOS_DATA_SM_ARG instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG), instance.GetType());
-        int val1 = instance.Bet;
+        int bet = instance.Bet;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        var val2 = instance.WaterPosDatas;
-        if (val2 != null)
+        ProtoWriter.WriteInt32(bet, dest);
+        var waterPosDatas = instance.WaterPosDatas;
+        if (waterPosDatas != null)
         {
-            foreach (var item in val2)
+            foreach (var item in waterPosDatas)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -5511,10 +5511,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_WATERPOS_DATA_SM_ARG Read(protocolMap.PRT_WATERPOS_DATA_SM_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -5530,13 +5530,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
@@ -5552,33 +5552,33 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static void Write(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData), instance.GetType());
-        string val1 = instance.Name;
-        if (val1 != null)
+        string name = instance.Name;
+        if (name != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        double val2 = instance.CurPos;
-        if (val2 != 0.0)
+        double curPos = instance.CurPos;
+        if (curPos != 0.0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val2, dest);
+            ProtoWriter.WriteDouble(curPos, dest);
         }
-        double val3 = instance.OpenPos;
-        if (val3 != 0.0)
+        double openPos = instance.OpenPos;
+        if (openPos != 0.0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, dest);
-            ProtoWriter.WriteDouble(val3, dest);
+            ProtoWriter.WriteDouble(openPos, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData Read(protocolMap.PRT_WATERPOS_DATA_SM_ARG.CWaterPosData instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
