@@ -22,10 +22,9 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
          SubItemToken subItemToken = ProtoReader.StartSubItem(protoReader);
          WorldBinData readData = ProtoBufModelCoreSerializer.Read(instance.Data, protoReader);
          ProtoReader.EndSubItem(subItemToken, protoReader);
-         WorldBinData worldBinData = readData;
-         if (worldBinData != null)
+         if (readData != null)
          {
-          instance.Data = worldBinData;
+          instance.Data = readData;
           continue;
          }
          continue;
@@ -36,7 +35,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }
@@ -82,7 +81,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           enumerator.Dispose();
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
     }
 
     private static protocolCoreDB.CMD_SERVER_INFO_ARG Read(protocolCoreDB.CMD_SERVER_INFO_ARG instance, ProtoReader protoReader)
@@ -150,7 +149,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
             }
-            protoReader.AppendExtensionData((IExtensible) instance);
+            protoReader.AppendExtensionData(instance);
             continue;
         }
       }
@@ -173,7 +172,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       else if (instance == Prt.CORE_WORLDBIN_SAVEDATA_RETURN)
         ProtoWriter.WriteInt32(3, protoWriter);
       else
-        ProtoWriter.ThrowEnumException(protoWriter, (object) instance);
+        ProtoWriter.ThrowEnumException(protoWriter, instance);
     }
 
     private static Prt Read(Prt instance, ProtoReader protoReader)
@@ -220,10 +219,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         {
           while (enumerator.MoveNext())
           {
-            WorldBinData key = enumerator.Current;
+            WorldBinData item = enumerator.Current;
             ProtoWriter.WriteFieldHeader(3, WireType.String, protoWriter);
-            SubItemToken subItemToken = ProtoWriter.StartSubItem(key, protoWriter);
-            ProtoBufModelCoreSerializer.Write(key, protoWriter);
+            SubItemToken subItemToken = ProtoWriter.StartSubItem(item, protoWriter);
+            ProtoBufModelCoreSerializer.Write(item, protoWriter);
             ProtoWriter.EndSubItem(subItemToken, protoWriter);
           }
         }
@@ -232,7 +231,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
           enumerator.Dispose();
         }
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
     }
 
     private static PRT_LOAD_WORLD_BIN_ARG Read(PRT_LOAD_WORLD_BIN_ARG instance, ProtoReader protoReader)
@@ -279,11 +278,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
          int fieldNumber = protoReader.FieldNumber;
          do
          {
-          System.Collections.Generic.List<WorldBinData> worldBinDataList = data;
           SubItemToken subItemToken = ProtoReader.StartSubItem(protoReader);
           WorldBinData worldBinData = ProtoBufModelCoreSerializer.Read((WorldBinData) null, protoReader);
           ProtoReader.EndSubItem(subItemToken, protoReader);
-          worldBinDataList.Add(worldBinData);
+          data.Add(worldBinData);
          }
          while (protoReader.TryReadFieldHeader(fieldNumber));
          continue;
@@ -294,7 +292,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }
@@ -346,7 +344,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
        ProtoWriter.WriteFieldHeader(7, WireType.Variant, protoWriter);
        ProtoWriter.WriteInt32(netVipSeq, protoWriter);
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
      }
 
      private static PRT_SAVE_CALL_BACK_ARG Read(PRT_SAVE_CALL_BACK_ARG instance, ProtoReader protoReader)
@@ -354,8 +352,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       int field;
       while ((field = protoReader.ReadFieldHeader()) > 0)
       {
-       uint u;
-       int i;
+       uint uintValue;
+       int intValue;
        switch (field)
        {
         case 1:
@@ -366,8 +364,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         u = protoReader.ReadUInt32();
-         instance.AgentID = u;
+         uintValue = protoReader.ReadUInt32();
+         instance.AgentID = uintValue;
          continue;
         case 2:
          if (instance == null)
@@ -377,8 +375,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         u = protoReader.ReadUInt32();
-         instance.AccID = u;
+         uintValue = protoReader.ReadUInt32();
+         instance.AccID = uintValue;
          continue;
         case 3:
          if (instance == null)
@@ -388,8 +386,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.CallBackType = i;
+         intValue = protoReader.ReadInt32();
+         instance.CallBackType = intValue;
          continue;
         case 4:
          if (instance == null)
@@ -399,8 +397,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.CallBackValue1 = i;
+         intValue = protoReader.ReadInt32();
+         instance.CallBackValue1 = intValue;
          continue;
         case 5:
          if (instance == null)
@@ -410,8 +408,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.CallBackValue2 = i;
+         intValue = protoReader.ReadInt32();
+         instance.CallBackValue2 = intValue;
          continue;
         case 6:
          if (instance == null)
@@ -421,8 +419,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.RandAccessCode = i;
+         intValue = protoReader.ReadInt32();
+         instance.RandAccessCode = intValue;
          continue;
         case 7:
          if (instance == null)
@@ -432,8 +430,8 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         i = protoReader.ReadInt32();
-         instance.NetVipSeq = i;
+         intValue = protoReader.ReadInt32();
+         instance.NetVipSeq = intValue;
          continue;
         default:
          if (instance == null)
@@ -443,7 +441,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }
@@ -464,7 +462,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       else if (instance == Version.VERSION_CURRENT)
        ProtoWriter.WriteInt32(0, protoWriter);
       else
-       ProtoWriter.ThrowEnumException(protoWriter, (object) instance);
+       ProtoWriter.ThrowEnumException(protoWriter, instance);
      }
 
      private static Version Read(Version instance, ProtoReader protoReader)
@@ -511,7 +509,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(4, WireType.String, protoWriter);
         ProtoWriter.WriteBytes(data, protoWriter);
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
      }
 
      private static WorldBinData Read(WorldBinData instance, ProtoReader protoReader)
@@ -575,7 +573,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              instance = created;
          }
 
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }
@@ -602,7 +600,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
       else if (instance == Cmd.NPE_LOG)
        ProtoWriter.WriteInt32(5, protoWriter);
       else
-       ProtoWriter.ThrowEnumException(protoWriter, (object) instance);
+       ProtoWriter.ThrowEnumException(protoWriter, instance);
      }
 
      private static Cmd Read(Cmd instance, ProtoReader protoReader)
@@ -681,7 +679,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(8, WireType.String, protoWriter);
         ProtoWriter.WriteString(data2, protoWriter);
       }
-      ProtoWriter.AppendExtensionData((IExtensible) instance, protoWriter);
+      ProtoWriter.AppendExtensionData(instance, protoWriter);
      }
 
      private static CMD_ACCLOG_ARG Read(CMD_ACCLOG_ARG instance, ProtoReader protoReader)
@@ -761,10 +759,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         string str1 = protoReader.ReadString();
-         if (str1 != null)
+         string data1 = protoReader.ReadString();
+         if (data1 != null)
          {
-             instance.Data1 = str1;
+             instance.Data1 = data1;
              continue;
          }
          continue;
@@ -775,10 +773,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         string str2 = protoReader.ReadString();
-         if (str2 != null)
+         string data2 = protoReader.ReadString();
+         if (data2 != null)
          {
-             instance.Data2 = str2;
+             instance.Data2 = data2;
              continue;
          }
          continue;
@@ -789,7 +787,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
              ProtoReader.NoteObject(created, protoReader);
              instance = created;
          }
-         protoReader.AppendExtensionData((IExtensible) instance);
+         protoReader.AppendExtensionData(instance);
          continue;
        }
       }

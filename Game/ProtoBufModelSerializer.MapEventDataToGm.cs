@@ -5,24 +5,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 {
     private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    string text5 = source.ReadString();
-                    if (text5 != null)
+                    string picBG = source.ReadString();
+                    if (picBG != null)
                     {
-                        value.PicBG = text5;
+                        value.PicBG = picBG;
                     }
 
                     break;
@@ -31,36 +31,35 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> btnDefines3 = value.BtnDefines;
-                    if (btnDefines3 == null)
+                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> btnDefines = value.BtnDefines;
+                    if (btnDefines == null)
                     {
-                        btnDefines3 = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine>();
+                        btnDefines = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine>();
                     }
 
-                    int fieldNumber2 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine> list4 = btnDefines3;
-                        SubItemToken token2 = ProtoReader.StartSubItem(source);
+                        SubItemToken token = ProtoReader.StartSubItem(source);
                         protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine item = Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine)null, source);
-                        ProtoReader.EndSubItem(token2, source);
-                        list4.Add(item);
+                        ProtoReader.EndSubItem(token, source);
+                        btnDefines.Add(item);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber2));
+                    while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
-                        ProtoReader.NoteObject(obj5, source);
-                        value = obj5;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -71,9 +70,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
-            ProtoReader.NoteObject(obj6, source);
-            value = obj6;
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -81,9 +80,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine))
+        if (value.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine), value.GetType());
         }
 
         string title = value.Title;
@@ -99,13 +98,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues = value.ExtValues;
         if (extValues != null)
         {
-            System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> list3 = extValues;
-            foreach (protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item in list3)
+            foreach (protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item in extValues)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
 
@@ -114,24 +112,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    string text8 = source.ReadString();
-                    if (text8 != null)
+                    string title = source.ReadString();
+                    if (title != null)
                     {
-                        value.Title = text8;
+                        value.Title = title;
                     }
 
                     break;
@@ -140,36 +138,35 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues3 = value.ExtValues;
-                    if (extValues3 == null)
+                    System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> extValues = value.ExtValues;
+                    if (extValues == null)
                     {
-                        extValues3 = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue>();
+                        extValues = new System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue>();
                     }
 
-                    int fieldNumber2 = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue> list7 = extValues3;
-                        SubItemToken token2 = ProtoReader.StartSubItem(source);
+                        SubItemToken token = ProtoReader.StartSubItem(source);
                         protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue item = Read((protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue)null, source);
-                        ProtoReader.EndSubItem(token2, source);
-                        list7.Add(item);
+                        ProtoReader.EndSubItem(token, source);
+                        extValues.Add(item);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber2));
+                    while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
-                        ProtoReader.NoteObject(obj5, source);
-                        value = obj5;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -180,9 +177,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
-            ProtoReader.NoteObject(obj6, source);
-            value = obj6;
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CBtnDefine();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -190,9 +187,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue))
+        if (value.GetType() != typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue), value.GetType());
         }
 
         string key = value.key;
@@ -214,18 +211,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue Read(protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     string text = source.ReadString();
@@ -240,15 +237,15 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj2 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    string text2 = source.ReadString();
-                    if (text2 != null)
+                    string valueText = source.ReadString();
+                    if (valueText != null)
                     {
-                        value.value = text2;
+                        value.value = valueText;
                     }
 
                     break;
@@ -257,9 +254,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj5 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
-                        ProtoReader.NoteObject(obj5, source);
-                        value = obj5;
+                        protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -270,9 +267,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue obj6 = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
-            ProtoReader.NoteObject(obj6, source);
-            value = obj6;
+            protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue created = new protocolMap.PRT_EVENT_DATA_ARG.CEventDefine.CClientDefine.CExtValue();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -280,9 +277,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_FEVER_LEVEL_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_FEVER_LEVEL_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_FEVER_LEVEL_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_FEVER_LEVEL_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_FEVER_LEVEL_ARG), value.GetType());
         }
 
         int fever = value.Fever1;
@@ -299,58 +296,58 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_FEVER_LEVEL_ARG Read(protocolMap.PRT_FEVER_LEVEL_ARG value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            int num2;
-            switch (num)
+            int intValue;
+            switch (field)
             {
                 case 1:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_FEVER_LEVEL_ARG obj = new protocolMap.PRT_FEVER_LEVEL_ARG();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    num2 = source.ReadInt32();
-                    value.Fever1 = num2;
+                    intValue = source.ReadInt32();
+                    value.Fever1 = intValue;
                     break;
                 }
                 case 2:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_FEVER_LEVEL_ARG obj2 = new protocolMap.PRT_FEVER_LEVEL_ARG();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    num2 = source.ReadInt32();
-                    value.Fever2 = num2;
+                    intValue = source.ReadInt32();
+                    value.Fever2 = intValue;
                     break;
                 }
                 case 3:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_FEVER_LEVEL_ARG obj3 = new protocolMap.PRT_FEVER_LEVEL_ARG();
-                        ProtoReader.NoteObject(obj3, source);
-                        value = obj3;
+                        protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    num2 = source.ReadInt32();
-                    value.Fever3 = num2;
+                    intValue = source.ReadInt32();
+                    value.Fever3 = intValue;
                     break;
                 }
                 default:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_FEVER_LEVEL_ARG obj5 = new protocolMap.PRT_FEVER_LEVEL_ARG();
-                        ProtoReader.NoteObject(obj5, source);
-                        value = obj5;
+                        protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -361,9 +358,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_FEVER_LEVEL_ARG obj6 = new protocolMap.PRT_FEVER_LEVEL_ARG();
-            ProtoReader.NoteObject(obj6, source);
-            value = obj6;
+            protocolMap.PRT_FEVER_LEVEL_ARG created = new protocolMap.PRT_FEVER_LEVEL_ARG();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -371,9 +368,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_GET_BONUS_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_GET_BONUS_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_GET_BONUS_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_BONUS_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_BONUS_ARG), value.GetType());
         }
 
         protocolMap.BonusType type = value.Type;
@@ -422,18 +419,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static protocolMap.PRT_GET_BONUS_ARG Read(protocolMap.PRT_GET_BONUS_ARG value, ProtoReader source)
     {
         protocolMap.BonusType bonusType = default(protocolMap.BonusType);
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_BONUS_ARG obj = new protocolMap.PRT_GET_BONUS_ARG();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     int rawType = source.ReadInt32();
@@ -469,9 +466,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_BONUS_ARG obj2 = new protocolMap.PRT_GET_BONUS_ARG();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     long money = source.ReadInt64();
@@ -482,9 +479,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_BONUS_ARG obj3 = new protocolMap.PRT_GET_BONUS_ARG();
-                        ProtoReader.NoteObject(obj3, source);
-                        value = obj3;
+                        protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     string text = source.ReadString();
@@ -499,9 +496,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_BONUS_ARG obj6 = new protocolMap.PRT_GET_BONUS_ARG();
-                        ProtoReader.NoteObject(obj6, source);
-                        value = obj6;
+                        protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -512,9 +509,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_GET_BONUS_ARG obj7 = new protocolMap.PRT_GET_BONUS_ARG();
-            ProtoReader.NoteObject(obj7, source);
-            value = obj7;
+            protocolMap.PRT_GET_BONUS_ARG created = new protocolMap.PRT_GET_BONUS_ARG();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -522,9 +519,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_GET_LEADERBOARD_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_GET_LEADERBOARD_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_GET_LEADERBOARD_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_LEADERBOARD_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GET_LEADERBOARD_ARG), value.GetType());
         }
 
         protocolMap.LeaderBoardType type = value.Type;
@@ -557,13 +554,12 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
         System.Collections.Generic.List<protocolMap.LeaderBoardItem> items = value.Items;
         if (items != null)
         {
-            System.Collections.Generic.List<protocolMap.LeaderBoardItem> list = items;
-            foreach (protocolMap.LeaderBoardItem item in list)
+            foreach (protocolMap.LeaderBoardItem item in items)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
 
@@ -580,18 +576,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
     private static protocolMap.PRT_GET_LEADERBOARD_ARG Read(protocolMap.PRT_GET_LEADERBOARD_ARG value, ProtoReader source)
     {
         protocolMap.LeaderBoardType type = default(protocolMap.LeaderBoardType);
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_LEADERBOARD_ARG obj = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     int rawType = source.ReadInt32();
@@ -627,25 +623,24 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_LEADERBOARD_ARG obj2 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
-                    System.Collections.Generic.List<protocolMap.LeaderBoardItem> items2 = value.Items;
-                    if (items2 == null)
+                    System.Collections.Generic.List<protocolMap.LeaderBoardItem> items = value.Items;
+                    if (items == null)
                     {
-                        items2 = new System.Collections.Generic.List<protocolMap.LeaderBoardItem>();
+                        items = new System.Collections.Generic.List<protocolMap.LeaderBoardItem>();
                     }
 
                     int fieldNumber = source.FieldNumber;
                     do
                     {
-                        System.Collections.Generic.List<protocolMap.LeaderBoardItem> list2 = items2;
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         protocolMap.LeaderBoardItem item = Read((protocolMap.LeaderBoardItem)null, source);
                         ProtoReader.EndSubItem(token, source);
-                        list2.Add(item);
+                        items.Add(item);
                     }
                     while (source.TryReadFieldHeader(fieldNumber));
                     break;
@@ -654,9 +649,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_LEADERBOARD_ARG obj3 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-                        ProtoReader.NoteObject(obj3, source);
-                        value = obj3;
+                        protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     uint remainTime = source.ReadUInt32();
@@ -667,9 +662,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GET_LEADERBOARD_ARG obj6 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-                        ProtoReader.NoteObject(obj6, source);
-                        value = obj6;
+                        protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -680,9 +675,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_GET_LEADERBOARD_ARG obj7 = new protocolMap.PRT_GET_LEADERBOARD_ARG();
-            ProtoReader.NoteObject(obj7, source);
-            value = obj7;
+            protocolMap.PRT_GET_LEADERBOARD_ARG created = new protocolMap.PRT_GET_LEADERBOARD_ARG();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -690,9 +685,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG), value.GetType());
         }
 
         ulong rawID = value.RawID;
@@ -703,18 +698,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG Read(protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
-                        ProtoReader.NoteObject(obj, source);
-                        value = obj;
+                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG created = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     ulong rawID = source.ReadUInt64();
@@ -725,9 +720,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
                 {
                     if (value == null)
                     {
-                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj2 = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
-                        ProtoReader.NoteObject(obj2, source);
-                        value = obj2;
+                        protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG created = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+                        ProtoReader.NoteObject(created, source);
+                        value = created;
                     }
 
                     source.AppendExtensionData(value);
@@ -738,9 +733,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
         if (value == null)
         {
-            protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG obj3 = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
-            ProtoReader.NoteObject(obj3, source);
-            value = obj3;
+            protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG created = new protocolMap.PRT_GM_GET_ODDS_PATTERN_ARG();
+            ProtoReader.NoteObject(created, source);
+            value = created;
         }
 
         return value;
@@ -748,9 +743,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
     private static void Write(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG value, ProtoWriter dest)
     {
-        if (((object)value).GetType() != typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG))
+        if (value.GetType() != typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG), ((object)value).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG), value.GetType());
         }
 
         float rate = value.rate;

@@ -4,38 +4,38 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 {
 	private static protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG Read(protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
-					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG, reader);
-					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG;
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG2 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG2, reader);
-					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG2;
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int ack = reader.ReadInt32();
 				obj.Ack = ack;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG3 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG3, reader);
-					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG3;
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				string message = reader.ReadString();
 				if (message != null)
@@ -47,18 +47,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG4 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-					ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG4, reader);
-					obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG4;
+					protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG pRT_ThirdPartyCB_1758Play_423IABResult_ARG5 = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
-			ProtoBuf.ProtoReader.NoteObject(pRT_ThirdPartyCB_1758Play_423IABResult_ARG5, reader);
-			obj = pRT_ThirdPartyCB_1758Play_423IABResult_ARG5;
+			protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG created = new protocolAccount.PRT_ThirdPartyCB_1758Play_423IABResult_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -83,18 +83,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 	private static protocolAccount.Version Read(protocolAccount.Version obj, ProtoBuf.ProtoReader reader)
 	{
 		protocolAccount.Version result = default(protocolAccount.Version);
-		int num = reader.ReadInt32();
-		if (num == 1)
+		int value = reader.ReadInt32();
+		if (value == 1)
 		{
 			result = protocolAccount.Version.PROTOCOL_VERSION;
 		}
-		else if (num == 0)
+		else if (value == 0)
 		{
 			result = protocolAccount.Version.PROTOCOL_NONE;
 		}
 		else
 		{
-			reader.ThrowEnumException(typeof(protocolAccount.Version), num);
+			reader.ThrowEnumException(typeof(protocolAccount.Version), value);
 		}
 		return result;
 	}
@@ -127,26 +127,26 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 	private static protocolDB.Cmd Read(protocolDB.Cmd obj, ProtoBuf.ProtoReader reader)
 	{
 		protocolDB.Cmd result = default(protocolDB.Cmd);
-		int num = reader.ReadInt32();
-		if (num == 1001)
+		int value = reader.ReadInt32();
+		if (value == 1001)
 		{
 			result = protocolDB.Cmd.CMD_LOAD;
 		}
-		else if (num == 1002)
+		else if (value == 1002)
 		{
 			result = protocolDB.Cmd.CMD_LOAD_SHARE;
 		}
-		else if (num == 1003)
+		else if (value == 1003)
 		{
 			result = protocolDB.Cmd.CMD_SAVE;
 		}
-		else if (num == 1004)
+		else if (value == 1004)
 		{
 			result = protocolDB.Cmd.CMD_SAVE_PART;
 		}
 		else
 		{
-			reader.ThrowEnumException(typeof(protocolDB.Cmd), num);
+			reader.ThrowEnumException(typeof(protocolDB.Cmd), value);
 		}
 		return result;
 	}
@@ -177,38 +177,38 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.CMD_LOAD_ARG Read(protocolDB.CMD_LOAD_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG, reader);
-					obj = cMD_LOAD_ARG;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG2 = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG2, reader);
-					obj = cMD_LOAD_ARG2;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG3 = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG3, reader);
-					obj = cMD_LOAD_ARG3;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				string name = reader.ReadString();
 				if (name != null)
@@ -216,13 +216,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					obj.Name = name;
 				}
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG4 = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG4, reader);
-					obj = cMD_LOAD_ARG4;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint flag = reader.ReadUInt32();
 				obj.Flag = flag;
@@ -231,18 +231,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG5 = new protocolDB.CMD_LOAD_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG5, reader);
-					obj = cMD_LOAD_ARG5;
+					protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.CMD_LOAD_ARG cMD_LOAD_ARG6 = new protocolDB.CMD_LOAD_ARG();
-			ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_ARG6, reader);
-			obj = cMD_LOAD_ARG6;
+			protocolDB.CMD_LOAD_ARG created = new protocolDB.CMD_LOAD_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -270,38 +270,38 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.CMD_LOAD_SHARE_ARG Read(protocolDB.CMD_LOAD_SHARE_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG = new protocolDB.CMD_LOAD_SHARE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG, reader);
-					obj = cMD_LOAD_SHARE_ARG;
+					protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG2 = new protocolDB.CMD_LOAD_SHARE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG2, reader);
-					obj = cMD_LOAD_SHARE_ARG2;
+					protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG3 = new protocolDB.CMD_LOAD_SHARE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG3, reader);
-					obj = cMD_LOAD_SHARE_ARG3;
+					protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				string act = reader.ReadString();
 				if (act != null)
@@ -313,18 +313,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG4 = new protocolDB.CMD_LOAD_SHARE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG4, reader);
-					obj = cMD_LOAD_SHARE_ARG4;
+					protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.CMD_LOAD_SHARE_ARG cMD_LOAD_SHARE_ARG5 = new protocolDB.CMD_LOAD_SHARE_ARG();
-			ProtoBuf.ProtoReader.NoteObject(cMD_LOAD_SHARE_ARG5, reader);
-			obj = cMD_LOAD_SHARE_ARG5;
+			protocolDB.CMD_LOAD_SHARE_ARG created = new protocolDB.CMD_LOAD_SHARE_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -366,89 +366,88 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.CMD_SAVE_ARG Read(protocolDB.CMD_SAVE_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG, reader);
-					obj = cMD_SAVE_ARG;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG2 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG2, reader);
-					obj = cMD_SAVE_ARG2;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				protocolDB.Player playerData = obj.PlayerData;
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 				protocolDB.Player player = Read(playerData, reader);
 				ProtoBuf.ProtoReader.EndSubItem(token, reader);
-				protocolDB.Player player2 = player;
-				if (player2 != null)
+				if (player != null)
 				{
-					obj.PlayerData = player2;
+					obj.PlayerData = player;
 				}
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG3 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG3, reader);
-					obj = cMD_SAVE_ARG3;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int callBackType = reader.ReadInt32();
 				obj.CallBackType = callBackType;
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG4 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG4, reader);
-					obj = cMD_SAVE_ARG4;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int callBackValue = reader.ReadInt32();
 				obj.CallBackValue1 = callBackValue;
 			}
-			else if (num == 5)
+			else if (field == 5)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG5 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG5, reader);
-					obj = cMD_SAVE_ARG5;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int callBackValue2 = reader.ReadInt32();
 				obj.CallBackValue2 = callBackValue2;
 			}
-			else if (num == 6)
+			else if (field == 6)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG6 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG6, reader);
-					obj = cMD_SAVE_ARG6;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int randAccessCode = reader.ReadInt32();
 				obj.RandAccessCode = randAccessCode;
 			}
-			else if (num == 7)
+			else if (field == 7)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG7 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG7, reader);
-					obj = cMD_SAVE_ARG7;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int netVipSeq = reader.ReadInt32();
 				obj.NetVipSeq = netVipSeq;
@@ -457,18 +456,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG8 = new protocolDB.CMD_SAVE_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG8, reader);
-					obj = cMD_SAVE_ARG8;
+					protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.CMD_SAVE_ARG cMD_SAVE_ARG9 = new protocolDB.CMD_SAVE_ARG();
-			ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_ARG9, reader);
-			obj = cMD_SAVE_ARG9;
+			protocolDB.CMD_SAVE_ARG created = new protocolDB.CMD_SAVE_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -526,93 +525,93 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.CMD_SAVE_PART_ARG Read(protocolDB.CMD_SAVE_PART_ARG obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG, reader);
-					obj = cMD_SAVE_PART_ARG;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint agentID = reader.ReadUInt32();
 				obj.AgentID = agentID;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG2 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG2, reader);
-					obj = cMD_SAVE_PART_ARG2;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint id = reader.ReadUInt32();
 				obj.Id = id;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG3 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG3, reader);
-					obj = cMD_SAVE_PART_ARG3;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint level = reader.ReadUInt32();
 				obj.Level = level;
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG4 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG4, reader);
-					obj = cMD_SAVE_PART_ARG4;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong exp = reader.ReadUInt64();
 				obj.Exp = exp;
 			}
-			else if (num == 5)
+			else if (field == 5)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG5 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG5, reader);
-					obj = cMD_SAVE_PART_ARG5;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int vipPoint = reader.ReadInt32();
 				obj.VipPoint = vipPoint;
 			}
-			else if (num == 6)
+			else if (field == 6)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG6 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG6, reader);
-					obj = cMD_SAVE_PART_ARG6;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong points = reader.ReadUInt64();
 				obj.Points = points;
 			}
-			else if (num == 7)
+			else if (field == 7)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG7 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG7, reader);
-					obj = cMD_SAVE_PART_ARG7;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong freePoints = reader.ReadUInt64();
 				obj.FreePoints = freePoints;
 			}
-			else if (num == 8)
+			else if (field == 8)
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG8 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG8, reader);
-					obj = cMD_SAVE_PART_ARG8;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				long updateTime = reader.ReadInt64();
 				obj.UpdateTime = updateTime;
@@ -621,18 +620,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG9 = new protocolDB.CMD_SAVE_PART_ARG();
-					ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG9, reader);
-					obj = cMD_SAVE_PART_ARG9;
+					protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.CMD_SAVE_PART_ARG cMD_SAVE_PART_ARG10 = new protocolDB.CMD_SAVE_PART_ARG();
-			ProtoBuf.ProtoReader.NoteObject(cMD_SAVE_PART_ARG10, reader);
-			obj = cMD_SAVE_PART_ARG10;
+			protocolDB.CMD_SAVE_PART_ARG created = new protocolDB.CMD_SAVE_PART_ARG();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}
@@ -696,38 +695,38 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolDB.Player Read(protocolDB.Player obj, ProtoBuf.ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player, reader);
-					obj = player;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint id = reader.ReadUInt32();
 				obj.Id = id;
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player2 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player2, reader);
-					obj = player2;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint accountId = reader.ReadUInt32();
 				obj.AccountId = accountId;
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player3 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player3, reader);
-					obj = player3;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				string name = reader.ReadString();
 				if (name != null)
@@ -735,101 +734,101 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					obj.Name = name;
 				}
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player4 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player4, reader);
-					obj = player4;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint flag = reader.ReadUInt32();
 				obj.Flag = flag;
 			}
-			else if (num == 5)
+			else if (field == 5)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player5 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player5, reader);
-					obj = player5;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint gmLevel = reader.ReadUInt32();
 				obj.GmLevel = gmLevel;
 			}
-			else if (num == 6)
+			else if (field == 6)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player6 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player6, reader);
-					obj = player6;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				uint level = reader.ReadUInt32();
 				obj.Level = level;
 			}
-			else if (num == 7)
+			else if (field == 7)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player7 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player7, reader);
-					obj = player7;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong exp = reader.ReadUInt64();
 				obj.Exp = exp;
 			}
-			else if (num == 8)
+			else if (field == 8)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player8 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player8, reader);
-					obj = player8;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int vipPoint = reader.ReadInt32();
 				obj.VipPoint = vipPoint;
 			}
-			else if (num == 9)
+			else if (field == 9)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player9 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player9, reader);
-					obj = player9;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong points = reader.ReadUInt64();
 				obj.Points = points;
 			}
-			else if (num == 10)
+			else if (field == 10)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player10 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player10, reader);
-					obj = player10;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				ulong freePoints = reader.ReadUInt64();
 				obj.FreePoints = freePoints;
 			}
-			else if (num == 11)
+			else if (field == 11)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player11 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player11, reader);
-					obj = player11;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				long updateTime = reader.ReadInt64();
 				obj.UpdateTime = updateTime;
 			}
-			else if (num == 12)
+			else if (field == 12)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player12 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player12, reader);
-					obj = player12;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				byte[] array = ProtoBuf.ProtoReader.AppendBytes(obj.Data, reader);
 				if (array != null)
@@ -837,13 +836,13 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 					obj.Data = array;
 				}
 			}
-			else if (num == 13)
+			else if (field == 13)
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player13 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player13, reader);
-					obj = player13;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				int apps = reader.ReadInt32();
 				obj.Apps = apps;
@@ -852,18 +851,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					protocolDB.Player player14 = new protocolDB.Player();
-					ProtoBuf.ProtoReader.NoteObject(player14, reader);
-					obj = player14;
+					protocolDB.Player created = new protocolDB.Player();
+					ProtoBuf.ProtoReader.NoteObject(created, reader);
+					obj = created;
 				}
 				reader.AppendExtensionData(obj);
 			}
 		}
 		if (obj == null)
 		{
-			protocolDB.Player player15 = new protocolDB.Player();
-			ProtoBuf.ProtoReader.NoteObject(player15, reader);
-			obj = player15;
+			protocolDB.Player created = new protocolDB.Player();
+			ProtoBuf.ProtoReader.NoteObject(created, reader);
+			obj = created;
 		}
 		return obj;
 	}

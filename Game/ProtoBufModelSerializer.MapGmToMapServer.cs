@@ -7,48 +7,48 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 {
 	private static protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG Read(protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
-				float num4;
+				float rate;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
-				num4 = reader.ReadSingle();
-				value.rate = num4;
+				rate = reader.ReadSingle();
+				value.rate = rate;
 				break;
 			}
 			case 2:
 			{
-				float num3;
+				float rateBigJP;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG2 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG2, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG2;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
-				num3 = reader.ReadSingle();
-				value.rateBigJP = num3;
+				rateBigJP = reader.ReadSingle();
+				value.rateBigJP = rateBigJP;
 				break;
 			}
 			case 3:
 			{
-				float num2;
+				float rateSmallJP;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG3 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG3, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG3;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
-				num2 = reader.ReadSingle();
-				value.rateSmallJP = num2;
+				rateSmallJP = reader.ReadSingle();
+				value.rateSmallJP = rateSmallJP;
 				break;
 			}
 			case 4:
@@ -56,9 +56,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				float num;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG4 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG4, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG4;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num = reader.ReadSingle();
 				value.rateByBet = num;
@@ -66,49 +66,48 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			case 5:
 			{
-				float num6;
+				float rateFever;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG = (value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG());
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG, reader);
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = (value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG());
+					ProtoReader.NoteObject(created, reader);
 				}
-				num6 = reader.ReadSingle();
-				value.rateFever = num6;
+				rateFever = reader.ReadSingle();
+				value.rateFever = rateFever;
 				break;
 			}
 			case 6:
 			{
-				float num5;
+				float rateMachine;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG5 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG5, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG5;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
-				num5 = reader.ReadSingle();
-				value.rateMachine = num5;
+				rateMachine = reader.ReadSingle();
+				value.rateMachine = rateMachine;
 				break;
 			}
 			case 7:
 			{
-				float num7;
+				float ratePersonal;
 				if (value == null)
 				{
-					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG6 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG6, reader);
-					value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG6;
+					protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
-				num7 = reader.ReadSingle();
-				value.ratePersonal = num7;
+				ratePersonal = reader.ReadSingle();
+				value.ratePersonal = ratePersonal;
 				break;
 			}
 			default:
 			{
-				protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG7;
 				if (value == null)
 				{
-					prt_GM_UPDATE_WORLD_FILL_RATE_ARG7 = (value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG());
-					ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG7, reader);
+					value = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -117,9 +116,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG prt_GM_UPDATE_WORLD_FILL_RATE_ARG8 = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
-			ProtoReader.NoteObject(prt_GM_UPDATE_WORLD_FILL_RATE_ARG8, reader);
-			value = prt_GM_UPDATE_WORLD_FILL_RATE_ARG8;
+			protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG created = new protocolMap.PRT_GM_UPDATE_WORLD_FILL_RATE_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}
@@ -138,35 +137,34 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_LEVEL_UP_ARG Read(protocolMap.PRT_LEVEL_UP_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (i == 1)
+			if (field == 1)
 			{
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_LEVEL_UP_ARG prt_LEVEL_UP_ARG = new protocolMap.PRT_LEVEL_UP_ARG();
-					ProtoReader.NoteObject(prt_LEVEL_UP_ARG, reader);
-					value = prt_LEVEL_UP_ARG;
+					protocolMap.PRT_LEVEL_UP_ARG created = new protocolMap.PRT_LEVEL_UP_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num = reader.ReadInt32();
 				value.Level = num;
 				continue;
 			}
-			protocolMap.PRT_LEVEL_UP_ARG prt_LEVEL_UP_ARG2;
 			if (value == null)
 			{
-				prt_LEVEL_UP_ARG2 = (value = new protocolMap.PRT_LEVEL_UP_ARG());
-				ProtoReader.NoteObject(prt_LEVEL_UP_ARG2, reader);
+				value = new protocolMap.PRT_LEVEL_UP_ARG();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_LEVEL_UP_ARG prt_LEVEL_UP_ARG4 = new protocolMap.PRT_LEVEL_UP_ARG();
-			ProtoReader.NoteObject(prt_LEVEL_UP_ARG4, reader);
-			value = prt_LEVEL_UP_ARG4;
+			protocolMap.PRT_LEVEL_UP_ARG created = new protocolMap.PRT_LEVEL_UP_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}
@@ -183,8 +181,7 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		List<protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData> machineDatas = value.MachineDatas;
 		if (machineDatas != null)
 		{
-			List<protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData> list = machineDatas;
-			foreach (protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData item in list)
+			foreach (protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData item in machineDatas)
 			{
 				ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 				SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(item, writer);
@@ -197,18 +194,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG prt_MACHINE_LIST_DATA_ARG = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG());
+					ProtoReader.NoteObject(created, reader);
 				}
 				num = reader.ReadInt32();
 				value.betIndex = num;
@@ -220,9 +217,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				int fieldNumber;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG prt_MACHINE_LIST_DATA_ARG2 = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG2, reader);
-					value = prt_MACHINE_LIST_DATA_ARG2;
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG created = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				list = value.MachineDatas;
 				if (list == null)
@@ -243,11 +240,10 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			default:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG prt_MACHINE_LIST_DATA_ARG3;
 				if (value == null)
 				{
-					prt_MACHINE_LIST_DATA_ARG3 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG3, reader);
+					value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -256,9 +252,9 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG prt_MACHINE_LIST_DATA_ARG4 = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG4, reader);
-			value = prt_MACHINE_LIST_DATA_ARG4;
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG created = new protocolMap.PRT_MACHINE_LIST_DATA_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}
@@ -304,18 +300,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG7 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG7, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+					ProtoReader.NoteObject(created, reader);
 				}
 				num = reader.ReadInt32();
 				value.Index = num;
@@ -323,65 +319,64 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			case 2:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG9;
+				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 data1;
 				SubItemToken token;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG8 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG8, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+					ProtoReader.NoteObject(created, reader);
 				}
 				token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-				prt_MACHINE_LIST_DATA_ARG9 = Read(value.Data1, reader);
+				data1 = Read(value.Data1, reader);
 				global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-				if (prt_MACHINE_LIST_DATA_ARG9 != null)
+				if (data1 != null)
 				{
-					value.Data1 = prt_MACHINE_LIST_DATA_ARG9;
+					value.Data1 = data1;
 				}
 				break;
 			}
 			case 3:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 prt_MACHINE_LIST_DATA_ARG11;
+				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 data2;
 				SubItemToken token2;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG10 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG10, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+					ProtoReader.NoteObject(created, reader);
 				}
 				token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-				prt_MACHINE_LIST_DATA_ARG11 = Read(value.Data2, reader);
+				data2 = Read(value.Data2, reader);
 				global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
-				if (prt_MACHINE_LIST_DATA_ARG11 != null)
+				if (data2 != null)
 				{
-					value.Data2 = prt_MACHINE_LIST_DATA_ARG11;
+					value.Data2 = data2;
 				}
 				break;
 			}
 			case 4:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG13;
+				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 data3;
 				SubItemToken token3;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG12 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG12, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+					ProtoReader.NoteObject(created, reader);
 				}
 				token3 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-				prt_MACHINE_LIST_DATA_ARG13 = Read(value.Data3, reader);
+				data3 = Read(value.Data3, reader);
 				global::ProtoBuf.ProtoReader.EndSubItem(token3, reader);
-				if (prt_MACHINE_LIST_DATA_ARG13 != null)
+				if (data3 != null)
 				{
-					value.Data3 = prt_MACHINE_LIST_DATA_ARG13;
+					value.Data3 = data3;
 				}
 				break;
 			}
 			default:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG14;
 				if (value == null)
 				{
-					prt_MACHINE_LIST_DATA_ARG14 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG14, reader);
+					value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -390,8 +385,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData prt_MACHINE_LIST_DATA_ARG15 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG15, reader);
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData());
+			ProtoReader.NoteObject(created, reader);
 		}
 		return value;
 	}
@@ -419,18 +414,18 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
 				bool flag;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG8 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG8, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
+					ProtoReader.NoteObject(created, reader);
 				}
 				flag = reader.ReadBoolean();
 				value.HavePlayer = flag;
@@ -438,23 +433,22 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 			}
 			case 2:
 			{
-				bool flag2;
+				bool haveKeep;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG7 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG7, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
+					ProtoReader.NoteObject(created, reader);
 				}
-				flag2 = reader.ReadBoolean();
-				value.HaveKeep = flag2;
+				haveKeep = reader.ReadBoolean();
+				value.HaveKeep = haveKeep;
 				break;
 			}
 			default:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG9;
 				if (value == null)
 				{
-					prt_MACHINE_LIST_DATA_ARG9 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG9, reader);
+					value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -463,8 +457,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 prt_MACHINE_LIST_DATA_ARG10 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG10, reader);
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData1());
+			ProtoReader.NoteObject(created, reader);
 		}
 		return value;
 	}
@@ -486,16 +480,16 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (i == 1)
+			if (field == 1)
 			{
 				string py;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 prt_MACHINE_LIST_DATA_ARG7 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG7, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
+					ProtoReader.NoteObject(created, reader);
 				}
 				py = reader.ReadString();
 				if (py != null)
@@ -504,18 +498,17 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 				}
 				continue;
 			}
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 prt_MACHINE_LIST_DATA_ARG8;
 			if (value == null)
 			{
-				prt_MACHINE_LIST_DATA_ARG8 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
-				ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG8, reader);
+				value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 prt_MACHINE_LIST_DATA_ARG9 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG9, reader);
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData2());
+			ProtoReader.NoteObject(created, reader);
 		}
 		return value;
 	}
@@ -526,11 +519,11 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		{
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3), value.GetType());
 		}
-		int v = value.V1;
-		if (v != 0)
+		int v1 = value.V1;
+		if (v1 != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(v, writer);
+			ProtoWriter.WriteInt32(v1, writer);
 		}
 		int v2 = value.V2;
 		if (v2 != 0)
@@ -549,54 +542,53 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 Read(protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (i)
+			switch (field)
 			{
 			case 1:
 			{
-				int num5;
+				int v1;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG8 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG8, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
+					ProtoReader.NoteObject(created, reader);
 				}
-				num5 = reader.ReadInt32();
-				value.V1 = num5;
+				v1 = reader.ReadInt32();
+				value.V1 = v1;
 				break;
 			}
 			case 2:
 			{
-				int num4;
+				int v2;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG7 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG7, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
+					ProtoReader.NoteObject(created, reader);
 				}
-				num4 = reader.ReadInt32();
-				value.V2 = num4;
+				v2 = reader.ReadInt32();
+				value.V2 = v2;
 				break;
 			}
 			case 3:
 			{
-				int num3;
+				int v3;
 				if (value == null)
 				{
-					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG6 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG6, reader);
+					protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
+					ProtoReader.NoteObject(created, reader);
 				}
-				num3 = reader.ReadInt32();
-				value.V3 = num3;
+				v3 = reader.ReadInt32();
+				value.V3 = v3;
 				break;
 			}
 			default:
 			{
-				protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG9;
 				if (value == null)
 				{
-					prt_MACHINE_LIST_DATA_ARG9 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-					ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG9, reader);
+					value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.AppendExtensionData(value);
 				break;
@@ -605,8 +597,8 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 prt_MACHINE_LIST_DATA_ARG10 = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
-			ProtoReader.NoteObject(prt_MACHINE_LIST_DATA_ARG10, reader);
+			protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3 created = (value = new protocolMap.PRT_MACHINE_LIST_DATA_ARG.CMachineData3());
+			ProtoReader.NoteObject(created, reader);
 		}
 		return value;
 	}
@@ -625,35 +617,34 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG Read(protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (i == 1)
+			if (field == 1)
 			{
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG prt_MAPSERVER_CHANGE_TO_KEEP_ARG = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
-					ProtoReader.NoteObject(prt_MAPSERVER_CHANGE_TO_KEEP_ARG, reader);
-					value = prt_MAPSERVER_CHANGE_TO_KEEP_ARG;
+					protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG created = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num = reader.ReadInt32();
 				value.Result = num;
 				continue;
 			}
-			protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG prt_MAPSERVER_CHANGE_TO_KEEP_ARG2;
 			if (value == null)
 			{
-				prt_MAPSERVER_CHANGE_TO_KEEP_ARG2 = (value = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG());
-				ProtoReader.NoteObject(prt_MAPSERVER_CHANGE_TO_KEEP_ARG2, reader);
+				value = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG prt_MAPSERVER_CHANGE_TO_KEEP_ARG4 = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
-			ProtoReader.NoteObject(prt_MAPSERVER_CHANGE_TO_KEEP_ARG4, reader);
-			value = prt_MAPSERVER_CHANGE_TO_KEEP_ARG4;
+			protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG created = new protocolMap.PRT_MAPSERVER_CHANGE_TO_KEEP_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}
@@ -672,35 +663,34 @@ public sealed partial class ProtoBufModelSerializer : TypeModel
 
 	private static protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG Read(protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG value, ProtoBuf.ProtoReader reader)
 	{
-		int i;
-		while ((i = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (i == 1)
+			if (field == 1)
 			{
 				int num;
 				if (value == null)
 				{
-					protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG prt_MAPSERVER_CHECK_KEEP_VALID_ARG = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
-					ProtoReader.NoteObject(prt_MAPSERVER_CHECK_KEEP_VALID_ARG, reader);
-					value = prt_MAPSERVER_CHECK_KEEP_VALID_ARG;
+					protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG created = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
+					ProtoReader.NoteObject(created, reader);
+					value = created;
 				}
 				num = reader.ReadInt32();
 				value.Result = num;
 				continue;
 			}
-			protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG prt_MAPSERVER_CHECK_KEEP_VALID_ARG2;
 			if (value == null)
 			{
-				prt_MAPSERVER_CHECK_KEEP_VALID_ARG2 = (value = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG());
-				ProtoReader.NoteObject(prt_MAPSERVER_CHECK_KEEP_VALID_ARG2, reader);
+				value = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
+				ProtoReader.NoteObject(value, reader);
 			}
 			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
-			protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG prt_MAPSERVER_CHECK_KEEP_VALID_ARG4 = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
-			ProtoReader.NoteObject(prt_MAPSERVER_CHECK_KEEP_VALID_ARG4, reader);
-			value = prt_MAPSERVER_CHECK_KEEP_VALID_ARG4;
+			protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG created = new protocolMap.PRT_MAPSERVER_CHECK_KEEP_VALID_ARG();
+			ProtoReader.NoteObject(created, reader);
+			value = created;
 		}
 		return value;
 	}

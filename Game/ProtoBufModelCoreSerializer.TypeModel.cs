@@ -184,138 +184,122 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG), ((object)instance).GetType());
-        protocolCoreDB.WorldBinData val1 = instance.Data;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreDB.CMD_SAVE_WORLD_BIN_ARG), instance.GetType());
+        protocolCoreDB.WorldBinData data = instance.Data;
+        if (data != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            SubItemToken token1 = ProtoWriter.StartSubItem(val1, dest);
-            Write(val1, dest);
-            ProtoWriter.EndSubItem(token1, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(data, dest);
+            Write(data, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static void Write(protocolCoreLog.CMD_ACTLOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreLog.CMD_ACTLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_ACTLOG_ARG), ((object)instance).GetType());
-        long val1 = instance.LogTime;
+        if (instance.GetType() != typeof(protocolCoreLog.CMD_ACTLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_ACTLOG_ARG), instance.GetType());
+        long logTime = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val1, dest);
-        uint val2 = instance.Flag;
+        ProtoWriter.WriteInt64(logTime, dest);
+        uint flag = instance.Flag;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        uint val3 = instance.Type;
+        ProtoWriter.WriteUInt32(flag, dest);
+        uint type = instance.Type;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val3, dest);
-        uint val4 = instance.PlayerId;
+        ProtoWriter.WriteUInt32(type, dest);
+        uint playerId = instance.PlayerId;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val4, dest);
-        uint val5 = instance.AccountId;
+        ProtoWriter.WriteUInt32(playerId, dest);
+        uint accountId = instance.AccountId;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val5, dest);
-        long val6 = instance.Num1;
-        if (val6 != (long)(0))
+        ProtoWriter.WriteUInt32(accountId, dest);
+        long num1 = instance.Num1;
+        if (num1 != 0L)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            ProtoWriter.WriteInt64(val6, dest);
+            ProtoWriter.WriteInt64(num1, dest);
         }
-        long val7 = instance.Num2;
-        if (val7 != (long)(0))
+        long num2 = instance.Num2;
+        if (num2 != 0L)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt64(val7, dest);
+            ProtoWriter.WriteInt64(num2, dest);
         }
-        ulong val8 = instance.Num3;
-        if (val8 != (ulong)(0))
+        ulong num3 = instance.Num3;
+        if (num3 != 0UL)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-            ProtoWriter.WriteUInt64(val8, dest);
+            ProtoWriter.WriteUInt64(num3, dest);
         }
-        string val9 = instance.Data1;
-        if (val9 != null && val9 != @"")
+        string data1 = instance.Data1;
+        if (data1 != null && data1 != @"")
         {
             ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
-            ProtoWriter.WriteString(val9, dest);
+            ProtoWriter.WriteString(data1, dest);
         }
-        string val10 = instance.Data2;
-        if (val10 != null && val10 != @"")
+        string data2 = instance.Data2;
+        if (data2 != null && data2 != @"")
         {
             ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
-            ProtoWriter.WriteString(val10, dest);
+            ProtoWriter.WriteString(data2, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_ACTLOG_ARG Read(protocolCoreLog.CMD_ACTLOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.LogTime = val;
+                    instance.LogTime = source.ReadInt64();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Flag = val;
+                    instance.Flag = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadUInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.PlayerId = val;
+                    instance.PlayerId = source.ReadUInt32();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AccountId = val;
+                    instance.AccountId = source.ReadUInt32();
                     break;
                 }
                 case 6:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Num1 = val;
+                    instance.Num1 = source.ReadInt64();
                     break;
                 }
                 case 7:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Num2 = val;
+                    instance.Num2 = source.ReadInt64();
                     break;
                 }
                 case 8:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    ulong val = default(ulong);
-                    val = source.ReadUInt64();
-                    instance.Num3 = val;
+                    instance.Num3 = source.ReadUInt64();
                     break;
                 }
                 case 9:
@@ -334,7 +318,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreLog.CMD_ACTLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -344,25 +328,25 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreLog.CMD_SERVER_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreLog.CMD_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SERVER_INFO_ARG), ((object)instance).GetType());
-        string val1 = instance.ServerName;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreLog.CMD_SERVER_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SERVER_INFO_ARG), instance.GetType());
+        string serverName = instance.ServerName;
+        if (serverName != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(serverName, dest);
         }
-        uint val2 = instance.ServerSubId;
+        uint serverSubId = instance.ServerSubId;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.WriteUInt32(serverSubId, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_SERVER_INFO_ARG Read(protocolCoreLog.CMD_SERVER_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -374,14 +358,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.ServerSubId = val;
+                    instance.ServerSubId = source.ReadUInt32();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreLog.CMD_SERVER_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -391,76 +373,66 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreLog.CMD_STATLOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreLog.CMD_STATLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_STATLOG_ARG), ((object)instance).GetType());
-        long val1 = instance.LogTime;
+        if (instance.GetType() != typeof(protocolCoreLog.CMD_STATLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_STATLOG_ARG), instance.GetType());
+        long logTime = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val1, dest);
-        uint val2 = instance.Type1;
+        ProtoWriter.WriteInt64(logTime, dest);
+        uint type1 = instance.Type1;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        uint val3 = instance.Type2;
+        ProtoWriter.WriteUInt32(type1, dest);
+        uint type2 = instance.Type2;
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val3, dest);
-        long val4 = instance.Num1;
+        ProtoWriter.WriteUInt32(type2, dest);
+        long num1 = instance.Num1;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val4, dest);
-        long val5 = instance.Num2;
+        ProtoWriter.WriteInt64(num1, dest);
+        long num2 = instance.Num2;
         ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val5, dest);
-        string val6 = instance.Event;
-        if (val6 != null && val6 != @"")
+        ProtoWriter.WriteInt64(num2, dest);
+        string val = instance.Event;
+        if (val != null && val != @"")
         {
             ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-            ProtoWriter.WriteString(val6, dest);
+            ProtoWriter.WriteString(val, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_STATLOG_ARG Read(protocolCoreLog.CMD_STATLOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.LogTime = val;
+                    instance.LogTime = source.ReadInt64();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type1 = val;
+                    instance.Type1 = source.ReadUInt32();
                     break;
                 }
                 case 3:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type2 = val;
+                    instance.Type2 = source.ReadUInt32();
                     break;
                 }
                 case 4:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Num1 = val;
+                    instance.Num1 = source.ReadInt64();
                     break;
                 }
                 case 5:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.Num2 = val;
+                    instance.Num2 = source.ReadInt64();
                     break;
                 }
                 case 6:
@@ -472,7 +444,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreLog.CMD_STATLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -482,52 +454,48 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreLog.CMD_SYSLOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreLog.CMD_SYSLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SYSLOG_ARG), ((object)instance).GetType());
-        long val1 = instance.LogTime;
+        if (instance.GetType() != typeof(protocolCoreLog.CMD_SYSLOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreLog.CMD_SYSLOG_ARG), instance.GetType());
+        long logTime = instance.LogTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt64(val1, dest);
-        uint val2 = instance.Type;
+        ProtoWriter.WriteInt64(logTime, dest);
+        uint type = instance.Type;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val2, dest);
-        string val3 = instance.ServerName;
-        if (val3 != null)
+        ProtoWriter.WriteUInt32(type, dest);
+        string serverName = instance.ServerName;
+        if (serverName != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(serverName, dest);
         }
-        uint val4 = instance.ServerSubId;
+        uint serverSubId = instance.ServerSubId;
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val4, dest);
-        string val5 = instance.Event;
-        if (val5 != null && val5 != @"")
+        ProtoWriter.WriteUInt32(serverSubId, dest);
+        string val = instance.Event;
+        if (val != null && val != @"")
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(val, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreLog.CMD_SYSLOG_ARG Read(protocolCoreLog.CMD_SYSLOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_SYSLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    long val = default(long);
-                    val = source.ReadInt64();
-                    instance.LogTime = val;
+                    instance.LogTime = source.ReadInt64();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_SYSLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadUInt32();
                     break;
                 }
                 case 3:
@@ -540,9 +508,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 4:
                 {
                     if (instance == null) { instance = new protocolCoreLog.CMD_SYSLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.ServerSubId = val;
+                    instance.ServerSubId = source.ReadUInt32();
                     break;
                 }
                 case 5:
@@ -554,7 +520,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreLog.CMD_SYSLOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -564,22 +530,22 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_CLIENT_LOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG), ((object)instance).GetType());
-        string val1 = instance.message;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_CLIENT_LOG_ARG), instance.GetType());
+        string message = instance.message;
+        if (message != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(message, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_CLIENT_LOG_ARG Read(protocolCoreMap.CMD_CLIENT_LOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -590,7 +556,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_CLIENT_LOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -600,34 +566,32 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_GET_GAME_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG), ((object)instance).GetType());
-        int val1 = instance.Version;
-        if (val1 != (int)(0))
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_GAME_INFO_ARG), instance.GetType());
+        int version = instance.Version;
+        if (version != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val1, dest);
+            ProtoWriter.WriteInt32(version, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_GET_GAME_INFO_ARG Read(protocolCoreMap.CMD_GET_GAME_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_GET_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Version = val;
+                    instance.Version = source.ReadInt32();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_GET_GAME_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -637,31 +601,29 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_GET_INVITE_CODE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG), ((object)instance).GetType());
-        uint val1 = instance.Type;
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_GET_INVITE_CODE_ARG), instance.GetType());
+        uint type = instance.Type;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.WriteUInt32(type, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_GET_INVITE_CODE_ARG Read(protocolCoreMap.CMD_GET_INVITE_CODE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Type = val;
+                    instance.Type = source.ReadUInt32();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_GET_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -671,10 +633,10 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_IAP_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_IAP_ARG), ((object)instance).GetType());
-        protocolCoreMap.IAPAction val1 = instance.Action;
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_IAP_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_IAP_ARG), instance.GetType());
+        protocolCoreMap.IAPAction action = instance.Action;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        switch (val1)
+        switch (action)
         {
             case protocolCoreMap.IAPAction.INIT:
                 ProtoWriter.WriteInt32(1, dest);
@@ -686,56 +648,56 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
-                ProtoWriter.ThrowEnumException(dest, val1);
+                ProtoWriter.ThrowEnumException(dest, action);
                 break;
         }
-        string val2 = instance.OrderId;
-        if (val2 != null && val2 != @"")
+        string orderId = instance.OrderId;
+        if (orderId != null && orderId != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(orderId, dest);
         }
-        string val3 = instance.ProductId;
-        if (val3 != null && val3 != @"")
+        string productId = instance.ProductId;
+        if (productId != null && productId != @"")
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(productId, dest);
         }
-        string val4 = instance.Data;
-        if (val4 != null && val4 != @"")
+        string data = instance.Data;
+        if (data != null && data != @"")
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(data, dest);
         }
-        string val5 = instance.Signature;
-        if (val5 != null && val5 != @"")
+        string signature = instance.Signature;
+        if (signature != null && signature != @"")
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(signature, dest);
         }
-        xProtocol.IAPType val6 = instance.Type;
-        if (val6 != xProtocol.IAPType.ANDROID)
+        xProtocol.IAPType type = instance.Type;
+        if (type != xProtocol.IAPType.ANDROID)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            switch (val6)
+            switch (type)
             {
                 case xProtocol.IAPType.ANDROID:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
                 default:
-                    ProtoWriter.ThrowEnumException(dest, val6);
+                    ProtoWriter.ThrowEnumException(dest, type);
                     break;
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_IAP_ARG Read(protocolCoreMap.CMD_IAP_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -795,7 +757,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_IAP_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -805,64 +767,64 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_LOGIN_ARGS instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_LOGIN_ARGS)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_LOGIN_ARGS), ((object)instance).GetType());
-        string val1 = instance.ClientVer;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_LOGIN_ARGS)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_LOGIN_ARGS), instance.GetType());
+        string clientVer = instance.ClientVer;
+        if (clientVer != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(clientVer, dest);
         }
-        string val2 = instance.ServerVer;
-        if (val2 != null)
+        string serverVer = instance.ServerVer;
+        if (serverVer != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(serverVer, dest);
         }
-        string val3 = instance.AccessToken;
-        if (val3 != null)
+        string accessToken = instance.AccessToken;
+        if (accessToken != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(accessToken, dest);
         }
-        string val4 = instance.BundleIdentifier;
-        if (val4 != null)
+        string bundleIdentifier = instance.BundleIdentifier;
+        if (bundleIdentifier != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(val4, dest);
+            ProtoWriter.WriteString(bundleIdentifier, dest);
         }
-        string val5 = instance.ExtLoginID;
-        if (val5 != null)
+        string extLoginID = instance.ExtLoginID;
+        if (extLoginID != null)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoWriter.WriteString(val5, dest);
+            ProtoWriter.WriteString(extLoginID, dest);
         }
-        uint val6 = instance.Device;
+        uint device = instance.Device;
         ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val6, dest);
-        string val7 = instance.DeviceId;
-        if (val7 != null)
+        ProtoWriter.WriteUInt32(device, dest);
+        string deviceId = instance.DeviceId;
+        if (deviceId != null)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
-            ProtoWriter.WriteString(val7, dest);
+            ProtoWriter.WriteString(deviceId, dest);
         }
-        string val8 = instance.UserName;
-        if (val8 != null)
+        string userName = instance.UserName;
+        if (userName != null)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
-            ProtoWriter.WriteString(val8, dest);
+            ProtoWriter.WriteString(userName, dest);
         }
-        bool val9 = instance.InitLogin;
+        bool initLogin = instance.InitLogin;
         ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(val9, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.WriteBoolean(initLogin, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_LOGIN_ARGS Read(protocolCoreMap.CMD_LOGIN_ARGS instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -902,9 +864,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 6:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_LOGIN_ARGS(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.Device = val;
+                    instance.Device = source.ReadUInt32();
                     break;
                 }
                 case 7:
@@ -924,14 +884,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 9:
                 {
                     if (instance == null) { instance = new protocolCoreMap.CMD_LOGIN_ARGS(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.InitLogin = val;
+                    instance.InitLogin = source.ReadBoolean();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_LOGIN_ARGS(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -941,22 +899,22 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.CMD_USE_INVITE_CODE_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG), ((object)instance).GetType());
-        string val1 = instance.Code;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.CMD_USE_INVITE_CODE_ARG), instance.GetType());
+        string code = instance.Code;
+        if (code != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(code, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.CMD_USE_INVITE_CODE_ARG Read(protocolCoreMap.CMD_USE_INVITE_CODE_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -967,7 +925,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.CMD_USE_INVITE_CODE_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1009,25 +967,25 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.PRT_CHANGE_SERVER_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG), ((object)instance).GetType());
-        string val1 = instance.ip;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_CHANGE_SERVER_ARG), instance.GetType());
+        string ip = instance.ip;
+        if (ip != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(ip, dest);
         }
-        int val2 = instance.port;
+        int port = instance.port;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.WriteInt32(port, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_CHANGE_SERVER_ARG Read(protocolCoreMap.PRT_CHANGE_SERVER_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1039,14 +997,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreMap.PRT_CHANGE_SERVER_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.port = val;
+                    instance.port = source.ReadInt32();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.PRT_CHANGE_SERVER_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1056,31 +1012,29 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.PRT_DISCONNECT_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.PRT_DISCONNECT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_DISCONNECT_ARG), ((object)instance).GetType());
-        int val1 = instance.Ack;
+        if (instance.GetType() != typeof(protocolCoreMap.PRT_DISCONNECT_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_DISCONNECT_ARG), instance.GetType());
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.WriteInt32(ack, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_DISCONNECT_ARG Read(protocolCoreMap.PRT_DISCONNECT_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMap.PRT_DISCONNECT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.PRT_DISCONNECT_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1090,31 +1044,29 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.PRT_ENTER_GAME_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.PRT_ENTER_GAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_ENTER_GAME_ARG), ((object)instance).GetType());
-        int val1 = instance.Ack;
+        if (instance.GetType() != typeof(protocolCoreMap.PRT_ENTER_GAME_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_ENTER_GAME_ARG), instance.GetType());
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.WriteInt32(ack, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMap.PRT_ENTER_GAME_ARG Read(protocolCoreMap.PRT_ENTER_GAME_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMap.PRT_ENTER_GAME_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMap.PRT_ENTER_GAME_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1124,54 +1076,52 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMap.PRT_GAME_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMap.PRT_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_GAME_INFO_ARG), ((object)instance).GetType());
-        int val1 = instance.Version;
-        if (val1 != (int)(0))
+        if (instance.GetType() != typeof(protocolCoreMap.PRT_GAME_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMap.PRT_GAME_INFO_ARG), instance.GetType());
+        int version = instance.Version;
+        if (version != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val1, dest);
+            ProtoWriter.WriteInt32(version, dest);
         }
-        var val2 = instance.Games;
-        if (val2 != null)
+        var games = instance.Games;
+        if (games != null)
         {
-            foreach (var item in val2)
+            foreach (var item in games)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                SubItemToken token2 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token2, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static void Write(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG), ((object)instance).GetType());
-        int val1 = instance.ServerSubID;
+        if (instance.GetType() != typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG), instance.GetType());
+        int serverSubID = instance.ServerSubID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.WriteInt32(serverSubID, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG Read(protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.ServerSubID = val;
+                    instance.ServerSubID = source.ReadInt32();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_LOGIN_SUB_MONITOR_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1181,32 +1131,30 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.CMD_STATUS_SYNC_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG), ((object)instance).GetType());
-        int val1 = instance.Status;
+        if (instance.GetType() != typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_STATUS_SYNC_ARG), instance.GetType());
+        int status = instance.Status;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val1, dest);
-        string val2 = instance.Name;
-        if (val2 != null && val2 != @"")
+        ProtoWriter.WriteInt32(status, dest);
+        string name = instance.Name;
+        if (name != null && name != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.CMD_STATUS_SYNC_ARG Read(protocolCoreMonitor.CMD_STATUS_SYNC_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_STATUS_SYNC_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Status = val;
+                    instance.Status = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -1218,7 +1166,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_STATUS_SYNC_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1228,43 +1176,41 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.CMD_UPDATE_LOG_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG), ((object)instance).GetType());
-        bool val1 = instance.Init;
+        if (instance.GetType() != typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.CMD_UPDATE_LOG_ARG), instance.GetType());
+        bool init = instance.Init;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteBoolean(val1, dest);
-        string val2 = instance.Name;
-        if (val2 != null && val2 != @"")
+        ProtoWriter.WriteBoolean(init, dest);
+        string name = instance.Name;
+        if (name != null && name != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(name, dest);
         }
-        var val3 = instance.LogItems;
-        if (val3 != null)
+        var logItems = instance.LogItems;
+        if (logItems != null)
         {
-            foreach (var item in val3)
+            foreach (var item in logItems)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-                SubItemToken token3 = ProtoWriter.StartSubItem(item, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                ProtoWriter.EndSubItem(token3, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.CMD_UPDATE_LOG_ARG Read(protocolCoreMonitor.CMD_UPDATE_LOG_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_UPDATE_LOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    bool val = default(bool);
-                    val = source.ReadBoolean();
-                    instance.Init = val;
+                    instance.Init = source.ReadBoolean();
                     break;
                 }
                 case 2:
@@ -1282,18 +1228,18 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<protocolCoreMonitor.LogItem>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         list.Add(Read((protocolCoreMonitor.LogItem)null, source));
                         ProtoReader.EndSubItem(token, source);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.CMD_UPDATE_LOG_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1303,28 +1249,28 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.GMCmdData instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.GMCmdData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.GMCmdData), ((object)instance).GetType());
-        string val1 = instance.Cmd;
-        if (val1 != null && val1 != @"")
+        if (instance.GetType() != typeof(protocolCoreMonitor.GMCmdData)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.GMCmdData), instance.GetType());
+        string cmd = instance.Cmd;
+        if (cmd != null && cmd != @"")
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(cmd, dest);
         }
-        string val2 = instance.Info;
-        if (val2 != null && val2 != @"")
+        string info = instance.Info;
+        if (info != null && info != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(info, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.GMCmdData Read(protocolCoreMonitor.GMCmdData instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1342,7 +1288,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.GMCmdData(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1352,41 +1298,39 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.LogItem instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.LogItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.LogItem), ((object)instance).GetType());
-        int val1 = instance.LogType;
-        if (val1 != (int)(0))
+        if (instance.GetType() != typeof(protocolCoreMonitor.LogItem)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.LogItem), instance.GetType());
+        int logType = instance.LogType;
+        if (logType != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(val1, dest);
+            ProtoWriter.WriteInt32(logType, dest);
         }
-        string val2 = instance.LogMsg;
-        if (val2 != null && val2 != @"")
+        string logMsg = instance.LogMsg;
+        if (logMsg != null && logMsg != @"")
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(val2, dest);
+            ProtoWriter.WriteString(logMsg, dest);
         }
-        uint val3 = instance.MsgSerial;
-        if (val3 != (uint)(0))
+        uint msgSerial = instance.MsgSerial;
+        if (msgSerial != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteUInt32(val3, dest);
+            ProtoWriter.WriteUInt32(msgSerial, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.LogItem Read(protocolCoreMonitor.LogItem instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.LogItem(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.LogType = val;
+                    instance.LogType = source.ReadInt32();
                     break;
                 }
                 case 2:
@@ -1399,14 +1343,12 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 case 3:
                 {
                     if (instance == null) { instance = new protocolCoreMonitor.LogItem(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.MsgSerial = val;
+                    instance.MsgSerial = source.ReadUInt32();
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.LogItem(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1416,31 +1358,31 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.PRT_COMMAND_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.PRT_COMMAND_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_COMMAND_ARG), ((object)instance).GetType());
-        string val1 = instance.Command;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreMonitor.PRT_COMMAND_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_COMMAND_ARG), instance.GetType());
+        string command = instance.Command;
+        if (command != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(command, dest);
         }
-        var val2 = instance.AppNames;
-        if (val2 != null)
+        var appNames = instance.AppNames;
+        if (appNames != null)
         {
-            foreach (var item in val2)
+            foreach (var item in appNames)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 ProtoWriter.WriteString(item, dest);
             }
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.PRT_COMMAND_ARG Read(protocolCoreMonitor.PRT_COMMAND_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1457,18 +1399,18 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                     {
                         list = new System.Collections.Generic.List<string>();
                     }
-                    int field = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         string item;
                         item = source.ReadString();
                         list.Add(item);
-                    } while (source.TryReadFieldHeader(field));
+                    } while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.PRT_COMMAND_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1478,22 +1420,22 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG), ((object)instance).GetType());
-        string val1 = instance.Command;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG), instance.GetType());
+        string command = instance.Command;
+        if (command != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(command, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG Read(protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1504,7 +1446,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreMonitor.PRT_EXEC_GM_CMD_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1514,43 +1456,39 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreRDXAPI.CMD_IAP_INFO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG), ((object)instance).GetType());
-        uint val1 = instance.AgentID;
+        if (instance.GetType() != typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.CMD_IAP_INFO_ARG), instance.GetType());
+        uint agentID = instance.AgentID;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        ProtoWriter.WriteUInt32(val1, dest);
-        int val2 = instance.Ack;
+        ProtoWriter.WriteUInt32(agentID, dest);
+        int ack = instance.Ack;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-        ProtoWriter.WriteInt32(val2, dest);
-        string val3 = instance.Result;
-        if (val3 != null && val3 != @"")
+        ProtoWriter.WriteInt32(ack, dest);
+        string result = instance.Result;
+        if (result != null && result != @"")
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(val3, dest);
+            ProtoWriter.WriteString(result, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreRDXAPI.CMD_IAP_INFO_ARG Read(protocolCoreRDXAPI.CMD_IAP_INFO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
                     if (instance == null) { instance = new protocolCoreRDXAPI.CMD_IAP_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    uint val = default(uint);
-                    val = source.ReadUInt32();
-                    instance.AgentID = val;
+                    instance.AgentID = source.ReadUInt32();
                     break;
                 }
                 case 2:
                 {
                     if (instance == null) { instance = new protocolCoreRDXAPI.CMD_IAP_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    int val = default(int);
-                    val = source.ReadInt32();
-                    instance.Ack = val;
+                    instance.Ack = source.ReadInt32();
                     break;
                 }
                 case 3:
@@ -1562,7 +1500,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreRDXAPI.CMD_IAP_INFO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
@@ -1572,22 +1510,22 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
 
     private static void Write(protocolCoreRDXAPI.PRT_GM_ANNO_ARG instance, ProtoWriter dest)
     {
-        if (((object)instance).GetType() != (object)typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG), ((object)instance).GetType());
-        string val1 = instance.msg;
-        if (val1 != null)
+        if (instance.GetType() != typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG)) TypeModel.ThrowUnexpectedSubtype(typeof(protocolCoreRDXAPI.PRT_GM_ANNO_ARG), instance.GetType());
+        string msg = instance.msg;
+        if (msg != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(val1, dest);
+            ProtoWriter.WriteString(msg, dest);
         }
-        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
     }
 
     private static protocolCoreRDXAPI.PRT_GM_ANNO_ARG Read(protocolCoreRDXAPI.PRT_GM_ANNO_ARG instance, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            switch (num)
+            switch (field)
             {
                 case 1:
                 {
@@ -1598,7 +1536,7 @@ public sealed partial class ProtoBufModelCoreSerializer : TypeModel
                 }
                 default:
                     if (instance == null) { instance = new protocolCoreRDXAPI.PRT_GM_ANNO_ARG(); ProtoReader.NoteObject(instance, source); }
-                    source.AppendExtensionData((IExtensible)instance);
+                    source.AppendExtensionData(instance);
                     break;
             }
         }
