@@ -40,10 +40,10 @@ public class AnnoWndHandler : WndHandler
     }
 
     // 登入後第一次顯示時加入提示 (hints.xml)
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
         _lbMsg.text = string.Empty;
-        if (visiable && !ClientManager.InitHints)
+        if (visible && !ClientManager.InitHints)
         {
             ClientManager.InitHints = true;
             for (int i = 1; i <= MainMono.ClientM.GDM.GetHintsDataMaxID(); i++)

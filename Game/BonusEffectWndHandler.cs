@@ -48,9 +48,9 @@ public class BonusEffectWndHandler : WndHandler
     {
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (!visiable)
+        if (!visible)
         {
             _title = string.Empty;
         }

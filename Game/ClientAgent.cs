@@ -374,9 +374,9 @@ public class ClientAgent : ALVARIOConnAgentBase
     protected void FinalOnEnterGame()
     {
         this.DoUpdateLoc();
-        if (TestWndHandler.IsSpining)
+        if (TestWndHandler.IsSpinning)
         {
-            TestWndHandler.IsSpining = false;
+            TestWndHandler.IsSpinning = false;
             if (!TestWndHandler.GotResult)
             {
                 TestWndHandler.ReConnectSpin = true;
@@ -797,7 +797,7 @@ public class ClientAgent : ALVARIOConnAgentBase
         #region reset immild
         TestWndHandler.GotResult = false;
         TestWndHandler.FeverAutoSpin = false;
-        TestWndHandler.IsSpining = false;
+        TestWndHandler.IsSpinning = false;
         TestWndHandler.ResetStat = true;
         WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 

@@ -34,7 +34,7 @@ public class CriticalErrorWndHandler : WndHandler
         _btnOK.Label.text = "確定";
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
     }
 

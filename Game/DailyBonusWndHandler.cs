@@ -236,9 +236,9 @@ public class DailyBonusWndHandler : WndHandler
         }
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
         {
             _backSel.SetActive(BlockBack);
             AnalyticsManager.LogScreen("DailyBonus");

@@ -124,7 +124,7 @@ public class EventWndHandler : WndHandler
             }
             else if (strAction == "open iap")
             {
-                WndManager.Instance.RequestGUIShow(GUIStatus.GirdStore);
+                WndManager.Instance.RequestGUIShow(GUIStatus.GridStore);
                 Exit();
                 EventDefines.Clear();
             }
@@ -179,9 +179,9 @@ public class EventWndHandler : WndHandler
     {
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
         {
             AnalyticsManager.LogScreen("Event");
         }

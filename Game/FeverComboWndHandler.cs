@@ -28,7 +28,7 @@ public class FeverComboWndHandler : WndHandler
     {
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
     }
 

@@ -50,9 +50,9 @@ public class GMWaterPosInfoWndHandler : WndHandler
         comp.lbOpenPos.text = WaterPosData.WaterPosDatas[index].OpenPos.ToString("0.##");
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
         {
             CMD_REQ_WATERPOS_DATA_ARG arg = new CMD_REQ_WATERPOS_DATA_ARG();
             arg.BetMoney = Proj1Define.GetBetMoney(ref TestWndHandler.CurrentBetIndex, GlobalPlayData.Instance.MainPlayerData.Level, true);

@@ -44,7 +44,7 @@ public class GMWndHandler : WndHandler
             lbRates[i].text = RateNames[i] + " " + rates[i];
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
     }
 

@@ -190,17 +190,17 @@ public class IAPWndHandler : WndHandler
         IAPList.RefreshItem();
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        WellaviaDebug.Log("IAPWndHandler.V_OnVisiable");
-        if (visiable && Time.timeSinceLevelLoad - _lastReqIAP > _minReqIAP)
+        WellaviaDebug.Log("IAPWndHandler.V_OnVisible");
+        if (visible && Time.timeSinceLevelLoad - _lastReqIAP > _minReqIAP)
         {
             CMD_REQ_IAP_ARG arg = new CMD_REQ_IAP_ARG();
             arg.Type = IAPType.E_PT_CASH;
             MainMono.ClientM.Send((uint)CMD.IAP_REQ, arg, true);
         }
 
-        if (visiable)
+        if (visible)
         {
             AnalyticsManager.LogScreen("IAP");
         }

@@ -101,7 +101,7 @@ public class KeepWndHandler : WndHandler
         }
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
     }
 

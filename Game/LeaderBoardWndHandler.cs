@@ -70,9 +70,9 @@ public class LeaderBoardWndHandler : WndHandler
         btnClose.Label.text = GetWndString(WndType, 5);
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
             MainMono.ClientM.Send((uint)GameCmdDefine.GET_LEADERBOARD, new CMD_GET_LEADERBOARD_ARG(), false);
     }
 

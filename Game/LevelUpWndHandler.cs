@@ -34,9 +34,9 @@ public class LevelUpWndHandler : WndHandler
     }
 
     // 每次關閉 (含機台約 7 秒後的 RequestGUIHide) 都算看過了, 下一次轉完不再等待
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (!visiable)
+        if (!visible)
         {
             LevelUPLevel = 0;
         }

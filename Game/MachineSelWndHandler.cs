@@ -75,9 +75,9 @@ public class MachineSelWndHandler : WndHandler
     {
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
         {
             AutoSelectBet = true;
             btnTimeReward.Reset();

@@ -26,9 +26,9 @@ public class MachineWaitWndHandler : WndHandler
         lbMoney.text = string.Format("{0:n0}", GlobalPlayData.Instance.MainPlayerData.Money);
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
             RequestGUIShow((int)WndType.AnnoWnd);
     }
 }

@@ -106,7 +106,7 @@ public class MsgBoxWndHandler:WndHandler
         
     }
     
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
         _tweenState = 0;
         ProcessMsg();

@@ -253,7 +253,7 @@ public class OpenHistoryWndHandler : WndHandler {
     }
 
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
     }
     

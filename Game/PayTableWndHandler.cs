@@ -33,7 +33,7 @@ public class PayTableWndHandler : WndHandler
         _btnClose.Label.text = GetWndString(StrTableDefine.StrTable_Common, 27);
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
     }
 

@@ -43,9 +43,9 @@ public class ResultEffectWndHandler : WndHandler
     {
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
         {
             _autocloseTimer.Reset();
         }

@@ -53,9 +53,9 @@ public class SaleWndHandler : WndHandler
         btnClose.Label.text = GetWndString(StrTableDefine.StrTable_Common, 27);
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
         {
             _backSel.SetActive(BlockBack);
             MainMono.ClientIAP.RequestProductData(Items.ToArray(), list => WndManager.Instance.MarkUIDirty(WndType));

@@ -58,9 +58,9 @@ public class SettingWndHandler : WndHandler
         btnClose.Label.text = GetWndString(WndType, 10);
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable)
+        if (visible)
         {
             CMD_GET_INVITE_CODE_ARG arg = new CMD_GET_INVITE_CODE_ARG();
             arg.Type = (uint)EInviteCodeType.MINE;

@@ -153,7 +153,7 @@ public class TestWndHandler : WndHandler
     public static CPatternData ResultPatternData = new CPatternData();
 	public static bool ResetStat = false;
 	public static bool GotResult = false;
-	public static bool IsSpining = false;
+	public static bool IsSpinning = false;
 	public static bool ReConnectSpin = false;
     public static bool DoReplay = false;
     public static int ReplayRewardType = 0;
@@ -315,7 +315,7 @@ public class TestWndHandler : WndHandler
 	
 	private void OnClickExit(LorleTor.EventArgObj arg)
 	{
-        if (IsSpining)
+        if (IsSpinning)
         {
             MsgBoxWndHandler.MsgBox("確認離開", "是否確定要離開本機台?", string.Empty, string.Empty,
                         OnMsgBoxExit, null);
@@ -350,7 +350,7 @@ public class TestWndHandler : WndHandler
 	
 	private void OnClickSpin(LorleTor.EventArgObj arg)
 	{
-        if (!TestWndHandler.IsSpining)
+        if (!TestWndHandler.IsSpinning)
         {
             if (CurrentAutoNum > 0)
             {
@@ -365,13 +365,13 @@ public class TestWndHandler : WndHandler
 
     private void DoReplaySpin()
     {
-        if (IsSpining) return;
+        if (IsSpinning) return;
 
         _btnBetDec.Btn.isEnabled = false;
         _btnBetAdd.Btn.isEnabled = false;
         JokerPos = -1;
         GotResult = true;
-        IsSpining = true;
+        IsSpinning = true;
         RewardEffType = ReplayRewardType;
         ResultPatternData.RawID = ReplayRawID;
         ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
@@ -384,7 +384,7 @@ public class TestWndHandler : WndHandler
 	
 	private void DoSpin()
 	{
-        if (IsSpining)
+        if (IsSpinning)
         {
             return;
         }
@@ -394,7 +394,7 @@ public class TestWndHandler : WndHandler
 			MsgBoxWndHandler.MsgBox("無法轉動", "金幣不足", "確定");
 			TestWndHandler.GotResult = false;
 			TestWndHandler.FeverAutoSpin = false;
-			TestWndHandler.IsSpining = false;
+			TestWndHandler.IsSpinning = false;
 			TestWndHandler.ResetStat = true;
 			WndManager.Instance.MarkUIDirty((int)CWnd.EType.MachineIndex);
 			return;
@@ -410,7 +410,7 @@ public class TestWndHandler : WndHandler
         if (!GlobalPlayData.StandAlongMode)
         {
             TestWndHandler.GotResult = false;
-            TestWndHandler.IsSpining = true;
+            TestWndHandler.IsSpinning = true;
             protocolMap.CMD_SPIN1_ARG arg = new protocolMap.CMD_SPIN1_ARG();
             arg.Bet = CurrentBetIndex;
             MainMono.ClientM.Send((uint)GameCmdDefine.SPIN1, arg, false);
@@ -421,7 +421,7 @@ public class TestWndHandler : WndHandler
         {
             TestWndHandler.JokerPos = 1;
             TestWndHandler.GotResult = true;
-            TestWndHandler.IsSpining = true;
+            TestWndHandler.IsSpinning = true;
             TestWndHandler.ResultPatternData.RawID = ALVARIOUtils.RandUtil.RandUint64(0, 100000000);
             TestWndHandler.ResultPatternData.BlockData = new byte[PatternOddsRuleFruit.BOARD_BLOCK_NUM];
             TestWndHandler._rule.DataIDToBlockData(ResultPatternData.RawID, ref TestWndHandler.ResultPatternData.BlockData);
@@ -873,7 +873,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         _lbAutoName.text = WndHandler.GetWndString(1, 5);
 	}
 	
-	protected override void V_OnVisiable(bool visiable)
+	protected override void V_OnVisible(bool visible)
 	{
 		ResultFakeLastWinMoney = 0;
 		ResultFakeMoneyMask = false;
@@ -913,7 +913,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
         _lbBigJPMoney.SetTargetNumber(string.Empty, TestWndHandler.BigJPMoney, string.Empty, true);
         _lbSmallJPMoney.SetTargetNumber(string.Empty, TestWndHandler.SmallJPMoney, string.Empty, true);
 
-		TestWndHandler.IsSpining = false;
+		TestWndHandler.IsSpinning = false;
 		CurrentAutoNum = 0;
         TestWndHandler.FeverAutoSpin = false;
 		TestWndHandler.ReConnectSpin = false;
@@ -924,7 +924,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 		_doStopRoller2 = false;
 		WndManager.Instance.RequestGUIShow(WndType.AnnoWnd);
 
-        if (visiable)
+        if (visible)
         {
             _btnTimeReward.Reset();
             _btnLeaderBoard.Reset();
@@ -1818,7 +1818,7 @@ _lbRoomID.text = (GlobalPlayData.Instance.MainPlayerData.GetMachineDisplayID(Glo
 		_btnBetDec.Btn.isEnabled = true;
 		_btnBetAdd.Btn.isEnabled = true;
 
-		TestWndHandler.IsSpining = false;
+		TestWndHandler.IsSpinning = false;
         if (ReplayWinMoney > 0)
         {
             ReplayWinMoney = 0;

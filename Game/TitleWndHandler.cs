@@ -513,7 +513,7 @@ public class TitleWndHandler : WndHandler
         }
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
         SoundManager.Instance.PlayMusic("Title", 0, true);
         SoundManager.Instance.PlayMusic(string.Empty, 1, true);
@@ -535,7 +535,7 @@ public class TitleWndHandler : WndHandler
 
         MachineSelWndHandler.FindBestFreeStartIndex = true;
 
-        if (visiable)
+        if (visible)
         {
 
             SocialNetworkPicture.Instance.ClearAll();

@@ -91,7 +91,7 @@ public class TopDoorAnimWndHandler : WndHandler
     }
 
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
         _sprBackSel.alpha = 0;
     }

@@ -118,9 +118,9 @@ public class VipInfoWndHandler : WndHandler
     {
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
-        if (visiable == true)
+        if (visible == true)
         {
             AnalyticsManager.LogScreen("VipInfo");
         }

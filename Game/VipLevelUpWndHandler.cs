@@ -53,7 +53,7 @@ public class VipLevelUpWndHandler : WndHandler
         _lbInfo3.text = GetWndString(WndType.VipLevelUpWnd, 3);
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
     }
 

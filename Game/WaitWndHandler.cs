@@ -36,7 +36,7 @@ public class WaitWndHandler : WndHandler
 
     }
 
-    protected override void V_OnVisiable(bool visiable)
+    protected override void V_OnVisible(bool visible)
     {
     }
 

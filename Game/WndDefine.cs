@@ -27,7 +27,7 @@ public enum GUIStatus
     DailyBonus = 7,
     ShowEvent = 8,
     Vip = (int)WndType.VipInfoWnd,
-    GirdStore = (int)WndType.IAP,
+    GridStore = (int)WndType.IAP,
 }
 
 public enum EWNDTYPE

@@ -33,7 +33,7 @@ public abstract class WndHandler : GuiEventReceiver
     protected abstract void V_OnCreate();
     protected abstract void V_OnStaticUIUpdate();
     protected abstract void V_OnUIUpdate();
-    protected abstract void V_OnVisiable(bool visiable);
+    protected abstract void V_OnVisible(bool visible);
 
     protected virtual void V_OnUIUpdateOneSec()
     {
@@ -63,7 +63,7 @@ public abstract class WndHandler : GuiEventReceiver
         V_OnStaticUIUpdate();
     }
 
-    internal void OnVisiable(bool visiable) { V_OnVisiable(visiable); }
+    internal void OnVisible(bool visible) { V_OnVisible(visible); }
     internal void OnUIUpdate() { V_OnUIUpdate(); }
     internal void OnUIUpdateOneSec() { V_OnUIUpdateOneSec(); }
 

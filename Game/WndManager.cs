@@ -127,7 +127,7 @@ public class WndManager
             _wndOrder.Remove(info);
             _wndOrder.Add(info);
         }
-        info.Handler.OnVisiable(true);
+        info.Handler.OnVisible(true);
     }
 
     public void RequestGUIHide(int wndID)
@@ -140,7 +140,7 @@ public class WndManager
 
         info.Visible = false;
         _wndOrder.Remove(info);
-        info.Handler.OnVisiable(false);
+        info.Handler.OnVisible(false);
         if (!info.Visible)
         {
             info.Root.SetActive(false);

@@ -127,7 +127,7 @@ public class HostTests : IClassFixture<HostTests.Session>
     // A guest in the slot: the one already there, or a new one.
     void InSlot()
     {
-        if (Host.Find("TestWnd/Right/btnSpin") != null && MainMono.Instance.IsConnectToServer && !TestWndHandler.IsSpining
+        if (Host.Find("TestWnd/Right/btnSpin") != null && MainMono.Instance.IsConnectToServer && !TestWndHandler.IsSpinning
             && ServerPlayer.Money == GlobalPlayData.Instance.MainPlayerData.Money) return;
         GuestToDailyBonus();
         ToSlot();
@@ -144,7 +144,7 @@ public class HostTests : IClassFixture<HostTests.Session>
     {
         _server.NextRawID = rawID;
         Click("TestWnd/Right/btnSpin");
-        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
+        Assert.True(Until(() => !TestWndHandler.IsSpinning, 30), Host.Dump());
         return TestWndHandler.ResultWinMoney;
     }
 
@@ -213,9 +213,9 @@ public class HostTests : IClassFixture<HostTests.Session>
         Click("TestWnd/Right/btnSpin");
         WaitLabel("ResultEffectWnd/win/lbMoney", (400 * lineBet).ToString("n0"));
         Assert.Equal("全盤櫻桃", Label("ResultEffectWnd/win/lbTitle"));
-        Assert.True(TestWndHandler.IsSpining);
+        Assert.True(TestWndHandler.IsSpinning);
         Click("ResultEffectWnd/win/btnOK");
-        Assert.True(Until(() => !TestWndHandler.IsSpining), Host.Dump());
+        Assert.True(Until(() => !TestWndHandler.IsSpinning), Host.Dump());
     }
 
     [Fact]
@@ -364,10 +364,10 @@ public class HostTests : IClassFixture<HostTests.Session>
         ulong win = Spin(999999999);
         Click("TestWnd/Left/btnRecord");
         Click("btnReplay");
-        Assert.True(Until(() => Host.Find("OpenHistoryWnd") == null && TestWndHandler.IsSpining), Host.Dump());
+        Assert.True(Until(() => Host.Find("OpenHistoryWnd") == null && TestWndHandler.IsSpinning), Host.Dump());
         Assert.Equal(999999999UL, TestWndHandler.ResultPatternData.RawID);
         Assert.Equal(win, TestWndHandler.ResultWinMoney);
-        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
+        Assert.True(Until(() => !TestWndHandler.IsSpinning, 30), Host.Dump());
     }
 
     [Fact]
@@ -398,7 +398,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         Click("TestWnd/Right/btnSpin");
         WaitLabel("LevelUpWnd/back/lbInfo2", "你已升到 " + level + " 級");
         Assert.Equal("升級獎勵 " + MainMono.ClientM.GDM.GetLevelData(level).levelUpBonusMoney + " 金幣", Label("LevelUpWnd/back/lbInfo4"));
-        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump()); // the slot hides it after about 7 s
+        Assert.True(Until(() => !TestWndHandler.IsSpinning, 30), Host.Dump()); // the slot hides it after about 7 s
         Assert.Null(Host.Find("LevelUpWnd"));
         float start = Time.time;
         Spin(987658765);
@@ -518,7 +518,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         float odds = TestWndHandler.ResultPatternData.Odds;
         Click("GMWnd/win/btnClose");
         Click("TestWnd/Right/btnSpin"); // the server keeps the board shown for the next spin
-        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
+        Assert.True(Until(() => !TestWndHandler.IsSpinning, 30), Host.Dump());
         Assert.Equal(999654321UL, TestWndHandler.ResultPatternData.RawID);
         Assert.True(odds > 0);
         Assert.Equal((ulong)(odds * Proj1Define.BET_MONEY[TestWndHandler.CurrentBetIndex]), TestWndHandler.ResultWinMoney);
@@ -541,7 +541,7 @@ public class HostTests : IClassFixture<HostTests.Session>
         _server.Command("next 654328765 4"); // a fever mode spin that pays nothing ends the mode
         Click("TestWnd/Right/btnSpin");
         WaitLabel("FeverComboWnd/lbCombo", "COMBO 1");
-        Assert.True(Until(() => !TestWndHandler.IsSpining, 30), Host.Dump());
+        Assert.True(Until(() => !TestWndHandler.IsSpinning, 30), Host.Dump());
     }
 
     [Fact]
