@@ -11,12 +11,12 @@ namespace LorleTor
     private static System.Random rnd = new System.Random();
 
     private int level = 0;
-    private int c;
+    private int count;
 
     public int Count
     {
-      get { return c; }
-      private set { c = value; }
+      get { return count; }
+      private set { count = value; }
     }
 
     private readonly SkipNode[] update = new SkipNode[MAX_LEVEL + 1];
@@ -172,20 +172,20 @@ namespace LorleTor
 
     private class SkipNode
     {
-      private T d;
+      private T nodeValue;
 
       public T Value
       {
-        get { return d; }
-        private set { d = value; }
+        get { return nodeValue; }
+        private set { nodeValue = value; }
       }
 
-      private SkipNode[] f;
+      private SkipNode[] forward;
 
       public SkipNode[] Forward
       {
-        get { return f; }
-        private set { f = value; }
+        get { return forward; }
+        private set { forward = value; }
       }
 
       public SkipNode(int level, T value)
